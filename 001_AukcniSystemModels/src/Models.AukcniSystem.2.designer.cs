@@ -1,0 +1,605 @@
+#pragma warning disable 1591
+
+namespace AukcniSystem.Models
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Collections.Generic;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.prijemce_interni_zpravy")]
+	public class prijemce_interni_zpravy : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private long _id_interni_zpravy;
+		
+		private long _id_prijemnce_uzivatel;
+		
+		private string _precteno;
+		
+		private EntityRef<interni_zpravy> _interni_zpravy;
+		
+		private EntityRef<uzivatel> _uzivatel;
+		
+		public prijemce_interni_zpravy()
+		{
+			this._interni_zpravy = default(EntityRef<interni_zpravy>);
+			this._uzivatel = default(EntityRef<uzivatel>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id_interni_zpravy", DbType="BigInt NOT NULL", IsPrimaryKey=true)]
+		public long id_interni_zpravy
+		{
+			get
+			{
+				return this._id_interni_zpravy;
+			}
+			set
+			{
+				if ((this._id_interni_zpravy != value))
+				{
+					if (this._interni_zpravy.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._id_interni_zpravy = value;
+					this.SendPropertyChanged("id_interni_zpravy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id_prijemnce_uzivatel", DbType="BigInt NOT NULL", IsPrimaryKey=true)]
+		public long id_prijemnce_uzivatel
+		{
+			get
+			{
+				return this._id_prijemnce_uzivatel;
+			}
+			set
+			{
+				if ((this._id_prijemnce_uzivatel != value))
+				{
+					if (this._uzivatel.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._id_prijemnce_uzivatel = value;
+					this.SendPropertyChanged("id_prijemnce_uzivatel");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_precteno", CanBeNull=false)]
+		public string precteno
+		{
+			get
+			{
+				return this._precteno;
+			}
+			set
+			{
+				if ((this._precteno != value))
+				{
+					this.SendPropertyChanging();
+					this._precteno = value;
+					this.SendPropertyChanged("precteno");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="interni_zpravy_prijemce_interni_zpravy", Storage="_interni_zpravy", ThisKey="id_interni_zpravy", OtherKey="id_interni_zpravy", IsForeignKey=true)]
+		public interni_zpravy interni_zpravy
+		{
+			get
+			{
+				return this._interni_zpravy.Entity;
+			}
+			set
+			{
+				interni_zpravy previousValue = this._interni_zpravy.Entity;
+				if (((previousValue != value) 
+							|| (this._interni_zpravy.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._interni_zpravy.Entity = null;
+						previousValue.prijemce_interni_zpravies.Remove(this);
+					}
+					this._interni_zpravy.Entity = value;
+					if ((value != null))
+					{
+						value.prijemce_interni_zpravies.Add(this);
+						this._id_interni_zpravy = value.id_interni_zpravy;
+					}
+					else
+					{
+						this._id_interni_zpravy = default(long);
+					}
+					this.SendPropertyChanged("interni_zpravy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="uzivatel_prijemce_interni_zpravy", Storage="_uzivatel", ThisKey="id_prijemnce_uzivatel", OtherKey="id_uzivatele", IsForeignKey=true)]
+		public uzivatel uzivatel
+		{
+			get
+			{
+				return this._uzivatel.Entity;
+			}
+			set
+			{
+				uzivatel previousValue = this._uzivatel.Entity;
+				if (((previousValue != value) 
+							|| (this._uzivatel.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._uzivatel.Entity = null;
+						previousValue.prijemce_interni_zpravies.Remove(this);
+					}
+					this._uzivatel.Entity = value;
+					if ((value != null))
+					{
+						value.prijemce_interni_zpravies.Add(this);
+						this._id_prijemnce_uzivatel = value.id_uzivatele;
+					}
+					else
+					{
+						this._id_prijemnce_uzivatel = default(long);
+					}
+					this.SendPropertyChanged("uzivatel");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.role")]
+	public class role : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _id_role;
+		
+		private string _nazev_role;
+		
+		private EntitySet<uzivatel> _uzivatels;
+		
+		public role()
+		{
+			this._uzivatels = new EntitySet<uzivatel>(new Action<uzivatel>(this.attach_uzivatels), new Action<uzivatel>(this.detach_uzivatels));
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id_role", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int id_role
+		{
+			get
+			{
+				return this._id_role;
+			}
+			set
+			{
+				if ((this._id_role != value))
+				{
+					this.SendPropertyChanging();
+					this._id_role = value;
+					this.SendPropertyChanged("id_role");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_nazev_role", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string nazev_role
+		{
+			get
+			{
+				return this._nazev_role;
+			}
+			set
+			{
+				if ((this._nazev_role != value))
+				{
+					this.SendPropertyChanging();
+					this._nazev_role = value;
+					this.SendPropertyChanged("nazev_role");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="role_uzivatel", Storage="_uzivatels", ThisKey="id_role", OtherKey="id_role")]
+		public EntitySet<uzivatel> uzivatels
+		{
+			get
+			{
+				return this._uzivatels;
+			}
+			set
+			{
+				this._uzivatels.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_uzivatels(uzivatel entity)
+		{
+			this.SendPropertyChanging();
+			entity.role = this;
+		}
+		
+		private void detach_uzivatels(uzivatel entity)
+		{
+			this.SendPropertyChanging();
+			entity.role = null;
+		}
+	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.sledovani_aukci")]
+	public class sledovani_aukci : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private long _id_uzivatele;
+		
+		private long _id_aukce;
+		
+		private System.Nullable<System.DateTime> _zaslat_zpravu;
+		
+		private EntityRef<aukce> _aukce;
+		
+		private EntityRef<uzivatel> _uzivatel;
+		
+		public sledovani_aukci()
+		{
+			this._aukce = default(EntityRef<aukce>);
+			this._uzivatel = default(EntityRef<uzivatel>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id_uzivatele", DbType="BigInt NOT NULL", IsPrimaryKey=true)]
+		public long id_uzivatele
+		{
+			get
+			{
+				return this._id_uzivatele;
+			}
+			set
+			{
+				if ((this._id_uzivatele != value))
+				{
+					if (this._uzivatel.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._id_uzivatele = value;
+					this.SendPropertyChanged("id_uzivatele");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id_aukce", DbType="BigInt NOT NULL", IsPrimaryKey=true)]
+		public long id_aukce
+		{
+			get
+			{
+				return this._id_aukce;
+			}
+			set
+			{
+				if ((this._id_aukce != value))
+				{
+					if (this._aukce.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._id_aukce = value;
+					this.SendPropertyChanged("id_aukce");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_zaslat_zpravu", DbType="DateTime")]
+		public System.Nullable<System.DateTime> zaslat_zpravu
+		{
+			get
+			{
+				return this._zaslat_zpravu;
+			}
+			set
+			{
+				if ((this._zaslat_zpravu != value))
+				{
+					this.SendPropertyChanging();
+					this._zaslat_zpravu = value;
+					this.SendPropertyChanged("zaslat_zpravu");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="aukce_sledovani_aukci", Storage="_aukce", ThisKey="id_aukce", OtherKey="id_aukce", IsForeignKey=true)]
+		public aukce aukce
+		{
+			get
+			{
+				return this._aukce.Entity;
+			}
+			set
+			{
+				aukce previousValue = this._aukce.Entity;
+				if (((previousValue != value) 
+							|| (this._aukce.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._aukce.Entity = null;
+						previousValue.sledovani_aukcis.Remove(this);
+					}
+					this._aukce.Entity = value;
+					if ((value != null))
+					{
+						value.sledovani_aukcis.Add(this);
+						this._id_aukce = value.id_aukce;
+					}
+					else
+					{
+						this._id_aukce = default(long);
+					}
+					this.SendPropertyChanged("aukce");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="uzivatel_sledovani_aukci", Storage="_uzivatel", ThisKey="id_uzivatele", OtherKey="id_uzivatele", IsForeignKey=true)]
+		public uzivatel uzivatel
+		{
+			get
+			{
+				return this._uzivatel.Entity;
+			}
+			set
+			{
+				uzivatel previousValue = this._uzivatel.Entity;
+				if (((previousValue != value) 
+							|| (this._uzivatel.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._uzivatel.Entity = null;
+						previousValue.sledovani_aukcis.Remove(this);
+					}
+					this._uzivatel.Entity = value;
+					if ((value != null))
+					{
+						value.sledovani_aukcis.Add(this);
+						this._id_uzivatele = value.id_uzivatele;
+					}
+					else
+					{
+						this._id_uzivatele = default(long);
+					}
+					this.SendPropertyChanged("uzivatel");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.typ_aukce")]
+	public class typ_aukce : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _id_typ_aukce;
+		
+		private string _typ_aukce_nazev;
+		
+		private string _typ_aukce_popis;
+		
+		private EntitySet<aukce_typ_aukce> _aukce_typ_aukces;
+		
+		private EntitySet<aukce_typy> _aukce_typies;
+		
+		public typ_aukce()
+		{
+			this._aukce_typ_aukces = new EntitySet<aukce_typ_aukce>(new Action<aukce_typ_aukce>(this.attach_aukce_typ_aukces), new Action<aukce_typ_aukce>(this.detach_aukce_typ_aukces));
+			this._aukce_typies = new EntitySet<aukce_typy>(new Action<aukce_typy>(this.attach_aukce_typies), new Action<aukce_typy>(this.detach_aukce_typies));
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id_typ_aukce", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int id_typ_aukce
+		{
+			get
+			{
+				return this._id_typ_aukce;
+			}
+			set
+			{
+				if ((this._id_typ_aukce != value))
+				{
+					this.SendPropertyChanging();
+					this._id_typ_aukce = value;
+					this.SendPropertyChanged("id_typ_aukce");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_typ_aukce_nazev", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string typ_aukce_nazev
+		{
+			get
+			{
+				return this._typ_aukce_nazev;
+			}
+			set
+			{
+				if ((this._typ_aukce_nazev != value))
+				{
+					this.SendPropertyChanging();
+					this._typ_aukce_nazev = value;
+					this.SendPropertyChanged("typ_aukce_nazev");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_typ_aukce_popis", DbType="NVarChar(200)")]
+		public string typ_aukce_popis
+		{
+			get
+			{
+				return this._typ_aukce_popis;
+			}
+			set
+			{
+				if ((this._typ_aukce_popis != value))
+				{
+					this.SendPropertyChanging();
+					this._typ_aukce_popis = value;
+					this.SendPropertyChanged("typ_aukce_popis");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="typ_aukce_aukce_typ_aukce", Storage="_aukce_typ_aukces", ThisKey="id_typ_aukce", OtherKey="id_typ_aukce")]
+		public EntitySet<aukce_typ_aukce> aukce_typ_aukces
+		{
+			get
+			{
+				return this._aukce_typ_aukces;
+			}
+			set
+			{
+				this._aukce_typ_aukces.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="typ_aukce_aukce_typy", Storage="_aukce_typies", ThisKey="id_typ_aukce", OtherKey="id_typ_aukce")]
+		public EntitySet<aukce_typy> aukce_typies
+		{
+			get
+			{
+				return this._aukce_typies;
+			}
+			set
+			{
+				this._aukce_typies.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_aukce_typ_aukces(aukce_typ_aukce entity)
+		{
+			this.SendPropertyChanging();
+			entity.typ_aukce = this;
+		}
+		
+		private void detach_aukce_typ_aukces(aukce_typ_aukce entity)
+		{
+			this.SendPropertyChanging();
+			entity.typ_aukce = null;
+		}
+		
+		private void attach_aukce_typies(aukce_typy entity)
+		{
+			this.SendPropertyChanging();
+			entity.typ_aukce = this;
+		}
+		
+		private void detach_aukce_typies(aukce_typy entity)
+		{
+			this.SendPropertyChanging();
+			entity.typ_aukce = null;
+		}
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Data.Linq;
+using AukcniSystem.Models;
+using AukcniSystem.Models.Aukce;
+using AukcniSystem.Models.AukceDatabaze;
+
+namespace AukcniSystem.Controllers.Aukce
+{
+    public partial class AukceController : Controller
+    {
+        public ActionResult PrihozKupTedka()
+        {           
+prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
+            ViewBag.AukcePrihazovana = dotazyAukce.AukcePrihozyRuseniPrihozuZobrazeni(int.Parse(prihoz.id_aukce.ToString())).ToList();
+            return View(prihoz);
+        }
+        [HttpPost]
+        public ActionResult PrihozKupTedka(FormCollection formHodnoty)
+        {
+            prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
+            dotazyAukce.UlozPrihozNeboKupTed(prihoz);
+
+            dotazyAukce.Save();
+            aukce novaAukce = dotazyAukce.VratAukciPodleID(int.Parse(prihoz.id_aukce.ToString()));
+
+            novaAukce.datum_konec = DateTime.Now;
+            UpdateModel(novaAukce);
+            dotazyAukce.Save();
+
+            Session.Contents.Remove("Prihoz");
+
+            return RedirectToAction("ZobrazAukci", new { id = prihoz.id_aukce.ToString() });
+        }
+
+        public ActionResult PrihozAukce()
+        {
+            prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
+
+            ViewBag.AukcePrihazovana = dotazyAukce.AukcePrihozyRuseniPrihozuZobrazeni((int)prihoz.id_aukce).ToList();
+            return View(prihoz);
+        }
+
+        [HttpPost]
+        public ActionResult PrihozAukce(FormCollection formHodnoty)
+        {
+            prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
+
+            Session.Contents.Remove("Prihoz");
+
+            try
+            {
+                if (prihoz.cena_po_prihozu < dotazyAukce.CenaAutPrihozMax(prihoz.id_aukce))
+                {
+                    ViewData["Prekonano"] = "Vaše částka byla překonána!";
+                    prihozy_aukce autPrihoz = dotazyAukce.AutomatickePrihozy(prihoz.id_aukce);
+                    long rozdil = autPrihoz.aut_prihazovani - prihoz.aut_prihazovani;
+                    if ((autPrihoz.aut_prihazovani - prihoz.aut_prihazovani) >= 5)
+                        autPrihoz.cena_po_prihozu = prihoz.cena_po_prihozu + 5;
+                    else if (rozdil > 0)
+                        autPrihoz.cena_po_prihozu = prihoz.cena_po_prihozu + rozdil;
+                    else
+                    {
+                        autPrihoz.cena_po_prihozu = autPrihoz.aut_prihazovani;
+                        prihoz.cena_po_prihozu = prihoz.aut_prihazovani + rozdil + 5;
+                    }
+                    UpdateModel(autPrihoz);
+                    dotazyAukce.Save();
+
+                    dotazyAukce.UlozPrihozNeboKupTed(prihoz);
+                    dotazyAukce.Save();
+
+                    return RedirectToAction("ZobrazAukci", new { id = prihoz.id_aukce.ToString() });
+                }
+                else
+                {
+                    dotazyAukce.UlozPrihozNeboKupTed(prihoz);
+                    dotazyAukce.Save();
+                }
+
+            }
+            catch (Exception)
+            {
+                dotazyAukce.UlozPrihozNeboKupTed(prihoz);
+                dotazyAukce.Save();
+                return RedirectToAction("ZobrazAukci", new { id = prihoz.id_aukce.ToString() });
+            }
+        return RedirectToAction("ZobrazAukci", new { id = prihoz.id_aukce.ToString() });
+    }
+
+        public ActionResult ZrusitPrihoz(int id)
+        {
+            prihozy_aukce prihoz = dotazyAukce.DejPrihozNaAukciPodleID(id);
+            if (prihoz.aukce.id_uzivatele == int.Parse(Session["idUziv"].ToString()) || int.Parse(Session["idRole"].ToString()) == 1 || int.Parse(Session["idRole"].ToString()) == 2)
+            {
+                return View(prihoz);
+            }
+            else
+            {
+                return RedirectToAction("Index", "Home");
+            }
+        }
+
+        [HttpPost]
+        public ActionResult ZrusitPrihoz(FormCollection formHodnoty)
+        {
+            prihozy_aukce prihoz = dotazyAukce.DejPrihozNaAukciPodleID(int.Parse(formHodnoty["idPrihozuZrusit"]));
+            if (!(prihoz.aukce.id_uzivatele == int.Parse(Session["idUziv"].ToString()) || int.Parse(Session["idRole"].ToString()) == 1 || int.Parse(Session["idRole"].ToString()) == 2))
+            {
+                return RedirectToAction("Index", "Home");
+            }
+            List<prihozy_aukce> m = dotazyAukce.DejPrihozyAukce((int)prihoz.id_aukce).ToList();
+            
+            foreach (prihozy_aukce p in m)
+            {                
+                if (p.datum_prihozu >= prihoz.datum_prihozu)
+                {
+                    prihozy_aukce predchDotaz = dotazyAukce.DejPrihozNaAukciPodleID((int)p.id_prihozu);                    
+                    dotazyAukce.ZrusitPrihoz(predchDotaz);                    
+                    dotazyAukce.Save();
+                }
+                else
+                {
+                    dotazyAukce.ZrusitPrihoz(prihoz);
+                    dotazyAukce.Save();
+                }
+            }
+            return RedirectToAction("ZobrazAukci", new { id = prihoz.id_aukce.ToString() });
+        }
+
+        public ActionResult ZrusitVseckyPrihozy(int id)
+        {
+            ViewBag.CisloAukce = id;
+            return View();
+        }
+    }
+}

@@ -1,0 +1,432 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+using AukcniSystem.Models;
+using AukcniSystem.Models.AukceAdmin;
+using AukcniSystem.Models.Kategorie;
+using AukcniSystem.Models.Hledani;
+using AukcniSystem.Helper;
+using AukcniSystem.Models.Sdileni;
+
+namespace AukcniSystem.Controllers.AukceAdmin
+{
+    public class AukceAdminController : Controller
+    {
+        AukceAdminDotazy dotazyAukceAdmin = new AukceAdminDotazy();
+        KategorieDotazy dotazyMenu = new KategorieDotazy();
+        HledaniDotazy dotazyHledani = new HledaniDotazy();
+
+        #region Typy Aukce
+        public ActionResult TypyAukci()
+        {
+            List<typ_aukce> typyAukce = dotazyAukceAdmin.DejVseckyTypyAukci().ToList();
+
+            return View(typyAukce);
+        }
+
+         #region NovyTypAukce
+        public ActionResult NovyTypAukce()
+        {
+            return View();
+        }
+
+        [AcceptVerbs(HttpVerbs.Post)]
+        public ActionResult NovyTypAukce(FormCollection formHodnoty)
+        {
+            typ_aukce novyTyp = new typ_aukce();
+            novyTyp.typ_aukce_nazev = formHodnoty["typ_aukce_nazev"];
+            novyTyp.typ_aukce_popis = formHodnoty["typ_aukce_popis"];
+
+            if (novyTyp.IsValid)
+            {
+                dotazyAukceAdmin.UlozNovyTypAukce(novyTyp);
+                dotazyAukceAdmin.Save();
+
+                return RedirectToAction("TypyAukci");                
+            }
+            else
+            {
+                ControllerHelpers.AddRuleViolations(ModelState, novyTyp.GetRuleViolations());
+                return View(novyTyp);
+            }
+        }
+
+        #endregion
+
+        #region EditaceTypAukce
+        public ActionResult EditaceTypAukce(int id)
+        {
+            typ_aukce editovany = dotazyAukceAdmin.VratTypAukcePodleID(id);
+            return View(editovany);
+        }
+
+        [AcceptVerbs(HttpVerbs.Post)]
+        public ActionResult EditaceTypAukce(int id, FormCollection formHodnoty)
+        {
+            typ_aukce editovany = dotazyAukceAdmin.VratTypAukcePodleID(id);
+
+            if (editovany.IsValid)
+            {
+                UpdateModel(editovany);
+                dotazyAukceAdmin.Save();
+
+                return RedirectToAction("TypyAukci");
+            }
+            else
+            {
+                ControllerHelpers.AddRuleViolations(ModelState, editovany.GetRuleViolations());
+                return View(editovany);
+            }
+        } 
+
+        #endregion
+
+        #region SmazaniTypuAukce
+
+        public ActionResult SmazaniTypuAukce(int id)
+        {
+            typ_aukce smazanyTyp = dotazyAukceAdmin.VratTypAukcePodleID(id);
+            return View(smazanyTyp);
+        }
+
+        [AcceptVerbs(HttpVerbs.Post)]
+        public ActionResult SmazaniTypuAukce(int id, FormCollection formHodnoty)
+        {
+            int pocetAukciSvazanychSAktualnimTypem = dotazyAukceAdmin.PocetAukciSTypem(id);
+
+            typ_aukce smazanyTyp = dotazyAukceAdmin.VratTypAukcePodleID(id);                
+            
+
+            if (pocetAukciSvazanychSAktualnimTypem == 0)
+            {
+                dotazyAukceAdmin.SmazaniTypuAukce(smazanyTyp);
+                dotazyAukceAdmin.Save();
+
+                return RedirectToAction("TypyAukci");
+            }
+            else
+            {
+                ViewBag.TypMazani = "Typ nelze smazat neboť je přiřazen k " + pocetAukciSvazanychSAktualnimTypem + " aukcím!";
+                return View(smazanyTyp);
+            }
+        } 
+
+        #endregion
+        #endregion
+
+        #region UzivatelskeAukce
+
+       public ActionResult Index()
+        {
+            return View();
+        }
+
+       public ActionResult UzivatelskeAukce()
+       {
+           try
+           {
+               return View();
+           }
+           catch (Exception)
+               { 
+                return View();
+               }
+       }
+
+       [AcceptVerbs(HttpVerbs.Post)]
+       public ActionResult UzivatelskeAukce(FormCollection formHodnoty)
+       {
+           if (formHodnoty["AukceDruh"] == "Bezici")
+           {
+               ViewBag.Bezici = dotazyAukceAdmin.DejBeziciAukce().ToList();
+               foreach (aukce druh in ViewBag.Bezici as List<aukce>)
+               {
+                   ViewData["min" + druh.id_aukce] = dotazyHledani.VratMiniaturu(druh.id_aukce).ToList();
+               }
+
+           }
+           else if (formHodnoty["AukceDruh"] == "Ukonceny")
+           {
+               ViewBag.Ukonceny = dotazyAukceAdmin.DejUkonceneAukce().ToList();
+               foreach (aukce druh in ViewBag.Ukonceny as List<aukce>)
+               {
+                   ViewData["min" + druh.id_aukce] = dotazyHledani.VratMiniaturu(druh.id_aukce).ToList();
+               }
+           }
+           else if (formHodnoty["AukceDruh"] == "KeZverejneni")
+           {
+               ViewBag.KeZverejneni = dotazyAukceAdmin.DejKeZverejneniAukce().ToList();
+               foreach (aukce druh in ViewBag.KeZverejneni as List<aukce>)
+               {
+                   ViewData["min" + druh.id_aukce] = dotazyHledani.VratMiniaturu(druh.id_aukce).ToList();
+               }
+           }
+           else if (formHodnoty["AukceDruh"] == "Blokovane")
+           {
+               ViewBag.Blokovane = dotazyAukceAdmin.DejBlokovaneAukce().ToList();
+               foreach (aukce druh in ViewBag.Blokovane as List<aukce>)
+               {
+                   ViewData["min" + druh.id_aukce] = dotazyHledani.VratMiniaturu(druh.id_aukce).ToList();
+               }
+           }
+           else 
+           {
+           }
+           return View();
+       }
+
+       #region EditovatAukceAdmin
+       public ActionResult EditovatAukceAdmin(int id)
+       {
+           aukce editovana = dotazyAukceAdmin.DejAukci(id);
+           ViewBag.DobaDodaniHodnoty = dotazyAukceAdmin.GetDobaDodaniList();
+
+           return View(editovana);
+       }
+
+       [AcceptVerbs(HttpVerbs.Post)]
+       public ActionResult EditovatAukceAdmin(int id, FormCollection formHodnoty)
+       {
+           aukce editovana = dotazyAukceAdmin.DejAukci(id);
+           UpdateModel(editovana);
+           dotazyAukceAdmin.Save();
+
+           return RedirectToAction("Index", "AukceAdmin");
+       } 
+       #endregion
+
+       #region BlokovaniAukce
+       public ActionResult BlokaceAukce(int id)
+       {
+           aukce blokace = dotazyAukceAdmin.DejAukci(id);
+           return View(blokace);
+       }
+
+       [AcceptVerbs(HttpVerbs.Post)]
+       public ActionResult BlokaceAukce(int id, FormCollection formHodnoty)
+       {
+           aukce blokace = dotazyAukceAdmin.DejAukci(id);
+           UpdateModel(blokace);
+           dotazyAukceAdmin.Save();
+
+           return RedirectToAction("Index", "AukceAdmin");
+       } 
+       #endregion
+
+       #region PresunyAukce
+       public JsonResult KategorieSelectedPodkategorie(int idKat)
+       {
+           JsonResult result = new JsonResult();
+           List<SelectListItem> podkategorieHodnoty = dotazyMenu.GetPodKategorieList(idKat);
+           result.Data = podkategorieHodnoty.ToList();
+           result.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
+           return result;
+       }
+
+       public ActionResult PresunyAukce(int id)
+       {
+           //VLOZENI DAT DO DROPDOWNU
+           DropDownListModel ViewHolder = new DropDownListModel();
+           ViewHolder.HlavniKategorieValue = dotazyMenu.GetHlavniKategorieList();
+
+           int idHlavni = int.Parse(ViewHolder.HlavniKategorieValue[0].Value);
+           ViewHolder.PodkategorieValue = dotazyMenu.GetPodKategorieList(idHlavni);
+
+           try
+           {
+               //OSETRENI PROTI JINE VOLBE V ALERTU
+               int idPodKategorie = int.Parse(ViewHolder.PodkategorieValue[0].Value);
+               ViewHolder.PodPodkategorieValue = dotazyMenu.GetPodKategorieList(idPodKategorie);
+
+               //osetreni proti "1"-VLOZENE RUCNE - ValuProvider ---- Chyby:"Index stehla mimo hranice pole."
+               if (ViewHolder.PodPodkategorieValue.Count == 0)
+               {
+                   ViewHolder.PodPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
+               }
+           }
+           catch (ArgumentOutOfRangeException)
+           {
+               ViewHolder.PodPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
+           }
+           try
+           {
+               int idPodKategorie3 = int.Parse(ViewHolder.PodPodkategorieValue[0].Value);
+               ViewHolder.TriXPodkategorieValue = dotazyMenu.GetPodKategorieList(idPodKategorie3);
+
+               //osetreni proti "1"-VLOZENE RUCNE - ValuProvider ---- Chyby:"Index stehla mimo hranice pole."
+               if (ViewHolder.TriXPodkategorieValue.Count == 0)
+               {
+                   ViewHolder.TriXPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
+               }
+           }
+           catch (ArgumentOutOfRangeException)
+           {
+               ViewHolder.TriXPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
+           }
+
+           ViewBag.aukce = dotazyAukceAdmin.DejAukciIQ(id).ToList();
+           return View(ViewHolder);
+       }
+
+       [HttpPost]
+       public ActionResult PresunyAukce(int id, FormCollection formHodnoty)
+       {
+           aukce editovana = dotazyAukceAdmin.DejAukci(id);
+           if ((formHodnoty["id3PodKatgorie"] == null || int.Parse(formHodnoty["id3PodKatgorie"].ToString()) == 23) && (formHodnoty["idPodPodKatgorie"] == null || int.Parse(formHodnoty["idPodPodKatgorie"].ToString()) == 23))
+           {
+               editovana.id_kategorie_aukce = int.Parse(formHodnoty["idPodKategorie"].ToString());
+           }
+           else if ((formHodnoty["id3PodKatgorie"] == null || int.Parse(formHodnoty["id3PodKatgorie"].ToString()) == 23) && (formHodnoty["idPodPodKatgorie"] != null || int.Parse(formHodnoty["idPodPodKatgorie"].ToString()) != 23))
+           {
+               editovana.id_kategorie_aukce = int.Parse(formHodnoty["idPodPodKatgorie"].ToString());
+           }
+           else
+           {
+               editovana.id_kategorie_aukce = int.Parse(formHodnoty["id3PodKatgorie"].ToString());
+           }
+           UpdateModel(editovana);
+           dotazyAukceAdmin.Save();
+           return RedirectToAction("Index", "AukceAdmin");
+       }
+       #endregion
+        #endregion
+
+        #region DruhyDoruceni
+       public ActionResult DruhyDoruceni()
+       {
+           List<druh_doruceni> doruceni = dotazyAukceAdmin.DejVseckyDruhyDoruceni().ToList();
+           return View(doruceni);
+       }
+
+       #region VytvoritNovyDruhDoruceni
+       public ActionResult VytvorNovyDruhDoruceni()
+       {
+           return View();
+       }
+
+       [AcceptVerbs(HttpVerbs.Post)]
+       public ActionResult VytvorNovyDruhDoruceni(FormCollection formHodnoty)
+       {
+           druh_doruceni novyDruhDoruceni = new druh_doruceni();
+
+           novyDruhDoruceni.druh_doruceni_nazev = formHodnoty["druh_doruceni_nazev"];
+           novyDruhDoruceni.druh_doruceni_popis = formHodnoty["druh_doruceni_popis"];
+
+           if (novyDruhDoruceni.IsValid)
+           {
+               dotazyAukceAdmin.UlozNovyDruhDoruceni(novyDruhDoruceni);
+               dotazyAukceAdmin.Save();
+
+               return RedirectToAction("DruhyDoruceni");
+           }
+           else
+           {
+               ControllerHelpers.AddRuleViolations(ModelState, novyDruhDoruceni.GetRuleViolations());
+               return View(novyDruhDoruceni);
+           }
+       } 
+       #endregion
+
+       #region EditovatDruhyDoručení
+       public ActionResult EditaceDruhuDoruceni(int id)
+       {
+           druh_doruceni upravovany = dotazyAukceAdmin.DejDruhDoruceni(id);
+           return View(upravovany);
+       }
+
+       [AcceptVerbs(HttpVerbs.Post)]
+       public ActionResult EditaceDruhuDoruceni(int id, FormCollection formHodnoty)
+       {
+           druh_doruceni upravovany = dotazyAukceAdmin.DejDruhDoruceni(id);
+           if (upravovany.IsValid)
+           {
+               UpdateModel(upravovany);
+               dotazyAukceAdmin.Save();
+
+               return RedirectToAction("DruhyDoruceni");
+           }
+           else
+           {
+               ControllerHelpers.AddRuleViolations(ModelState, upravovany.GetRuleViolations());
+               return View(upravovany);
+           }
+
+       } 
+       #endregion
+
+        #endregion
+
+        #region DobyDodani
+
+       public ActionResult DobyDodani()
+       {
+           List<doba_dodani> dobyDodani = dotazyAukceAdmin.DejVseckyDobyDodani().ToList();
+           return View(dobyDodani);
+       }
+
+       #region VytvoritNovouDobuDodani
+       public ActionResult VytvoritNovouDobuDodani()
+       {
+           return View();
+       }
+
+       [AcceptVerbs(HttpVerbs.Post)]
+       public ActionResult VytvoritNovouDobuDodani(FormCollection formHodnoty)
+       {
+           doba_dodani novaDobaDodani = new doba_dodani();
+
+           novaDobaDodani.doba_dodani_nazev = formHodnoty["doba_dodani_nazev"];
+
+           if (novaDobaDodani.IsValid)
+           {
+               dotazyAukceAdmin.UlozNovouDobuDodani(novaDobaDodani);
+               dotazyAukceAdmin.Save();
+
+               return RedirectToAction("DobyDodani");
+           }
+           else
+           {
+               ControllerHelpers.AddRuleViolations(ModelState, novaDobaDodani.GetRuleViolations());
+               return View(novaDobaDodani);
+           }
+       } 
+       #endregion
+
+       #region EditovatDobudodani
+       public ActionResult EditovatDobudodani(int id)
+       {
+           doba_dodani editovana = dotazyAukceAdmin.DejDobuDodani(id);
+           return View(editovana);
+       }
+
+       [AcceptVerbs(HttpVerbs.Post)]
+       public ActionResult EditovatDobudodani(int id, FormCollection formHodnoty)
+       {
+           doba_dodani editovana = dotazyAukceAdmin.DejDobuDodani(int.Parse(formHodnoty["id_doba_dodani"]));
+
+           if (ModelState.IsValid)
+           {
+               try
+               {
+                   UpdateModel(editovana);
+                   dotazyAukceAdmin.Save();
+                   return RedirectToAction("DobyDodani");
+               }
+               catch (Exception)
+               {
+                   ControllerHelpers.AddRuleViolations(ModelState, editovana.GetRuleViolations());
+                   return View(editovana);
+               }
+           }
+           else
+               return View();
+
+       } 
+        #endregion
+
+        #endregion
+    }
+}

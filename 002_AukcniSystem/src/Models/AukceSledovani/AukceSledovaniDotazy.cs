@@ -1,0 +1,48 @@
+using System.Linq;
+using System.Web;
+
+namespace AukcniSystem.Models.AukceSledovani
+{
+    public class AukceSledovaniDotazy
+    {
+        #region --Interface--
+        private AukcniSystemDataContext db = new AukcniSystemDataContext();
+        #endregion //--Interface--
+
+        public aukce VratAukciPodleID(int idAukce)
+        {
+            var aukce = (from auk in db.aukces
+                         where auk.id_aukce == idAukce
+                         select auk).SingleOrDefault();
+            return aukce;
+        }
+
+        public sledovani_aukci DejSledovani(int idUziv, int idAukce)
+        {
+            var ZjistiSledovaniAukci = from tbSledovaniAukce in db.sledovani_aukcis
+                                       where tbSledovaniAukce.id_aukce == idAukce &&
+                                       tbSledovaniAukce.id_uzivatele == idUziv
+                                       select tbSledovaniAukce;
+
+            return ZjistiSledovaniAukci.SingleOrDefault();
+        }
+
+        public void UlozeniSledovani(sledovani_aukci sledovani)
+        {
+            db.sledovani_aukcis.InsertOnSubmit(sledovani);
+        }
+        //--------
+
+        //--------
+        public void SmazatSledovaniAukci(sledovani_aukci sledovani)
+        {
+            db.sledovani_aukcis.DeleteOnSubmit(sledovani);
+        }
+
+        public void Save()
+        {
+            db.SubmitChanges();
+        }
+        //--------
+    }
+}
