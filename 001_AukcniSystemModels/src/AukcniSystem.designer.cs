@@ -273,7 +273,7 @@ namespace AukcniSystem.Models {
 	}
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.doba_dodani")]
-	public class doba_dodani : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class doba_dodani : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -372,7 +372,7 @@ namespace AukcniSystem.Models {
 	}
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.druh_doruceni")]
-	public class druh_doruceni : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class druh_doruceni : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);

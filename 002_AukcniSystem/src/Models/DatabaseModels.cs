@@ -515,3 +515,77 @@ namespace AukcniSystem.Models
         }
     }
 }
+namespace AukcniSystem.Models
+{
+    public partial class interni_zpravy
+    {
+        public bool IsValid
+        {
+            get { return (GetRuleViolations().Count() == 0); }
+        }
+        public IEnumerable<RuleViolation> GetRuleViolations()
+        {
+            if (String.IsNullOrEmpty(this.predmet))
+                yield return new RuleViolation("Kolonka předmět je povinná!", "predmet");
+            if (String.IsNullOrEmpty(this.telo_interky))
+                yield return new RuleViolation("Kolonka tělo zprávy je povinná!", "telo_interky");
+        }
+        partial void OnValidate(System.Data.Linq.ChangeAction action)
+        {
+            if (!IsValid)
+                throw new ApplicationException("Uložení se nepodařilo kvůli nedodržení business pravidel");
+        }
+    }
+}
+namespace AukcniSystem.Models
+{
+    public partial class kategorie_aukce
+    {
+        public bool IsValid
+        {
+            get { return (GetRuleViolations().Count() == 0); }
+        }
+        public IEnumerable<RuleViolation> GetRuleViolations()
+        {
+            if (String.IsNullOrEmpty(this.nazev))
+                yield return new RuleViolation("Kolonka název je povinná!", "nazev");
+        }
+        partial void OnValidate(System.Data.Linq.ChangeAction action)
+        {
+            if (!IsValid)
+                throw new ApplicationException("Uložení se nepodařilo kvůli nedodržení business pravidel");
+        }
+    }
+}
+namespace AukcniSystem.Models
+{
+    public partial class druh_doruceni
+    {
+        public bool IsValid
+        {
+            get { return (GetRuleViolations().Count() == 0); }
+        }
+        public IEnumerable<RuleViolation> GetRuleViolations()
+        {
+            if (String.IsNullOrEmpty(this.druh_doruceni_nazev))
+                yield return new RuleViolation("Kolonka název je povinná!", "druh_doruceni_nazev");
+            if (String.IsNullOrEmpty(this.druh_doruceni_popis))
+                yield return new RuleViolation("Kolonka popis je povinná!", "druh_doruceni_popis");
+        }
+    }
+}
+namespace AukcniSystem.Models
+{
+    public partial class doba_dodani
+    {
+        public bool IsValid
+        {
+            get { return (GetRuleViolations().Count() == 0); }
+        }
+        public IEnumerable<RuleViolation> GetRuleViolations()
+        {
+            if (String.IsNullOrEmpty(this.doba_dodani_nazev))
+                yield return new RuleViolation("Kolonka název je povinná!", "doba_dodani_nazev");
+        }
+    }
+}

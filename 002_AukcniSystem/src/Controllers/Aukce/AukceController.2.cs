@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using AukcniSystem.funkce;
 using AukcniSystem.Models.Aukce;
 using AukcniSystem.Models;
 

@@ -1,5 +1,4 @@
 using AukcniSystem.Models;
-using AukcniSystem.Providers;
 using System;
 using System.Linq;
 using System.Web;

@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using System.Data.Linq;
 using AukcniSystem.Models;
 using AukcniSystem.Models.Aukce;
-using AukcniSystem.Models.AukceDatabaze;
 
 namespace AukcniSystem.Controllers.Aukce
 {

@@ -5,8 +5,6 @@ using System.Web.Mvc;
 using AukcniSystem.Models;
 using System.Net.Mail;
 using System.Web.Security;
-using AukcniSystem.Business;
-using AukcniSystem.Helpers.Aukce;
 using System.Data.SqlClient;
 using System.Web.UI;
 

@@ -1,15 +1,11 @@
 using System;
-using AukcniSystem.Models.Uzivatel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using AukcniSystem.Models.Aukce;
-using AukcniSystem.Models.AukceHistorie;
 using AukcniSystem.Models;
-using AukcniSystem.Models.Messages;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using AukcniSystem.Models.Admin;
 using AukcniSystem.Models.Kategorie;
 
 namespace AukcniSystem.Controllers.Aukce

@@ -9,7 +9,6 @@ using AukcniSystem.Models.AukceAdmin;
 using AukcniSystem.Models.Kategorie;
 using AukcniSystem.Models.Hledani;
 using AukcniSystem.Helper;
-using AukcniSystem.Models.Sdileni;
 
 namespace AukcniSystem.Controllers.AukceAdmin
 {

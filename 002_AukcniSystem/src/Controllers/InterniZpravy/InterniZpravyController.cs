@@ -7,11 +7,9 @@ using System.Web.Security;
 
 
 using AukcniSystem.Models; //povoleni vyžívání klasů z daného namespace
-using AukcniSystem.Models.Uzivatele;    //povolení používat třídny z daného namespace
 using AukcniSystem.Models.InterniZpravy;
 using AukcniSystem.Models.Aukce;
 using AukcniSystem.Helper;
-using AukcniSystem.Models.Enumeratory;
 
 
 

@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using AukcniSystem.Models;
 using AukcniSystem.Models.UzivateleAdmin;
-using AukcniSystem.Classes.Emaily;
 using AukcniSystem.Helper;
 
 namespace AukcniSystem.Controllers.UzivateleAdmin

@@ -27,6 +27,30 @@ namespace AukcniSystem.Models.Aukce
                 .OrderBy(tbZakoupeno => tbZakoupeno.datum_prihozu);
         }  
 
+        //Získá aukce, na které uživatel přihazuje a které ještě běží
+        public IQueryable<AukceZakoupenoPohled> DejPrihazuji(int idUziv)
+        {
+            return db.AukceZakoupenoPohleds
+                .Where(tbPrihazuji => tbPrihazuji.datum_konec > DateTime.Now
+                    && db.prihozy_aukces.Any(tbPrihozy => tbPrihozy.id_aukce == tbPrihazuji.id_aukce && tbPrihozy.id_uzivatele == idUziv))
+                .OrderBy(tbPrihazuji => tbPrihazuji.datum_konec);
+        }
+
+        //Získá ukončené aukce, na které uživatel přihazoval a nevyhrál je
+        public IQueryable<AukceZakoupenoPohled> DejNevyhrano(int idUziv)
+        {
+            return db.AukceZakoupenoPohleds
+                .Where(tbNevyhrano => tbNevyhrano.prihazovatel != idUziv && tbNevyhrano.datum_konec < DateTime.Now
+                    && db.prihozy_aukces.Any(tbPrihozy => tbPrihozy.id_aukce == tbNevyhrano.id_aukce && tbPrihozy.id_uzivatele == idUziv))
+                .OrderBy(tbNevyhrano => tbNevyhrano.datum_konec);
+        }
+
+        //Nalezne počet komentářů, které vystavovatel obdržel
+        public int PocetKomentaruVystavovatele(int idUziv)
+        {
+            return db.KomentareAukcePohleds.Count(tbKomentare => tbKomentare.id_uzivatele_vystavovatel == idUziv && tbKomentare.vyherce_komentar != null);
+        }
+
         //Nalezne aukci podle ID
         public aukce VratAukciPodleID(int idAukce)
         {
@@ -311,9 +335,9 @@ namespace AukcniSystem.Models.Aukce
         //Vrátí konce aukce za 2 hodiny
    public IQueryable<aukce> DejKonciciAukce()
    {
-       // The end time must equal the current instant minus two hours exactly, to the database's
-       // time precision. DateTime.Now is read when the query is built and sent as a parameter.
-       return db.aukces.Where(tbAukce => tbAukce.datum_konec == DateTime.Now.AddHours(-2));
+       // Auctions still running that end within the next two hours. DateTime.Now is read when
+       // the query is built and sent as a parameter.
+       return db.aukces.Where(tbAukce => tbAukce.datum_konec > DateTime.Now && tbAukce.datum_konec <= DateTime.Now.AddHours(2));
    }
    //Přídá aukci do tabky
    public void ZalozitAukci(aukce novaAukce)

@@ -17,6 +17,13 @@ namespace AukcniSystem.Models.AukceSledovani
             return aukce;
         }
 
+        public IQueryable<sledovani_aukci> DejUzivateloviSledovaneAukce(int idUziv)
+        {
+            return from tbSledovaniAukce in db.sledovani_aukcis
+                   where tbSledovaniAukce.id_uzivatele == idUziv
+                   select tbSledovaniAukce;
+        }
+
         public sledovani_aukci DejSledovani(int idUziv, int idAukce)
         {
             var ZjistiSledovaniAukci = from tbSledovaniAukce in db.sledovani_aukcis

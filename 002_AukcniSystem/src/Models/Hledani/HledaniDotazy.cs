@@ -117,6 +117,22 @@ namespace AukcniSystem.Models.Hledani
                    select tbUzivatele;
         }
 
+        /// <summary>
+        /// Vyhledávání podle města z uživatelovy adresy
+        /// </summary>
+        /// <param name="mesto">Město</param>
+        /// <returns>Uživatel-user</returns>
+        public IQueryable<uzivatel> HledejUzivateleDleMesta(string mesto)
+        {
+            string hledaneMesto = "%" + mesto + "%";
+
+            return (from tbUzivatele in db.uzivatels
+                    join tbUzivAdresa in db.uziv_adresas on tbUzivatele.id_uzivatele equals tbUzivAdresa.id_uzivatele
+                    join tbAdresa in db.adresas on tbUzivAdresa.id_adresa equals tbAdresa.id_adresa
+                    where SqlMethods.Like(tbAdresa.mesto, hledaneMesto)
+                    select tbUzivatele).Distinct();
+        }
+
 
     }
 }

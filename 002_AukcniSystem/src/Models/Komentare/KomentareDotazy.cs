@@ -31,6 +31,38 @@ namespace AukcniSystem.Models.Komentare
             return db.AukceProKomentarePohleds.Where(tbAukceProKomentare => tbAukceProKomentare.id_vyherce == idUziv || tbAukceProKomentare.id_vystavovatele == idUziv).OrderByDescending(tbAukceProKomentare => tbAukceProKomentare.datum_konec);
         }
 
+        /// <summary>
+        /// Komentáře, které uživatel udělil jako výherce aukce
+        /// </summary>
+        public IQueryable<KomentareAukcePohled> KomentareUdeleneJakoVyherceAukce(int idUziv)
+        {
+            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vyherce == idUziv && tbKomentare.vyherce_komentar != null);
+        }
+
+        /// <summary>
+        /// Komentáře, které uživatel udělil jako vystavovatel aukce
+        /// </summary>
+        public IQueryable<KomentareAukcePohled> KomentareUdeleneJakoVystavovatel(int idUziv)
+        {
+            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vystavovatel == idUziv && tbKomentare.vystavovatel_komentar != null);
+        }
+
+        /// <summary>
+        /// Komentáře, které uživatel jako výherce obdržel od vystavovatele
+        /// </summary>
+        public IQueryable<KomentareAukcePohled> KomentareObdrzeneOdVystavovatele(int idUziv)
+        {
+            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vyherce == idUziv && tbKomentare.vystavovatel_komentar != null);
+        }
+
+        /// <summary>
+        /// Komentáře, které uživatel jako vystavovatel obdržel od výherce
+        /// </summary>
+        public IQueryable<KomentareAukcePohled> KomentareObdrzeneOdVyhercu(int idUziv)
+        {
+            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vystavovatel == idUziv && tbKomentare.vyherce_komentar != null);
+        }
+
         public IQueryable<typ_komentare> VratVseckyTypyKomentaru()
         {
             return db.typ_komentares;

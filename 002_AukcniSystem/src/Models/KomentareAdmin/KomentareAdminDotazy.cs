@@ -46,6 +46,47 @@ namespace AukcniSystem.Models.KomentareAdmin
         }
 
         //--------
+        /// <summary>
+        /// Komentáře, které uživatel udělil jako výherce aukce
+        /// </summary>
+        public IQueryable<KomentareAukcePohled> KomentareUdeleneJakoVyherceAukce(long idUziv)
+        {
+            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vyherce == idUziv && tbKomentare.vyherce_komentar != null);
+        }
+
+        /// <summary>
+        /// Komentáře, které uživatel udělil jako vystavovatel aukce
+        /// </summary>
+        public IQueryable<KomentareAukcePohled> KomentareUdeleneJakoVystavovatel(long idUziv)
+        {
+            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vystavovatel == idUziv && tbKomentare.vystavovatel_komentar != null);
+        }
+
+        /// <summary>
+        /// Komentáře, které uživatel jako výherce obdržel od vystavovatele
+        /// </summary>
+        public IQueryable<KomentareAukcePohled> KomentareObdrzeneOdVystavovatele(long idUziv)
+        {
+            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vyherce == idUziv && tbKomentare.vystavovatel_komentar != null);
+        }
+
+        /// <summary>
+        /// Komentáře, které uživatel jako vystavovatel obdržel od výherce
+        /// </summary>
+        public IQueryable<KomentareAukcePohled> KomentareObdrzeneOdVyhercu(long idUziv)
+        {
+            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vystavovatel == idUziv && tbKomentare.vyherce_komentar != null);
+        }
+
+        //--------
+        public int PocetKomentaruSTypem(int idTypu)
+        {
+            // Počítají se komentáře výherců i vystavovatelů s tímto typem
+            return db.vyherce_komentares.Count(tbKomentar => tbKomentar.id_typ_komentare == idTypu)
+                + db.vystavovatel_komentares.Count(tbKomentar => tbKomentar.id_typ_komentare == idTypu);
+        }
+
+        //--------
         public vyherce_komentare DejKomentarVyherce(int idPrihozu)
         {
             var vratKomentarVyherce = (from id in db.vyherce_komentares
