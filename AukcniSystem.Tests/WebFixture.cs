@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using Xunit;
+
+namespace AukcniSystem.Tests
+{
+    /// <summary>
+    /// Spustí web tak, jako README (start.sh), nad kopií webového kořene s čerstvou databází ze schématu.
+    /// </summary>
+    public class WebFixture : IDisposable
+    {
+        public static readonly string Koren = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+        public readonly string Web = Path.Combine(Path.GetTempPath(), "aukce-test-" + Guid.NewGuid().ToString("N"));
+        public readonly string Adresa;
+        readonly string run;
+
+        public WebFixture()
+        {
+            int port = 18000 + new Random().Next(1000) * 2;
+            Adresa = "http://127.0.0.1:" + port;
+            run = Web + "-run";
+            Spust("cp", "-r " + Path.Combine(Koren, "002_AukcniSystem/src") + " " + Web);
+            Spust("rm", "-rf " + Web + "/obj " + Web + "/App_Data/AukcniSystem.sdf " + Web + "/Content/fotky");
+            Spust("bash", Path.Combine(Koren, "start.sh"), new Dictionary<string, string> { { "AUKCE_PORT", port.ToString() }, { "AUKCE_WEB", Web }, { "AUKCE_RUN", run } });
+        }
+
+        static void Spust(string program, string argumenty, Dictionary<string, string> prostredi = null)
+        {
+            var info = new ProcessStartInfo(program, argumenty) { UseShellExecute = false };
+            if (prostredi != null)
+                foreach (var p in prostredi) info.EnvironmentVariables[p.Key] = p.Value;
+            using (var proces = Process.Start(info))
+                proces.WaitForExit();
+        }
+
+        /// <summary>Nový návštěvník: vlastní cookies (session), přesměrování se sledují.</summary>
+        public Navstevnik Navstevnik() => new Navstevnik(Adresa);
+
+        public void Dispose()
+        {
+            Spust("bash", Path.Combine(Koren, "start.sh") + " stop", new Dictionary<string, string> { { "AUKCE_WEB", Web }, { "AUKCE_RUN", run } });
+            Spust("rm", "-rf " + Web + " " + run);
+        }
+    }
+
+    public class Navstevnik
+    {
+        readonly HttpClient klient;
+
+        public Navstevnik(string adresa)
+        {
+            klient = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(adresa), Timeout = TimeSpan.FromMinutes(2) };
+        }
+
+        public string Get(string url) => Precti(klient.GetAsync(url).Result);
+
+        public string Post(string url, params string[] poleAHodnoty)
+        {
+            var pole = new List<KeyValuePair<string, string>>();
+            for (int i = 0; i < poleAHodnoty.Length; i += 2)
+                pole.Add(new KeyValuePair<string, string>(poleAHodnoty[i], poleAHodnoty[i + 1]));
+            return Precti(klient.PostAsync(url, new FormUrlEncodedContent(pole)).Result);
+        }
+
+        public HttpResponseMessage Odeslat(HttpRequestMessage pozadavek) => klient.SendAsync(pozadavek).Result;
+
+        static string Precti(HttpResponseMessage odpoved)
+        {
+            string telo = WebUtility.HtmlDecode(odpoved.Content.ReadAsStringAsync().Result);
+            if (!odpoved.IsSuccessStatusCode)
+                throw new Exception((int)odpoved.StatusCode + " " + odpoved.RequestMessage.RequestUri + "\n" + telo);
+            return telo;
+        }
+    }
+
+    [CollectionDefinition("Web")]
+    public class WebKolekce : ICollectionFixture<WebFixture> { }
+}
