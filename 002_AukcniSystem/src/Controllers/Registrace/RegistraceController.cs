@@ -61,8 +61,8 @@ namespace AukcniSystem.Controllers.Registrace
                 id_role = int.Parse("5")
             };
 
-            // An empty date leaves datum_narozeni unset and only sets a message; a non-empty value
-            // that is not a date makes DateTime.Parse throw instead of reporting an error.
+            // An empty date leaves datum_narozeni unset and sets a message, which stops the save; a
+            // non-empty value that is not a date makes DateTime.Parse throw instead of reporting an error.
             if (formHodnoty["datum_narozeni"] == "")
             {
                 ViewBag.Datum = "Datum je špatně zadané nebo chybí!";
@@ -73,7 +73,7 @@ namespace AukcniSystem.Controllers.Registrace
             }
 
             // The e-mail is stored only if isEmail accepts it; otherwise mail stays unset and a
-            // message is shown.
+            // message is shown instead of saving.
             if (user.isEmail(formHodnoty["mail"]))
             {
                 user.mail = formHodnoty["mail"];
@@ -138,8 +138,8 @@ namespace AukcniSystem.Controllers.Registrace
                 }
             }
 
-            // validace formuláře o uživateli a adrese
-            if (user.IsValid && adr.IsValid) 
+            // validace formuláře o uživateli a adrese (i hlášky o datu, e-mailu, čísle domu a PSČ)
+            if (user.IsValid && adr.IsValid && ViewBag.Datum == null && ViewBag.JeMail == null && ViewBag.CisloDomu == null && ViewBag.Psc == null) 
             {
                 // provedení insertu do databáze + ulození změn
                 reg.RegistrujUzivatele(user, adr);

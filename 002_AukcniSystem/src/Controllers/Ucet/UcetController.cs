@@ -38,10 +38,10 @@ namespace AukcniSystem.Controllers.Ucet
             var uzivatel = ucet.DejUzivatele(int.Parse(Session["idUziv"].ToString()));
             var uzAdr = ucet.DejUzivAdres(int.Parse(Session["idUziv"].ToString()));
             var adresa = ucet.DejAdresu((int)uzAdr.id_adresa);
+            UpdateModel(uzivatel, null, null, new[] { "id_uzivatele", "id_role", "role", "heslo" });
+            UpdateModel(adresa, null, null, new[] { "id_adresa" });
             if (uzivatel.IsValid && adresa.IsValid)
             {
-                UpdateModel(uzivatel, null, null, new[] { "id_uzivatele", "id_role", "role", "heslo" });
-                UpdateModel(adresa, null, null, new[] { "id_adresa" });
                 ucet.Save();
                 return RedirectToAction("Index", "Ucet");
             }
