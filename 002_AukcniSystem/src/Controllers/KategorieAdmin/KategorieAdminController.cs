@@ -90,7 +90,9 @@ namespace AukcniSystem.Controllers.KategorieAdmin
             else
             {
                 ControllerHelpers.AddRuleViolations(ModelState, upraveni.GetRuleViolations());
-                ViewBag.PodKategorie = dotazyKategorieAdmin.VratKategoriiPodleIdPodKategorie((int)upraveni.kategorie_aukce1.id_pod_kategorie);
+                ViewBag.HlavniKategorie = dotazyKategorieAdmin.DejKategorieKdeIdPodKatJeNull().ToList();
+                if (upraveni.kategorie_aukce1.id_pod_kategorie != null) //sourozenci nadřazené kategorie jen pod hlavní kategorií
+                    ViewBag.PodKategorie = dotazyKategorieAdmin.VratKategoriiPodleIdPodKategorie((int)upraveni.kategorie_aukce1.id_pod_kategorie);
                 return View(upraveni);
             }
            
@@ -215,7 +217,10 @@ namespace AukcniSystem.Controllers.KategorieAdmin
 
         public ActionResult Delete(int id)
         {
-            return View();
+            kategorie_aukce smazanaKategorie = dotazyKategorieAdmin.VratKategoriePodleIDKategorieAukce(id);
+            if (smazanaKategorie == null)
+                return RedirectToAction("Index");
+            return View(smazanaKategorie);
         }
 
 
@@ -225,13 +230,25 @@ namespace AukcniSystem.Controllers.KategorieAdmin
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {
-            try
-            {
+            kategorie_aukce smazanaKategorie = dotazyKategorieAdmin.VratKategoriePodleIDKategorieAukce(id);
+            if (smazanaKategorie == null)
                 return RedirectToAction("Index");
-            }
-            catch
+            //kategorii lze smazat, jen pokud nemá podkategorie ani aukce
+            int pocetPodkategorii = dotazyKategorieAdmin.VratKategoriiPodleIdPodKategorie(id).Count();
+            int pocetAukci = dotazyKategorieAdmin.PocetAukciVKategorii(id);
+
+            if (pocetPodkategorii == 0 && pocetAukci == 0)
             {
-                return View();
+                dotazyKategorieAdmin.SmazatKategorii(smazanaKategorie);
+                dotazyKategorieAdmin.Save();
+                if (smazanaKategorie.id_pod_kategorie == null)
+                    return RedirectToAction("ZobrazHlKategorie");
+                return RedirectToAction("DetailsHlKategorie", new { id = smazanaKategorie.id_pod_kategorie });
+            }
+            else
+            {
+                ViewBag.KategorieMazani = "Kategorii nelze smazat, neboť obsahuje " + pocetPodkategorii + " podkategorií a " + pocetAukci + " aukcí!";
+                return View(smazanaKategorie);
             }
         }
     }

@@ -69,10 +69,10 @@ namespace AukcniSystem.Controllers.KomentareAdmin
         {
             //zjistí se vybraný typ komentáře se zadaným ID
             typ_komentare vybranyKomentar = dotazyKomentareAdmin.DejTypKomentarePodleID(id);
+            UpdateModel(vybranyKomentar);
             //pokud je objekt v pořádku
             if (vybranyKomentar.IsValid)
             {
-                UpdateModel(vybranyKomentar);
                 dotazyKomentareAdmin.Save();
                 return RedirectToAction("TypyKomentaru"); //přesměrování na seznam typů komentářů
             }
@@ -89,7 +89,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
         {
             typ_komentare typKomentare = dotazyKomentareAdmin.DejTypKomentarePodleID(id);
             if (typKomentare == null)
-                return View("TypyKomentaru");
+                return RedirectToAction("TypyKomentaru");
             return View(typKomentare);
         }
         [AcceptVerbs(HttpVerbs.Post)]
@@ -99,7 +99,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
             int pocetKomentaruTypu = dotazyKomentareAdmin.PocetKomentaruSTypem(id);
             typ_komentare typKomentare = dotazyKomentareAdmin.DejTypKomentarePodleID(id);
             if (typKomentare == null)
-                return View("TypyKomentaru");
+                return RedirectToAction("TypyKomentaru");
             if (pocetKomentaruTypu == 0)
             {
                 dotazyKomentareAdmin.SmazaniTypuKomentare(typKomentare);
@@ -167,6 +167,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
             ViewBag.PocetOdrzenychKomentaru = PocetOdrzenychKomentaru;
 
             ViewBag.Uzivatel = dotazyKomentareAdmin.ZiskatUzivatelePodleId(id).nick;
+            ViewBag.PrihozyVyhercu = dotazyKomentareAdmin.DejPrihozyKomentaruVyhercu(); //pro odkazy na editaci a smazání komentářů výherců
             //načtení jednotlivých komentářů
             if (formHodnoty["KomentarVyber"] == "UdeleneJakoVyherce")
             {
@@ -210,11 +211,11 @@ namespace AukcniSystem.Controllers.KomentareAdmin
        {
            //požadavek na editování komentáře, který přišel z metody VypisKomentaru
            vystavovatel_komentare vybranyKomentar = dotazyKomentareAdmin.DejKomentarVystavovatele(id);
+           //požadavek na editaci pro model vybraný komentar
+           UpdateModel(vybranyKomentar);//update obsah z formu
 
            if (vybranyKomentar.IsValid)
            {
-               //požadavek na editaci pro model vybraný komentar
-               UpdateModel(vybranyKomentar);//update obsah z formu
                dotazyKomentareAdmin.Save(); //save přes data context do databáze
                ViewBag.UzivateleCombo = dotazyKomentareAdmin.DejVseckyUzivatele().ToList();
                return RedirectToAction("KomentareUzivatelu"); //požadvek na přesměrování na stránku výpisu komentářů vybraného uživatele
@@ -222,6 +223,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
            else
            {
                ControllerHelpers.AddRuleViolations(ModelState, vybranyKomentar.GetRuleViolations());
+               ViewBag.TypyKomentaru = dotazyKomentareAdmin.DejVseckyKomentare().ToList();
                return View(vybranyKomentar);
            }
        }
@@ -243,11 +245,11 @@ namespace AukcniSystem.Controllers.KomentareAdmin
         {
             //požadavek na editování komentáře, který přišel z metody VypisKomentaru
             vyherce_komentare vybranyKomentar = dotazyKomentareAdmin.DejKomentarVyherce(id);
+            //požadavek na editaci pro model vybraný komentar
+            UpdateModel(vybranyKomentar);//update obsah z formu
 
             if (vybranyKomentar.IsValid)
             {
-                //požadavek na editaci pro model vybraný komentar
-                UpdateModel(vybranyKomentar);//update obsah z formu
                 dotazyKomentareAdmin.Save(); //save přes data context do databáze
                 ViewBag.UzivateleCombo = dotazyKomentareAdmin.DejVseckyUzivatele().ToList();
                 return RedirectToAction("KomentareUzivatelu"); //požadvek na přesměrování na stránku výpisu komentářů vybraného uživatele
@@ -255,6 +257,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
             else
             {
                 ControllerHelpers.AddRuleViolations(ModelState, vybranyKomentar.GetRuleViolations());
+                ViewBag.TypyKomentaru = dotazyKomentareAdmin.DejVseckyKomentare().ToList();
                 return View(vybranyKomentar);
             }
         }

@@ -73,7 +73,7 @@ namespace AukcniSystem.Controllers.RoleAdmin
             }
             catch
             {
-                return View();
+                return View(roleEditovana);
             }
         }
 
@@ -85,7 +85,7 @@ namespace AukcniSystem.Controllers.RoleAdmin
             role roleSmazat = dotazyRole.VratRoliPodleId(id);
             //pokud id role neexistuje:
             if (roleSmazat == null)
-                return View("Index");   //vyber si pro editaci ze seznamu rolí
+                return RedirectToAction("Index");   //vyber si pro editaci ze seznamu rolí
             else
                 return View(roleSmazat);    //najdi podle id příslušnou roli
         }
@@ -113,7 +113,7 @@ namespace AukcniSystem.Controllers.RoleAdmin
             }//jestliže nastane chyba
             catch
             {
-                return View();
+                return RedirectToAction("Index");
             }
         }
     }

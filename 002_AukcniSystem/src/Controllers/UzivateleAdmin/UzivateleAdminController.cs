@@ -37,10 +37,10 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
                 catch (Exception)
                 {
                     ViewBag.ErrorZaskrtnuti = "Nevybral sis roli, kterou chceš zobrazit!";
-                    return View();
+                    return View(viewData);
                 }
             }
-            return View();
+            return View(viewData);
         }
 
         public ActionResult ZobrazeniUzivatelu()
@@ -75,11 +75,11 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
             uzivatel editovanyUzivatel = dotazyUzivAdmin.DejUzivatele(id);
             uziv_adresa uziv_Adresa = dotazyUzivAdmin.DejUzivAdres(id);
             adresa adresa = dotazyUzivAdmin.DejAdresuPodleIDAdresy((int)uziv_Adresa.id_adresa);
+            UpdateModel(editovanyUzivatel);
+            UpdateModel(adresa);
 
-            if (editovanyUzivatel.IsValid)
+            if (editovanyUzivatel.IsValid && adresa.IsValid)
             {
-                UpdateModel(editovanyUzivatel);
-                UpdateModel(adresa);
                 dotazyUzivAdmin.Save();
                 return RedirectToAction("DetailUzivatele", "UzivateleAdmin", new { id = editovanyUzivatel.id_uzivatele });
             }
@@ -89,7 +89,7 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
                 ControllerHelpers.AddRuleViolations(ModelState, adresa.GetRuleViolations());
             }
 
-            return View(editovanyUzivatel);
+            return EditaceUzivatele(id); //formulář znovu i s adresou a rolemi
         }
 
         public ActionResult GenerovaniNovehoHesla()
@@ -146,19 +146,31 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
 
         public ActionResult Delete(int id)
         {
-            return View();
+            uzivatel mazanyUzivatel = dotazyUzivAdmin.DejUzivatele(id);
+            if (mazanyUzivatel == null)
+                return RedirectToAction("Index");
+            return View(mazanyUzivatel);
         }
 
         [HttpPost]
         public ActionResult Delete(int id, FormCollection collection)
         {
-            try
+            uzivatel mazanyUzivatel = dotazyUzivAdmin.DejUzivatele(id);
+            if (mazanyUzivatel == null)
+                return RedirectToAction("Index");
+            //uživatele lze smazat, jen pokud na něm nic nezávisí
+            int pocetZavislosti = dotazyUzivAdmin.PocetZavislostiUzivatele(id);
+
+            if (pocetZavislosti == 0)
             {
+                dotazyUzivAdmin.SmazatUzivatele(mazanyUzivatel);
+                dotazyUzivAdmin.Save();
                 return RedirectToAction("Index");
             }
-            catch
+            else
             {
-                return View();
+                ViewBag.UzivatelMazani = "Uživatele nelze smazat, neboť na něm závisí " + pocetZavislosti + " záznamů (aukce, příhozy, zprávy, sledované aukce)!";
+                return View(mazanyUzivatel);
             }
         }
     }

@@ -84,6 +84,19 @@ namespace AukcniSystem.Models.KategorieAdmin
             db.kategorie_aukces.InsertOnSubmit(kategorie);
         }
 
+        /// <summary>
+        /// Počet aukcí zařazených přímo do kategorie
+        /// </summary>
+        public int PocetAukciVKategorii(int idKategorie)
+        {
+            return db.aukces.Count(tbAukce => tbAukce.id_kategorie_aukce == idKategorie);
+        }
+
+        public void SmazatKategorii(kategorie_aukce kategorie)
+        {
+            db.kategorie_aukces.DeleteOnSubmit(kategorie);
+        }
+
         public void Save()
         {
             db.SubmitChanges();

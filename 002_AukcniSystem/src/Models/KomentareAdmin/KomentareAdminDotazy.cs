@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 
@@ -84,6 +85,16 @@ namespace AukcniSystem.Models.KomentareAdmin
             // Počítají se komentáře výherců i vystavovatelů s tímto typem
             return db.vyherce_komentares.Count(tbKomentar => tbKomentar.id_typ_komentare == idTypu)
                 + db.vystavovatel_komentares.Count(tbKomentar => tbKomentar.id_typ_komentare == idTypu);
+        }
+
+        /// <summary>
+        /// Id příhozu s komentářem výherce podle id aukce (pohled KomentareAukcePohled id příhozu nemá)
+        /// </summary>
+        public Dictionary<long, long> DejPrihozyKomentaruVyhercu()
+        {
+            return (from tbKomentar in db.vyherce_komentares
+                    join tbPrihoz in db.prihozy_aukces on tbKomentar.id_prihozu equals tbPrihoz.id_prihozu
+                    select new { tbPrihoz.id_aukce, tbKomentar.id_prihozu }).ToDictionary(k => k.id_aukce, k => k.id_prihozu);
         }
 
         //--------

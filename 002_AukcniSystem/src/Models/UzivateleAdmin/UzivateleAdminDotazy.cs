@@ -63,6 +63,31 @@ namespace AukcniSystem.Models.UzivateleAdmin
             return db.adresas.SingleOrDefault(adr => adr.id_adresa == idAdresy);
         }
 
+        /// <summary>
+        /// Počet záznamů, které na uživateli závisí (aukce, příhozy, odeslané i přijaté zprávy, sledované aukce)
+        /// </summary>
+        public int PocetZavislostiUzivatele(int idUziv)
+        {
+            return db.aukces.Count(tbAukce => tbAukce.id_uzivatele == idUziv)
+                + db.prihozy_aukces.Count(tbPrihoz => tbPrihoz.id_uzivatele == idUziv)
+                + db.interni_zpravies.Count(tbZprava => tbZprava.id_uzivatele == idUziv)
+                + db.prijemce_interni_zpravies.Count(tbPrijemce => tbPrijemce.id_prijemnce_uzivatel == idUziv)
+                + db.sledovani_aukcis.Count(tbSledovani => tbSledovani.id_uzivatele == idUziv);
+        }
+
+        /// <summary>
+        /// Smaže uživatele i s jeho adresou; uloží se až voláním Save
+        /// </summary>
+        public void SmazatUzivatele(uzivatel mazanyUzivatel)
+        {
+            foreach (uziv_adresa uzivAdresa in db.uziv_adresas.Where(tbUzivAdr => tbUzivAdr.id_uzivatele == mazanyUzivatel.id_uzivatele).ToList())
+            {
+                db.adresas.DeleteOnSubmit(uzivAdresa.adresa);
+                db.uziv_adresas.DeleteOnSubmit(uzivAdresa);
+            }
+            db.uzivatels.DeleteOnSubmit(mazanyUzivatel);
+        }
+
         public void Save()
         {
             db.SubmitChanges();
