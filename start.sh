@@ -53,7 +53,9 @@ http {
 }
 KONEC
 
-MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:"$WEB" /socket=tcp:127.0.0.1:$((PORT+1)) > "$RUN/logs/fastcgi.log" 2>&1 &
+mkdir -p "$RUN/tmp"
+# vlastní TMPDIR: přeložené stránky každé instance zvlášť
+TMPDIR="$RUN/tmp" MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:"$WEB" /socket=tcp:127.0.0.1:$((PORT+1)) > "$RUN/logs/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 nginx -e "$RUN/logs/error.log" -c "$RUN/nginx.conf" -p "$RUN"
 for i in $(seq 1 120); do

@@ -66,10 +66,10 @@ namespace AukcniSystem.Controllers.AukceAdmin
         public ActionResult EditaceTypAukce(int id, FormCollection formHodnoty)
         {
             typ_aukce editovany = dotazyAukceAdmin.VratTypAukcePodleID(id);
+            UpdateModel(editovany);
 
             if (editovany.IsValid)
             {
-                UpdateModel(editovany);
                 dotazyAukceAdmin.Save();
 
                 return RedirectToAction("TypyAukci");
@@ -291,6 +291,42 @@ namespace AukcniSystem.Controllers.AukceAdmin
            return RedirectToAction("Index", "AukceAdmin");
        }
        #endregion
+
+       #region SmazaniAukce
+       public ActionResult SmazaniAukce(int id)
+       {
+           aukce smazana = dotazyAukceAdmin.DejAukci(id);
+           return View(smazana);
+       }
+
+       [AcceptVerbs(HttpVerbs.Post)]
+       public ActionResult SmazaniAukce(int id, FormCollection formHodnoty)
+       {
+           aukce smazana = dotazyAukceAdmin.DejAukci(id);
+
+           //nejdrive zaznamy potomku aukce (typy, doruceni, sledovani, fotky, komentare, prihozy)
+           foreach (aukce_typy typ in dotazyAukceAdmin.JeZaznamAukceTypy(id).ToList())
+               dotazyAukceAdmin.SmazatAukceTypy(typ);
+           foreach (aukce_druh_doruceni doruceni in dotazyAukceAdmin.JeZaznamAukceDruhDoruceni(id).ToList())
+               dotazyAukceAdmin.SmazatAukceDruDoruceni(doruceni);
+           foreach (sledovani_aukci sledovani in dotazyAukceAdmin.JeZaznamSledovaniAukce(id).ToList())
+               dotazyAukceAdmin.SmazatSledovaniAukce(sledovani);
+           foreach (fotky_aukce fotka in dotazyAukceAdmin.JeZaznamFotkyAukce(id).ToList())
+               dotazyAukceAdmin.SmazatFotkyAukce(fotka);
+           foreach (vystavovatel_komentare komen in dotazyAukceAdmin.JeZaznamVystavovatelKomentare(id).ToList())
+               dotazyAukceAdmin.SmazatVystavovatelKomentare(komen);
+           foreach (vyherce_komentare komen in dotazyAukceAdmin.JeZaznamVyherceKomen(id).ToList())
+               dotazyAukceAdmin.SmazatVyherceKomen(komen);
+           foreach (prihozy_aukce prihoz in dotazyAukceAdmin.JeZaznamPrihozy(id).ToList())
+               dotazyAukceAdmin.SmazatPrihozy(prihoz);
+
+           //nakonec samotna aukce, vse se ulozi najednou
+           dotazyAukceAdmin.SmazatAukci(smazana);
+           dotazyAukceAdmin.Save();
+
+           return RedirectToAction("UzivatelskeAukce");
+       }
+       #endregion
         #endregion
 
         #region DruhyDoruceni
@@ -340,9 +376,9 @@ namespace AukcniSystem.Controllers.AukceAdmin
        public ActionResult EditaceDruhuDoruceni(int id, FormCollection formHodnoty)
        {
            druh_doruceni upravovany = dotazyAukceAdmin.DejDruhDoruceni(id);
+           UpdateModel(upravovany);
            if (upravovany.IsValid)
            {
-               UpdateModel(upravovany);
                dotazyAukceAdmin.Save();
 
                return RedirectToAction("DruhyDoruceni");
