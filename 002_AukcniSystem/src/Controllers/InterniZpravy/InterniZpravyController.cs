@@ -92,8 +92,8 @@ namespace AukcniSystem.Controllers.InterniZpravy
                 UpdateModel(jeNeprectena);
                 dotazyInterky.Save();
             }
-            else
-                Session["PocetNovychZprav"] = dotazyInterky.PocetNovychZprav(Int32.Parse(Session["idUziv"].ToString()));            
+            // příznak nových zpráv pro hlavičku (layout čte Session["JsouZpravy"]), přepočtený i po přečtení zprávy
+            Session["JsouZpravy"] = dotazyInterky.PocetNovychZprav(Int32.Parse(Session["idUziv"].ToString())) >= 1 ? "Ano" : "Ne";
             return View();
         }
 
