@@ -112,7 +112,9 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
                 return RedirectToAction("Index", "Home");
             }
             List<prihozy_aukce> m = dotazyAukce.DejPrihozyAukce((int)prihoz.id_aukce).ToList();
+            long idAukce = prihoz.id_aukce;     //po smazání příhozu je jeho id_aukce vynulované
             
+            // Zruší se příhoz a všechny pozdější, dřívější příhozy zůstávají
             foreach (prihozy_aukce p in m)
             {                
                 if (p.datum_prihozu >= prihoz.datum_prihozu)
@@ -121,13 +123,8 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
                     dotazyAukce.ZrusitPrihoz(predchDotaz);                    
                     dotazyAukce.Save();
                 }
-                else
-                {
-                    dotazyAukce.ZrusitPrihoz(prihoz);
-                    dotazyAukce.Save();
-                }
             }
-            return RedirectToAction("ZobrazAukci", new { id = prihoz.id_aukce.ToString() });
+            return RedirectToAction("ZobrazAukci", new { id = idAukce.ToString() });
         }
 
         public ActionResult ZrusitVseckyPrihozy(int id)

@@ -278,6 +278,11 @@ namespace AukcniSystem.Controllers.Aukce
             {
                 Aukce.popis_aukce = formHodnoty["popis_aukce"];
             }
+            if (ViewBag.Titulek != null || ViewBag.Popis != null)   //Prázdný titulek nebo popis - formulář znovu s hláškou
+            {
+                ViewBag.DobaDodaniHodnoty = dotazyAukce.GetDobaDodaniList();
+                return View();
+            }
 
 
             //Validace pole cena kup teď
@@ -385,7 +390,8 @@ namespace AukcniSystem.Controllers.Aukce
             foreach (druh_doruceni item in vseckyDruhy)  //Pro každý doručení
             {
                 #region Uložení do tabulky Typu doručení pro ulození doručení zboží
-                if (formHodnoty["textbox+" + item.id_druh_doruceni] != "" &&          //testuje jestli je zaškrtnuté checkbox
+                if (formHodnoty["checkbox+" + item.id_druh_doruceni] != null &&       //testuje jestli je zaškrtnuté checkbox
+                    formHodnoty["textbox+" + item.id_druh_doruceni] != "" &&          //a jestli je vyplněná cena
                     int.Parse(formHodnoty["checkbox+" + item.id_druh_doruceni]) == item.id_druh_doruceni)//Testuje, jestli Label(Cena na textboxu) má ID stejné jako checkbox
                 {
 

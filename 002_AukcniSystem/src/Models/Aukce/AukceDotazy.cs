@@ -158,10 +158,8 @@ namespace AukcniSystem.Models.Aukce
         {
             
             var max = PomocnaMax(idAukce);
-            // SingleOrDefault searches every auction's bids by the auto-bid amount alone, so it
-            // throws when two bids anywhere share that maximum. It returns null when none match,
-            // and the member access on the next line would then throw.
-            prihozy_aukce maxObj = db.prihozy_aukces.SingleOrDefault(m => m.aut_prihazovani == max);
+            // Hledá se jen mezi příhozy této aukce; při shodě maxim vrací dřívější příhoz.
+            prihozy_aukce maxObj = db.prihozy_aukces.Where(m => m.id_aukce == idAukce && m.aut_prihazovani == max).OrderBy(m => m.id_prihozu).FirstOrDefault();
             // Both branches return the same object, so the auction check does not filter anything.
             if (maxObj.id_aukce == idAukce)
                 return maxObj;
