@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using Xunit;
 
 namespace AukcniSystem.Tests
@@ -10,25 +9,11 @@ namespace AukcniSystem.Tests
         readonly WebFixture web;
         public AdministraceTests(WebFixture web) { this.web = web; }
 
-        /// <summary>SQL nad databází testovaného webu; vrací výstup sqlite3.</summary>
-        string Sql(string prikazy)
-        {
-            var info = new ProcessStartInfo("sqlite3", web.Web + "/App_Data/AukcniSystem.sdf")
-                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
-            using (var proces = Process.Start(info))
-            {
-                proces.StandardInput.Write(prikazy);
-                proces.StandardInput.Close();
-                string vystup = proces.StandardOutput.ReadToEnd().Trim();
-                proces.WaitForExit();
-                return vystup;
-            }
-        }
 
         /// <summary>Uživatel s adresou; vrací jeho id.</summary>
         string Uzivatel(string nick)
         {
-            return Sql("INSERT INTO uzivatel (nick, jmeno, prijmeni, datum_narozeni, mail, datum_registrace, id_role, heslo) VALUES ('" + nick
+            return web.Sql("INSERT INTO uzivatel (nick, jmeno, prijmeni, datum_narozeni, mail, datum_registrace, id_role, heslo) VALUES ('" + nick
                 + "', 'Jan', 'Novák', '1990-05-01 00:00:00', '" + nick + "@example.cz', '2024-01-01 00:00:00', 5, 'x');"
                 + "INSERT INTO adresa (ulice, cislo_domu, mesto, psc) VALUES ('Hlavní', 1, 'Brno', 60200);"
                 + "INSERT INTO uziv_adresa VALUES ((SELECT id_uzivatele FROM uzivatel WHERE nick = '" + nick + "'), last_insert_rowid());"
@@ -38,7 +23,7 @@ namespace AukcniSystem.Tests
         /// <summary>Skončená aukce prodejce v kategorii s vítězným příhozem výherce; vrací "idAukce|idPrihozu".</summary>
         string[] Aukce(string idProdejce, string idVyherce, string idKategorie)
         {
-            return Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
+            return web.Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
                 + " VALUES ('Kolo', 'Horské kolo', 100, 1, '2024-02-01 10:00:00', '2024-02-08 10:00:00', " + idProdejce + ", 1, " + idKategorie + ");"
                 + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani)"
                 + " VALUES (last_insert_rowid(), " + idVyherce + ", '2024-02-05 12:00:00', 150, 0);"
@@ -57,11 +42,11 @@ namespace AukcniSystem.Tests
         {
             var admin = Admin();
             admin.Post("/KategorieAdmin/Vytvor", "NazevHlKategorie", "AdmHudba", "NazevPodKategorie", "AdmKytary");
-            string idHl = Sql("SELECT id_kategorie_aukce FROM kategorie_aukce WHERE nazev = 'AdmHudba';");
+            string idHl = web.Sql("SELECT id_kategorie_aukce FROM kategorie_aukce WHERE nazev = 'AdmHudba';");
             Assert.Contains("AdmKytary", admin.Post("/KategorieAdmin/VytvorPodKategorii", "nazev", "AdmBubny", "id_pod_kategorie", idHl));
             Assert.Contains("AdmBubny", admin.Get("/"));
 
-            string idPod = Sql("SELECT id_kategorie_aukce FROM kategorie_aukce WHERE nazev = 'AdmBubny';");
+            string idPod = web.Sql("SELECT id_kategorie_aukce FROM kategorie_aukce WHERE nazev = 'AdmBubny';");
             Assert.Contains("Kolonka název je povinná!", admin.Post("/KategorieAdmin/EditPodKategorii/" + idPod, "nazev", "", "id_pod_kategorie", "4"));
             string sport = admin.Post("/KategorieAdmin/EditPodKategorii/" + idPod, "nazev", "AdmKoloběžky", "id_pod_kategorie", "4");
             Assert.Contains("Kategorie Sport", sport);
@@ -73,15 +58,15 @@ namespace AukcniSystem.Tests
         {
             var admin = Admin();
             admin.Post("/KategorieAdmin/Vytvor", "NazevHlKategorie", "AdmZahrada", "NazevPodKategorie", "AdmSekacky");
-            string idPod = Sql("SELECT id_kategorie_aukce FROM kategorie_aukce WHERE nazev = 'AdmSekacky';");
-            string idHl = Sql("SELECT id_pod_kategorie FROM kategorie_aukce WHERE nazev = 'AdmSekacky';");
+            string idPod = web.Sql("SELECT id_kategorie_aukce FROM kategorie_aukce WHERE nazev = 'AdmSekacky';");
+            string idHl = web.Sql("SELECT id_pod_kategorie FROM kategorie_aukce WHERE nazev = 'AdmSekacky';");
             Assert.Contains("obsahuje 1 podkategorií a 0 aukcí", admin.Post("/KategorieAdmin/Delete/" + idHl));
 
             string prodejce = Uzivatel("admKatProdejce");
             Aukce(prodejce, prodejce, idPod);
             Assert.Contains("obsahuje 0 podkategorií a 1 aukcí", admin.Post("/KategorieAdmin/Delete/" + idPod));
 
-            Sql("DELETE FROM prihozy_aukce WHERE id_uzivatele = " + prodejce + "; DELETE FROM aukce WHERE id_uzivatele = " + prodejce + ";");
+            web.Sql("DELETE FROM prihozy_aukce WHERE id_uzivatele = " + prodejce + "; DELETE FROM aukce WHERE id_uzivatele = " + prodejce + ";");
             Assert.DoesNotContain("AdmSekacky", admin.Post("/KategorieAdmin/Delete/" + idPod));
             Assert.DoesNotContain("AdmZahrada", admin.Post("/KategorieAdmin/Delete/" + idHl));
         }
@@ -91,15 +76,15 @@ namespace AukcniSystem.Tests
         {
             var admin = Admin();
             admin.Post("/KomentareAdmin/VytvorTypKomentare", "nazev_typu_komentare", "AdmSkvělý", "popis_typu_komentare", "Nad očekávání");
-            string idTypu = Sql("SELECT id_typ_komentare FROM typ_komentare WHERE nazev_typu_komentare = 'AdmSkvělý';");
+            string idTypu = web.Sql("SELECT id_typ_komentare FROM typ_komentare WHERE nazev_typu_komentare = 'AdmSkvělý';");
             Assert.Contains("Kolonka název komentáře je povinný!", admin.Post("/KomentareAdmin/EditovatTypKomentare/" + idTypu, "nazev_typu_komentare", "", "popis_typu_komentare", "x"));
             Assert.Contains("AdmVýborný", admin.Post("/KomentareAdmin/EditovatTypKomentare/" + idTypu, "nazev_typu_komentare", "AdmVýborný", "popis_typu_komentare", "x"));
 
             string[] aukce = Aukce(Uzivatel("admTypProdejce"), Uzivatel("admTypVyherce"), "5");
-            Sql("INSERT INTO vystavovatel_komentare VALUES (" + aukce[0] + ", " + idTypu + ", 'Díky', '2024-02-10 10:00:00');");
+            web.Sql("INSERT INTO vystavovatel_komentare VALUES (" + aukce[0] + ", " + idTypu + ", 'Díky', '2024-02-10 10:00:00');");
             Assert.Contains("Typ nelze smazat neboť je přiřazen k 1 komentářům!", admin.Post("/KomentareAdmin/SmazatTypKomentare/" + idTypu));
 
-            Sql("DELETE FROM vystavovatel_komentare WHERE id_aukce = " + aukce[0] + ";");
+            web.Sql("DELETE FROM vystavovatel_komentare WHERE id_aukce = " + aukce[0] + ";");
             Assert.DoesNotContain("AdmVýborný", admin.Post("/KomentareAdmin/SmazatTypKomentare/" + idTypu));
         }
 
@@ -109,7 +94,7 @@ namespace AukcniSystem.Tests
             var admin = Admin();
             string vyherce = Uzivatel("admKomVyherce");
             string[] aukce = Aukce(Uzivatel("admKomProdejce"), vyherce, "5");
-            Sql("INSERT INTO vyherce_komentare VALUES (3, 'Nedorazilo', '2024-02-10 10:00:00', " + aukce[1] + ");"
+            web.Sql("INSERT INTO vyherce_komentare VALUES (3, 'Nedorazilo', '2024-02-10 10:00:00', " + aukce[1] + ");"
                 + "INSERT INTO vystavovatel_komentare VALUES (" + aukce[0] + ", 1, 'Rychlá platba', '2024-02-10 10:00:00');");
 
             string vypis = admin.Post("/KomentareAdmin/VypisKomentaru/" + vyherce, "KomentarVyber", "UdeleneJakoVyherce");
@@ -120,8 +105,8 @@ namespace AukcniSystem.Tests
             Assert.Contains("Kolonka tělo komentáře je povinný!", admin.Post("/KomentareAdmin/EditovatVyherKomenAdmin/" + aukce[1], "id_typ_komentare", "2", "text_komentare", ""));
             admin.Post("/KomentareAdmin/EditovatVyherKomenAdmin/" + aukce[1], "id_typ_komentare", "2", "text_komentare", "Dorazilo pozdě");
             admin.Post("/KomentareAdmin/EditovatVystKomenAdmin/" + aukce[0], "id_typ_komentare", "2", "text_komentare", "Platba pozdě");
-            Assert.Equal("2|Dorazilo pozdě", Sql("SELECT id_typ_komentare, text_komentare FROM vyherce_komentare WHERE id_prihozu = " + aukce[1] + ";"));
-            Assert.Equal("2|Platba pozdě", Sql("SELECT id_typ_komentare, text_komentare FROM vystavovatel_komentare WHERE id_aukce = " + aukce[0] + ";"));
+            Assert.Equal("2|Dorazilo pozdě", web.Sql("SELECT id_typ_komentare, text_komentare FROM vyherce_komentare WHERE id_prihozu = " + aukce[1] + ";"));
+            Assert.Equal("2|Platba pozdě", web.Sql("SELECT id_typ_komentare, text_komentare FROM vystavovatel_komentare WHERE id_aukce = " + aukce[0] + ";"));
 
             admin.Post("/KomentareAdmin/SmazatVyherKomenAdmin/" + aukce[1]);
             admin.Post("/KomentareAdmin/SmazatVystKomenAdmin/" + aukce[0]);
@@ -134,7 +119,7 @@ namespace AukcniSystem.Tests
             var admin = Admin();
             Assert.Contains("Nezadal jste název role!", admin.Post("/RoleAdmin/VytvoritRoli", "nazev_role", ""));
             Assert.Contains("AdmTester", admin.Post("/RoleAdmin/VytvoritRoli", "nazev_role", "AdmTester"));
-            string idRole = Sql("SELECT id_role FROM role WHERE nazev_role = 'AdmTester';");
+            string idRole = web.Sql("SELECT id_role FROM role WHERE nazev_role = 'AdmTester';");
             Assert.Contains("AdmKontrolor", admin.Post("/RoleAdmin/EditaceRole/" + idRole, "nazev_role", "AdmKontrolor"));
 
             Assert.Contains("Nelze smazat, neboť role je nastavena", admin.Post("/RoleAdmin/SmazatRoli/1"));
@@ -172,7 +157,7 @@ namespace AukcniSystem.Tests
 
             string id = Uzivatel("admMazany");
             admin.Post("/UzivateleAdmin/Delete/" + id);
-            Assert.Equal("0|0", Sql("SELECT (SELECT COUNT(*) FROM uzivatel WHERE nick = 'admMazany'), (SELECT COUNT(*) FROM uziv_adresa WHERE id_uzivatele = " + id + ");"));
+            Assert.Equal("0|0", web.Sql("SELECT (SELECT COUNT(*) FROM uzivatel WHERE nick = 'admMazany'), (SELECT COUNT(*) FROM uziv_adresa WHERE id_uzivatele = " + id + ");"));
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -11,25 +10,11 @@ namespace AukcniSystem.Tests
         readonly WebFixture web;
         public AukceAdminTests(WebFixture web) { this.web = web; }
 
-        /// <summary>SQL nad databází testovaného webu; vrací výstup sqlite3.</summary>
-        string Sql(string prikazy)
-        {
-            var info = new ProcessStartInfo("sqlite3", web.Web + "/App_Data/AukcniSystem.sdf")
-                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
-            using (var proces = Process.Start(info))
-            {
-                proces.StandardInput.Write(prikazy);
-                proces.StandardInput.Close();
-                string vystup = proces.StandardOutput.ReadToEnd().Trim();
-                proces.WaitForExit();
-                return vystup;
-            }
-        }
 
         /// <summary>Aukce administrátora v kategorii Počítače; vrací její id.</summary>
         string Aukce(string titulek, string zacatek, string konec)
         {
-            return Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
+            return web.Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
                 + " VALUES ('" + titulek + "', 'popis', 100, 1, '" + zacatek + "', '" + konec + "', 1, 1, 3); SELECT last_insert_rowid();");
         }
 
@@ -46,15 +31,15 @@ namespace AukcniSystem.Tests
             var admin = Admin();
             Assert.Contains("Kolonka název typu je povinná!", admin.Post("/AukceAdmin/NovyTypAukce", "typ_aukce_nazev", "", "typ_aukce_popis", "x"));
             Assert.Contains("AaTyp", admin.Post("/AukceAdmin/NovyTypAukce", "typ_aukce_nazev", "AaTyp", "typ_aukce_popis", "popis"));
-            string id = Sql("SELECT id_typ_aukce FROM typ_aukce WHERE typ_aukce_nazev = 'AaTyp';");
+            string id = web.Sql("SELECT id_typ_aukce FROM typ_aukce WHERE typ_aukce_nazev = 'AaTyp';");
 
             // prázdný název při úpravě ukáže hlášku pravidla (dřív se kontroloval řádek před UpdateModel)
             Assert.Contains("Kolonka název typu je povinná!", admin.Post("/AukceAdmin/EditaceTypAukce/" + id, "typ_aukce_nazev", "", "typ_aukce_popis", "x"));
             Assert.Contains("AaTyp2", admin.Post("/AukceAdmin/EditaceTypAukce/" + id, "typ_aukce_nazev", "AaTyp2", "typ_aukce_popis", "popis"));
 
-            Sql("INSERT INTO aukce_typy VALUES (" + Aukce("AaTypovana", "2025-01-01 10:00:00", "2025-02-01 10:00:00") + ", " + id + ");");
+            web.Sql("INSERT INTO aukce_typy VALUES (" + Aukce("AaTypovana", "2025-01-01 10:00:00", "2025-02-01 10:00:00") + ", " + id + ");");
             Assert.Contains("Typ nelze smazat neboť je přiřazen k 1 aukcím!", admin.Post("/AukceAdmin/SmazaniTypuAukce/" + id));
-            Sql("DELETE FROM aukce_typy WHERE id_typ_aukce = " + id + ";");
+            web.Sql("DELETE FROM aukce_typy WHERE id_typ_aukce = " + id + ";");
             Assert.DoesNotContain("AaTyp2", admin.Post("/AukceAdmin/SmazaniTypuAukce/" + id));
         }
 
@@ -63,12 +48,12 @@ namespace AukcniSystem.Tests
         {
             var admin = Admin();
             admin.Post("/AukceAdmin/VytvorNovyDruhDoruceni", "druh_doruceni_nazev", "AaPosta", "druh_doruceni_popis", "balík");
-            string id = Sql("SELECT id_druh_doruceni FROM druh_doruceni WHERE druh_doruceni_nazev = 'AaPosta';");
+            string id = web.Sql("SELECT id_druh_doruceni FROM druh_doruceni WHERE druh_doruceni_nazev = 'AaPosta';");
             Assert.Contains("Kolonka název je povinná!", admin.Post("/AukceAdmin/EditaceDruhuDoruceni/" + id, "druh_doruceni_nazev", "", "druh_doruceni_popis", "balík"));
             Assert.Contains("AaPosta2", admin.Post("/AukceAdmin/EditaceDruhuDoruceni/" + id, "druh_doruceni_nazev", "AaPosta2", "druh_doruceni_popis", "balík"));
 
             admin.Post("/AukceAdmin/VytvoritNovouDobuDodani", "doba_dodani_nazev", "AaMesic");
-            id = Sql("SELECT id_doba_dodani FROM doba_dodani WHERE doba_dodani_nazev = 'AaMesic';");
+            id = web.Sql("SELECT id_doba_dodani FROM doba_dodani WHERE doba_dodani_nazev = 'AaMesic';");
             Assert.Contains("AaMesic2", admin.Post("/AukceAdmin/EditovatDobudodani/" + id, "id_doba_dodani", id, "doba_dodani_nazev", "AaMesic2"));
         }
 
@@ -99,7 +84,7 @@ namespace AukcniSystem.Tests
             var admin = Admin();
             admin.Post("/AukceAdmin/EditovatAukceAdmin/" + id, "titulek_aukce", "AaUpravena", "popis_aukce", "nový popis", "pocatecni_cena", "250",
                 "cena_kup_ted", "", "pocet_kusu", "2", "datum_konec", "01.01.2099 12:00:00", "id_doba_dodani", "3");
-            Assert.Equal("AaUpravena|250|2|3|2099-01-01 12:00:00", Sql("SELECT titulek_aukce, pocatecni_cena, pocet_kusu, id_doba_dodani, datum_konec FROM aukce WHERE id_aukce = " + id + ";"));
+            Assert.Equal("AaUpravena|250|2|3|2099-01-01 12:00:00", web.Sql("SELECT titulek_aukce, pocatecni_cena, pocet_kusu, id_doba_dodani, datum_konec FROM aukce WHERE id_aukce = " + id + ";"));
 
             // přesun do Knihy > Odborná literatura: podkategorie se načítají z KategorieSelectedPodkategorie
             Assert.Contains("\"Value\":\"9\"", admin.Get("/AukceAdmin/KategorieSelectedPodkategorie?idKat=7"));
@@ -116,7 +101,7 @@ namespace AukcniSystem.Tests
         public void SmazaniAukceSmazeIJejiZaznamy()
         {
             string id = Aukce("AaSmazat", "2025-01-01 10:00:00", "2025-02-01 10:00:00");
-            Sql("INSERT INTO aukce_typy VALUES (" + id + ", 1); INSERT INTO aukce_druh_doruceni VALUES (" + id + ", 2, 80), (" + id + ", 3, 120);"
+            web.Sql("INSERT INTO aukce_typy VALUES (" + id + ", 1); INSERT INTO aukce_druh_doruceni VALUES (" + id + ", 2, 80), (" + id + ", 3, 120);"
                 + "INSERT INTO sledovani_aukci VALUES (1, " + id + ", NULL);"
                 + "INSERT INTO fotky_aukce (cesta_miniatura, cesta_full, datum_uploadu, id_aukce, ikonka) VALUES ('~/m.jpg', '~/f.jpg', '2025-01-01 10:00:00', " + id + ", 'A');"
                 + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, je_cena_kup_ted, aut_prihazovani) VALUES (" + id + ", 1, '2025-01-10 10:00:00', 150, 'ne', 0);"
@@ -126,8 +111,8 @@ namespace AukcniSystem.Tests
             Assert.Contains("AaSmazat", admin.Get("/AukceAdmin/SmazaniAukce/" + id));
             admin.Post("/AukceAdmin/SmazaniAukce/" + id);
             foreach (var tabulka in new[] { "aukce", "aukce_typy", "aukce_druh_doruceni", "sledovani_aukci", "fotky_aukce", "prihozy_aukce", "vystavovatel_komentare" })
-                Assert.Equal(tabulka + "|0", Sql("SELECT '" + tabulka + "', count(*) FROM " + tabulka + " WHERE id_aukce = " + id + ";"));
-            Assert.Equal("0", Sql("SELECT count(*) FROM vyherce_komentare WHERE text_komentare = 'AaKomentar';"));
+                Assert.Equal(tabulka + "|0", web.Sql("SELECT '" + tabulka + "', count(*) FROM " + tabulka + " WHERE id_aukce = " + id + ";"));
+            Assert.Equal("0", web.Sql("SELECT count(*) FROM vyherce_komentare WHERE text_komentare = 'AaKomentar';"));
         }
     }
 }

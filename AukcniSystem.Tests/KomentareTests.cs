@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using Xunit;
 
 namespace AukcniSystem.Tests
@@ -9,20 +8,6 @@ namespace AukcniSystem.Tests
         readonly WebFixture web;
         public KomentareTests(WebFixture web) { this.web = web; }
 
-        /// <summary>SQL nad databází testovaného webu; vrací výstup sqlite3.</summary>
-        string Sql(string prikazy)
-        {
-            var info = new ProcessStartInfo("sqlite3", web.Web + "/App_Data/AukcniSystem.sdf")
-                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
-            using (var proces = Process.Start(info))
-            {
-                proces.StandardInput.Write(prikazy);
-                proces.StandardInput.Close();
-                string vystup = proces.StandardOutput.ReadToEnd().Trim();
-                proces.WaitForExit();
-                return vystup;
-            }
-        }
 
         /// <summary>
         /// Prodejce a výherce (heslo admin123) a skončená aukce prodejce s vítězným příhozem výherce
@@ -33,7 +18,7 @@ namespace AukcniSystem.Tests
             string uzivatel = "INSERT INTO uzivatel (nick, jmeno, prijmeni, datum_narozeni, mail, datum_registrace, id_role, heslo) VALUES ('{0}', 'Jan', 'Novák', '1990-05-01 00:00:00', '{0}@example.cz', '2024-01-01 00:00:00', 5, 'WLOjFfgfdCrVUNNrkU0iYylVzag=');"
                 + "INSERT INTO adresa (ulice, cislo_domu, mesto, psc) VALUES ('Hlavní', 1, 'Brno', 60200);"
                 + "INSERT INTO uziv_adresa VALUES ((SELECT id_uzivatele FROM uzivatel WHERE nick = '{0}'), last_insert_rowid());";
-            return Sql(string.Format(uzivatel, prodejce) + string.Format(uzivatel, vyherce)
+            return web.Sql(string.Format(uzivatel, prodejce) + string.Format(uzivatel, vyherce)
                 + "INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
                 + " VALUES ('Kolo', 'Horské kolo', 100, 1, '2024-02-01 10:00:00', '2024-02-08 10:00:00', (SELECT id_uzivatele FROM uzivatel WHERE nick = '" + prodejce + "'), 1, 5);"
                 + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani)"

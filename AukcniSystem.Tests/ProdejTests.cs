@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net.Http;
 using System.Text.RegularExpressions;
@@ -54,12 +53,6 @@ namespace AukcniSystem.Tests
 
         static string IdAukce(string stranka) => Regex.Match(stranka, "/Aukce/ZobrazAukci/(\\d+)").Groups[1].Value;
 
-        string Sql(string prikaz)
-        {
-            var info = new ProcessStartInfo("sqlite3", web.Web + "/App_Data/AukcniSystem.sdf \"" + prikaz + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var proces = Process.Start(info))
-                return proces.StandardOutput.ReadToEnd().Trim();
-        }
 
         [Fact]
         public void KrokJednaNabidneTypyAKategorieADalsiPodkategorieJakoJson()
@@ -92,7 +85,7 @@ namespace AukcniSystem.Tests
             Assert.True(File.Exists(web.Web + "/Content/fotky/" + miniatura));
             Assert.Contains("/Content/fotky/" + miniatura, n.Get("/Aukce/DejAukcePodkategorii/5"));
             Nahraj(n, Jpeg);
-            Assert.Equal("A\nN", Sql("SELECT ikonka FROM fotky_aukce WHERE id_aukce = " + id + " ORDER BY id_fotky_aukce"));
+            Assert.Equal("A\nN", web.Sql("SELECT ikonka FROM fotky_aukce WHERE id_aukce = " + id + " ORDER BY id_fotky_aukce"));
 
             string aukce = n.Get("/Aukce/ZobrazAukci/" + id);
             Assert.Contains("Česká pošta – 150 Kč", aukce);
@@ -107,7 +100,7 @@ namespace AukcniSystem.Tests
             Assert.Contains("Není vyplněna cena kup teď!", bezKupTed);
             Assert.Contains("value=\"Kolo Marka\"", bezKupTed);
             Assert.Contains("Titulek nesmí zůstat prázdný!", NovaAukce(n, "", "500"));
-            Assert.Equal("0", Sql("SELECT count(*) FROM aukce WHERE titulek_aukce = '' OR titulek_aukce IS NULL OR titulek_aukce = 'Kolo Marka'"));
+            Assert.Equal("0", web.Sql("SELECT count(*) FROM aukce WHERE titulek_aukce = '' OR titulek_aukce IS NULL OR titulek_aukce = 'Kolo Marka'"));
         }
 
         [Fact]
@@ -123,7 +116,7 @@ namespace AukcniSystem.Tests
             Assert.Contains("2500", aukce);
             Assert.Contains("Do 7 dnů", aukce);
 
-            Sql("INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani) VALUES (" + id + ", 1, '2024-02-05 12:00:00', 10, 0)");
+            web.Sql("INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani) VALUES (" + id + ", 1, '2024-02-05 12:00:00', 10, 0)");
             string editace = n.Get("/Aukce/EditaceAukce/" + id);
             Assert.Contains("ceny a konec aukce nelze měnit", editace);
             Assert.DoesNotContain("name=\"cena_kup_ted\"", editace);

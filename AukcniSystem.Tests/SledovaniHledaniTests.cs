@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using Xunit;
 
 namespace AukcniSystem.Tests
@@ -9,20 +8,6 @@ namespace AukcniSystem.Tests
         readonly WebFixture web;
         public SledovaniHledaniTests(WebFixture web) { this.web = web; }
 
-        /// <summary>SQL nad databází testovaného webu; vrací výstup sqlite3.</summary>
-        string Sql(string prikazy)
-        {
-            var info = new ProcessStartInfo("sqlite3", web.Web + "/App_Data/AukcniSystem.sdf")
-                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
-            using (var proces = Process.Start(info))
-            {
-                proces.StandardInput.Write(prikazy);
-                proces.StandardInput.Close();
-                string vystup = proces.StandardOutput.ReadToEnd().Trim();
-                proces.WaitForExit();
-                return vystup;
-            }
-        }
 
         /// <summary>Zaregistruje uživatele (heslo tajne1) a přihlásí ho.</summary>
         Navstevnik Uzivatel(string nick, string jmeno, string prijmeni, string mesto)
@@ -38,7 +23,7 @@ namespace AukcniSystem.Tests
         /// <summary>Aukce prodejce končící 1. 7. 2030 ve 12:00 (stránky prodeje tu nejsou potřeba); vrací její id.</summary>
         string Aukce(string prodejce, string titulek)
         {
-            return Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
+            return web.Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
                 + " VALUES ('" + titulek + "', 'Popis', 100, 1, '2025-01-01 10:00:00', '2030-07-01 12:00:00', (SELECT id_uzivatele FROM uzivatel WHERE nick = '" + prodejce + "'), 1, 5);"
                 + "SELECT last_insert_rowid();");
         }

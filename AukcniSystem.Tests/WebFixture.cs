@@ -37,6 +37,21 @@ namespace AukcniSystem.Tests
                 proces.WaitForExit();
         }
 
+        /// <summary>SQL nad databází testovaného webu; vrací výstup sqlite3.</summary>
+        public string Sql(string prikazy)
+        {
+            var info = new ProcessStartInfo("sqlite3", Web + "/App_Data/AukcniSystem.sdf")
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+            using (var proces = Process.Start(info))
+            {
+                proces.StandardInput.Write(prikazy);
+                proces.StandardInput.Close();
+                string vystup = proces.StandardOutput.ReadToEnd().Trim();
+                proces.WaitForExit();
+                return vystup;
+            }
+        }
+
         /// <summary>Nový návštěvník: vlastní cookies (session), přesměrování se sledují.</summary>
         public Navstevnik Navstevnik() => new Navstevnik(Adresa);
 
