@@ -9,7 +9,6 @@ namespace AukcniSystem.Tests
         readonly WebFixture web;
         public AdministraceTests(WebFixture web) { this.web = web; }
 
-
         /// <summary>Uživatel s adresou; vrací jeho id.</summary>
         string Uzivatel(string nick)
         {
@@ -30,17 +29,10 @@ namespace AukcniSystem.Tests
                 + "SELECT id_aukce, id_prihozu FROM prihozy_aukce WHERE id_prihozu = last_insert_rowid();").Split('|');
         }
 
-        Navstevnik Admin()
-        {
-            var n = web.Navstevnik();
-            n.Post("/Login/Prihlaseni", "UserName", "admin", "Heslo", "admin123");
-            return n;
-        }
-
         [Fact]
         public void StromKategoriiVMenuPrejmenovaniAPresunPodkategorie()
         {
-            var admin = Admin();
+            var admin = web.Admin();
             admin.Post("/KategorieAdmin/Vytvor", "NazevHlKategorie", "AdmHudba", "NazevPodKategorie", "AdmKytary");
             string idHl = web.Sql("SELECT id_kategorie_aukce FROM kategorie_aukce WHERE nazev = 'AdmHudba';");
             Assert.Contains("AdmKytary", admin.Post("/KategorieAdmin/VytvorPodKategorii", "nazev", "AdmBubny", "id_pod_kategorie", idHl));
@@ -56,7 +48,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void KategoriiSmazeJenBezPodkategoriiAAukci()
         {
-            var admin = Admin();
+            var admin = web.Admin();
             admin.Post("/KategorieAdmin/Vytvor", "NazevHlKategorie", "AdmZahrada", "NazevPodKategorie", "AdmSekacky");
             string idPod = web.Sql("SELECT id_kategorie_aukce FROM kategorie_aukce WHERE nazev = 'AdmSekacky';");
             string idHl = web.Sql("SELECT id_pod_kategorie FROM kategorie_aukce WHERE nazev = 'AdmSekacky';");
@@ -74,7 +66,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void TypKomentareVytvoritUpravitASmazatAzBezKomentaru()
         {
-            var admin = Admin();
+            var admin = web.Admin();
             admin.Post("/KomentareAdmin/VytvorTypKomentare", "nazev_typu_komentare", "AdmSkvělý", "popis_typu_komentare", "Nad očekávání");
             string idTypu = web.Sql("SELECT id_typ_komentare FROM typ_komentare WHERE nazev_typu_komentare = 'AdmSkvělý';");
             Assert.Contains("Kolonka název komentáře je povinný!", admin.Post("/KomentareAdmin/EditovatTypKomentare/" + idTypu, "nazev_typu_komentare", "", "popis_typu_komentare", "x"));
@@ -91,7 +83,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void ModeratorUpraviASmazeKomentareUzivatele()
         {
-            var admin = Admin();
+            var admin = web.Admin();
             string vyherce = Uzivatel("admKomVyherce");
             string[] aukce = Aukce(Uzivatel("admKomProdejce"), vyherce, "5");
             web.Sql("INSERT INTO vyherce_komentare VALUES (3, 'Nedorazilo', '2024-02-10 10:00:00', " + aukce[1] + ");"
@@ -116,7 +108,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void RoleVytvoritPrejmenovatSmazatAleNeDrzenou()
         {
-            var admin = Admin();
+            var admin = web.Admin();
             Assert.Contains("Nezadal jste název role!", admin.Post("/RoleAdmin/VytvoritRoli", "nazev_role", ""));
             Assert.Contains("AdmTester", admin.Post("/RoleAdmin/VytvoritRoli", "nazev_role", "AdmTester"));
             string idRole = web.Sql("SELECT id_role FROM role WHERE nazev_role = 'AdmTester';");
@@ -131,7 +123,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void UzivatelePodleRoleDetailUpravaRoleAHeslo()
         {
-            var admin = Admin();
+            var admin = web.Admin();
             string id = Uzivatel("admUpravovany");
             Assert.Contains("Nevybral sis roli", admin.Post("/UzivateleAdmin/Index"));
             Assert.Contains("/UzivateleAdmin/DetailUzivatele/" + id, admin.Post("/UzivateleAdmin/Index", "volbaZobrazeni", "5"));
@@ -150,7 +142,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void UzivateleSmazeJenBezZavislosti()
         {
-            var admin = Admin();
+            var admin = web.Admin();
             string prodejce = Uzivatel("admMazProdejce");
             Aukce(prodejce, prodejce, "5");
             Assert.Contains("Uživatele nelze smazat, neboť na něm závisí 2 záznamů", admin.Post("/UzivateleAdmin/Delete/" + prodejce));

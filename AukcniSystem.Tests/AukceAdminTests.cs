@@ -10,7 +10,6 @@ namespace AukcniSystem.Tests
         readonly WebFixture web;
         public AukceAdminTests(WebFixture web) { this.web = web; }
 
-
         /// <summary>Aukce administrátora v kategorii Počítače; vrací její id.</summary>
         string Aukce(string titulek, string zacatek, string konec)
         {
@@ -18,17 +17,10 @@ namespace AukcniSystem.Tests
                 + " VALUES ('" + titulek + "', 'popis', 100, 1, '" + zacatek + "', '" + konec + "', 1, 1, 3); SELECT last_insert_rowid();");
         }
 
-        Navstevnik Admin()
-        {
-            var n = web.Navstevnik();
-            n.Post("/Login/Prihlaseni", "UserName", "admin", "Heslo", "admin123");
-            return n;
-        }
-
         [Fact]
         public void TypAukceVytvoreniUpravaSmazaniAOdmitnutiPouzivaneho()
         {
-            var admin = Admin();
+            var admin = web.Admin();
             Assert.Contains("Kolonka název typu je povinná!", admin.Post("/AukceAdmin/NovyTypAukce", "typ_aukce_nazev", "", "typ_aukce_popis", "x"));
             Assert.Contains("AaTyp", admin.Post("/AukceAdmin/NovyTypAukce", "typ_aukce_nazev", "AaTyp", "typ_aukce_popis", "popis"));
             string id = web.Sql("SELECT id_typ_aukce FROM typ_aukce WHERE typ_aukce_nazev = 'AaTyp';");
@@ -46,7 +38,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void DruhDoruceniADobaDodaniVytvoreniAUprava()
         {
-            var admin = Admin();
+            var admin = web.Admin();
             admin.Post("/AukceAdmin/VytvorNovyDruhDoruceni", "druh_doruceni_nazev", "AaPosta", "druh_doruceni_popis", "balík");
             string id = web.Sql("SELECT id_druh_doruceni FROM druh_doruceni WHERE druh_doruceni_nazev = 'AaPosta';");
             Assert.Contains("Kolonka název je povinná!", admin.Post("/AukceAdmin/EditaceDruhuDoruceni/" + id, "druh_doruceni_nazev", "", "druh_doruceni_popis", "balík"));
@@ -64,7 +56,7 @@ namespace AukcniSystem.Tests
             Aukce("AaSkoncila", "2025-01-01 10:00:00", "2025-02-01 10:00:00");
             Aukce("AaPozdeji", "2098-01-01 10:00:00", "2098-02-01 10:00:00");
             Aukce("AaBlok", "2025-03-01 10:00:00", "2025-03-01 10:00:00");
-            var admin = Admin();
+            var admin = web.Admin();
             string bezici = admin.Post("/AukceAdmin/UzivatelskeAukce", "AukceDruh", "Bezici");
             Assert.Contains("AaBezi", bezici);
             Assert.DoesNotContain("AaSkoncila", bezici);
@@ -81,7 +73,7 @@ namespace AukcniSystem.Tests
         public void UpravaBlokaceAPresunAukce()
         {
             string id = Aukce("AaUprav", "2025-01-01 10:00:00", "2099-01-01 10:00:00");
-            var admin = Admin();
+            var admin = web.Admin();
             admin.Post("/AukceAdmin/EditovatAukceAdmin/" + id, "titulek_aukce", "AaUpravena", "popis_aukce", "nový popis", "pocatecni_cena", "250",
                 "cena_kup_ted", "", "pocet_kusu", "2", "datum_konec", "01.01.2099 12:00:00", "id_doba_dodani", "3");
             Assert.Equal("AaUpravena|250|2|3|2099-01-01 12:00:00", web.Sql("SELECT titulek_aukce, pocatecni_cena, pocet_kusu, id_doba_dodani, datum_konec FROM aukce WHERE id_aukce = " + id + ";"));
@@ -107,7 +99,7 @@ namespace AukcniSystem.Tests
                 + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, je_cena_kup_ted, aut_prihazovani) VALUES (" + id + ", 1, '2025-01-10 10:00:00', 150, 'ne', 0);"
                 + "INSERT INTO vyherce_komentare VALUES (1, 'AaKomentar', '2025-02-02 10:00:00', last_insert_rowid());"
                 + "INSERT INTO vystavovatel_komentare VALUES (" + id + ", 1, 'ok', '2025-02-03 10:00:00');");
-            var admin = Admin();
+            var admin = web.Admin();
             Assert.Contains("AaSmazat", admin.Get("/AukceAdmin/SmazaniAukce/" + id));
             admin.Post("/AukceAdmin/SmazaniAukce/" + id);
             foreach (var tabulka in new[] { "aukce", "aukce_typy", "aukce_druh_doruceni", "sledovani_aukci", "fotky_aukce", "prihozy_aukce", "vystavovatel_komentare" })

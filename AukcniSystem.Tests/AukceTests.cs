@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
@@ -14,17 +13,10 @@ namespace AukcniSystem.Tests
     /// <summary>Řádky do databáze (aukce, příhozy) přes sqlite3, jak je zatím nezaloží žádná stránka těchto testů.</summary>
     static class AukceData
     {
-        public static string Sql(string db, string prikaz)
-        {
-            var info = new ProcessStartInfo("sqlite3", db + " \"" + prikaz + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var proces = Process.Start(info))
-                return proces.StandardOutput.ReadToEnd().Trim();
-        }
-
         /// <summary>Založí aukci (konec jako posun pro sqlite, např. '+5 days') s Českou poštou za 120 Kč a vrátí její id.</summary>
         public static long Aukce(string db, string titulek, long cena, string kupTed = "NULL", string konec = "+5 days", long prodejce = 1, int kategorie = 9)
         {
-            return long.Parse(Sql(db, "INSERT INTO aukce (titulek_aukce,popis_aukce,pocatecni_cena,cena_kup_ted,pocet_kusu,datum_zacatek,datum_konec,id_uzivatele,id_doba_dodani,id_kategorie_aukce) " +
+            return long.Parse(WebFixture.Sql(db, "INSERT INTO aukce (titulek_aukce,popis_aukce,pocatecni_cena,cena_kup_ted,pocet_kusu,datum_zacatek,datum_konec,id_uzivatele,id_doba_dodani,id_kategorie_aukce) " +
                 "VALUES ('" + titulek + "','Popis " + titulek + "'," + cena + "," + kupTed + ",1,datetime('now','localtime','-10 days'),datetime('now','localtime','" + konec + "')," + prodejce + ",2," + kategorie + ");" +
                 "INSERT INTO aukce_druh_doruceni SELECT id_aukce,2,120 FROM aukce WHERE titulek_aukce='" + titulek + "';" +
                 "SELECT id_aukce FROM aukce WHERE titulek_aukce='" + titulek + "';"));
@@ -32,7 +24,7 @@ namespace AukcniSystem.Tests
 
         public static void Prihoz(string db, long aukce, long uzivatel, long cena, long max, string pred = "-1 hours")
         {
-            Sql(db, "INSERT INTO prihozy_aukce (id_aukce,id_uzivatele,datum_prihozu,cena_po_prihozu,je_cena_kup_ted,aut_prihazovani) " +
+            WebFixture.Sql(db, "INSERT INTO prihozy_aukce (id_aukce,id_uzivatele,datum_prihozu,cena_po_prihozu,je_cena_kup_ted,aut_prihazovani) " +
                 "VALUES (" + aukce + "," + uzivatel + ",datetime('now','localtime','" + pred + "')," + cena + ",'ne'," + max + ")");
         }
     }
@@ -50,12 +42,8 @@ namespace AukcniSystem.Tests
         /// <summary>Zaregistruje a přihlásí uživatele; vrací návštěvníka a id uživatele.</summary>
         Navstevnik Uzivatel(string nick, out long id)
         {
-            var n = web.Navstevnik();
-            n.Post("/Registrace/RegistraceUzivatele", "nick", nick, "jmeno", "Jan", "prijmeni", "Kupec", "titul", "", "mobil", "", "icq", "", "jabber", "",
-                "skype", "", "msn", "", "datum_narozeni", "1.5.1990", "mail", nick + "@example.cz", "heslo", "tajne1", "ulice", "Dlouhá", "cislo_domu", "5",
-                "mesto", "Olomouc", "psc", "77900");
-            n.Post("/Login/Prihlaseni", "UserName", nick, "Heslo", "tajne1");
-            id = long.Parse(AukceData.Sql(db, "SELECT id_uzivatele FROM uzivatel WHERE nick='" + nick + "'"));
+            var n = web.Prihlaseny(nick, "Jan", "Kupec", "Olomouc");
+            id = long.Parse(WebFixture.Sql(db, "SELECT id_uzivatele FROM uzivatel WHERE nick='" + nick + "'"));
             return n;
         }
 
@@ -75,7 +63,7 @@ namespace AukcniSystem.Tests
             AukceData.Aukce(db, "Sbírka úloh", 50);
             AukceData.Prihoz(db, s, 1, 105, 105, "-2 hours");
             AukceData.Prihoz(db, s, 1, 110, 110);
-            string prazdna = AukceData.Sql(db, "INSERT INTO kategorie_aukce (nazev,id_pod_kategorie) VALUES ('Au skripta',9); SELECT last_insert_rowid();");
+            string prazdna = WebFixture.Sql(db, "INSERT INTO kategorie_aukce (nazev,id_pod_kategorie) VALUES ('Au skripta',9); SELECT last_insert_rowid();");
             var n = web.Navstevnik();
 
             string kategorie = n.Get("/Aukce/DejKategorie/9");
@@ -111,7 +99,7 @@ namespace AukcniSystem.Tests
         public void DetailAukceUkazePrihozyDoruceniProdejceAFormulare()
         {
             long id = AukceData.Aukce(db, "Encyklopedie", 300, "900");
-            AukceData.Sql(db, "INSERT INTO fotky_aukce (cesta_miniatura,cesta_full,datum_uploadu,id_aukce,ikonka) VALUES ('~/Content/fotky/enc_m.jpg','~/Content/fotky/enc.jpg','2024-01-01 00:00:00'," + id + ",'A')");
+            WebFixture.Sql(db, "INSERT INTO fotky_aukce (cesta_miniatura,cesta_full,datum_uploadu,id_aukce,ikonka) VALUES ('~/Content/fotky/enc_m.jpg','~/Content/fotky/enc.jpg','2024-01-01 00:00:00'," + id + ",'A')");
             var n = web.Navstevnik();
             string stranka = n.Get("/Aukce/ZobrazAukci/" + id);
             Assert.Contains("<img src=\"/Content/fotky/enc_m.jpg\"", stranka);
@@ -144,7 +132,7 @@ namespace AukcniSystem.Tests
             stranka = adam.Post("/Aukce/ZobrazAukci/" + id, "minPrihoz", "258");
             Assert.Contains("Aktuální cena:</td><td><strong>255 Kč", stranka);
             Assert.Contains("Špatně zadaná hodnota!", adam.Post("/Aukce/ZobrazAukci/" + id, "minPrihoz", ""));
-            Assert.Equal("3", AukceData.Sql(db, "SELECT count(*) FROM prihozy_aukce WHERE id_aukce=" + id));
+            Assert.Equal("3", WebFixture.Sql(db, "SELECT count(*) FROM prihozy_aukce WHERE id_aukce=" + id));
         }
 
         [Fact]
@@ -168,7 +156,7 @@ namespace AukcniSystem.Tests
             AukceData.Prihoz(db, id, idCizi, 105, 105, "-3 hours");
             AukceData.Prihoz(db, id, idCizi, 110, 110, "-2 hours");
             AukceData.Prihoz(db, id, idCizi, 115, 115, "-1 hours");
-            string idProstredniho = AukceData.Sql(db, "SELECT id_prihozu FROM prihozy_aukce WHERE id_aukce=" + id + " AND cena_po_prihozu=110");
+            string idProstredniho = WebFixture.Sql(db, "SELECT id_prihozu FROM prihozy_aukce WHERE id_aukce=" + id + " AND cena_po_prihozu=110");
 
             Assert.DoesNotContain("Zrušit příhoz", cizi.Get("/Aukce/ZobrazAukci/" + id));
             Assert.DoesNotContain("Zrušení příhozu", cizi.Get("/Aukce/ZrusitPrihoz/" + idProstredniho));
@@ -231,10 +219,10 @@ namespace AukcniSystem.Tests
             // Stejná databáze jako DatabazeTests (DataDirectory je jen jedno na celý proces).
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DatabazeTests).TypeHandle);
             db = AppDomain.CurrentDomain.GetData("DataDirectory") + "/AukcniSystem.sdf";
-            AukceData.Sql(db, "INSERT INTO uzivatel (nick,jmeno,prijmeni,datum_narozeni,mail,datum_registrace,id_role) VALUES " +
+            WebFixture.Sql(db, "INSERT INTO uzivatel (nick,jmeno,prijmeni,datum_narozeni,mail,datum_registrace,id_role) VALUES " +
                 "('pr_adam','Adam','A','1990-01-01 00:00:00','a@example.cz','2024-01-01 00:00:00',5),('pr_bara','Bára','B','1990-01-01 00:00:00','b@example.cz','2024-01-01 00:00:00',5)");
-            adam = long.Parse(AukceData.Sql(db, "SELECT id_uzivatele FROM uzivatel WHERE nick='pr_adam'"));
-            bara = long.Parse(AukceData.Sql(db, "SELECT id_uzivatele FROM uzivatel WHERE nick='pr_bara'"));
+            adam = long.Parse(WebFixture.Sql(db, "SELECT id_uzivatele FROM uzivatel WHERE nick='pr_adam'"));
+            bara = long.Parse(WebFixture.Sql(db, "SELECT id_uzivatele FROM uzivatel WHERE nick='pr_bara'"));
         }
 
         static AukceController Kontroler(Relace relace, long uzivatel, int role = 5)
@@ -258,7 +246,7 @@ namespace AukcniSystem.Tests
         }
 
         static string Prihozy(long aukce) =>
-            AukceData.Sql(db, "SELECT group_concat(id_uzivatele || ':' || cena_po_prihozu, ' ') FROM (SELECT * FROM prihozy_aukce WHERE id_aukce=" + aukce + " ORDER BY id_prihozu)");
+            WebFixture.Sql(db, "SELECT group_concat(id_uzivatele || ':' || cena_po_prihozu, ' ') FROM (SELECT * FROM prihozy_aukce WHERE id_aukce=" + aukce + " ORDER BY id_prihozu)");
 
         [Fact]
         public void PrihozMusiPrekrocitCenuOKrokAMaximumNaOdpovi()
@@ -280,7 +268,7 @@ namespace AukcniSystem.Tests
             AukceData.Prihoz(db, jina, adam, 300, 300);
             Assert.True(Prihod(bara, id, 300));
             Assert.True(Prihod(adam, id, 260));
-            Assert.Equal(bara + ":265", AukceData.Sql(db, "SELECT id_uzivatele || ':' || max(cena_po_prihozu) FROM prihozy_aukce WHERE id_aukce=" + id));
+            Assert.Equal(bara + ":265", WebFixture.Sql(db, "SELECT id_uzivatele || ':' || max(cena_po_prihozu) FROM prihozy_aukce WHERE id_aukce=" + id));
         }
 
         [Fact]
@@ -295,7 +283,7 @@ namespace AukcniSystem.Tests
             Assert.Equal("PrihozKupTedka", presmerovani.RouteValues["action"]);
             Kontroler(relace, adam).PrihozKupTedka(new FormCollection());
             Assert.Equal(adam + ":700", Prihozy(id));
-            Assert.Equal("ano|1", AukceData.Sql(db, "SELECT je_cena_kup_ted, (SELECT datum_konec <= datetime('now','localtime','+1 seconds') FROM aukce WHERE id_aukce=" + id + ") FROM prihozy_aukce WHERE id_aukce=" + id));
+            Assert.Equal("ano|1", WebFixture.Sql(db, "SELECT je_cena_kup_ted, (SELECT datum_konec <= datetime('now','localtime','+1 seconds') FROM aukce WHERE id_aukce=" + id + ") FROM prihozy_aukce WHERE id_aukce=" + id));
         }
 
         [Fact]
@@ -306,7 +294,7 @@ namespace AukcniSystem.Tests
             AukceData.Prihoz(db, id, bara, 110, 110, "-3 hours");
             AukceData.Prihoz(db, id, adam, 115, 115, "-2 hours");
             AukceData.Prihoz(db, id, bara, 120, 120, "-1 hours");
-            string treti = AukceData.Sql(db, "SELECT id_prihozu FROM prihozy_aukce WHERE id_aukce=" + id + " AND cena_po_prihozu=115");
+            string treti = WebFixture.Sql(db, "SELECT id_prihozu FROM prihozy_aukce WHERE id_aukce=" + id + " AND cena_po_prihozu=115");
 
             var vysledek = (RedirectToRouteResult)Kontroler(new Relace(), adam, 2).ZrusitPrihoz(new FormCollection { { "idPrihozuZrusit", treti } });
             Assert.Equal(id.ToString(), vysledek.RouteValues["id"]);

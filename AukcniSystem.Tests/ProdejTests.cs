@@ -18,17 +18,6 @@ namespace AukcniSystem.Tests
         /// <summary>Malý JPEG 40x30 (červená plocha) vyrobený pro test.</summary>
         static readonly byte[] Jpeg = Convert.FromBase64String("/9j/4AAQSkZJRgABAQAAAQABAAD/2wBDABALDA4MChAODQ4SERATGCgaGBYWGDEjJR0oOjM9PDkzODdASFxOQERXRTc4UG1RV19iZ2hnPk1xeXBkeFxlZ2P/2wBDARESEhgVGC8aGi9jQjhCY2NjY2NjY2NjY2NjY2NjY2NjY2NjY2NjY2NjY2NjY2NjY2NjY2NjY2NjY2NjY2NjY2P/wAARCAAeACgDASIAAhEBAxEB/8QAFQABAQAAAAAAAAAAAAAAAAAAAAX/xAAUEAEAAAAAAAAAAAAAAAAAAAAA/8QAFgEBAQEAAAAAAAAAAAAAAAAAAAUG/8QAFBEBAAAAAAAAAAAAAAAAAAAAAP/aAAwDAQACEQMRAD8AigJbeAAAAAAAAAAP/9k=");
 
-        /// <summary>Zaregistruje a přihlásí prodejce.</summary>
-        Navstevnik Prodejce(string nick)
-        {
-            var n = web.Navstevnik();
-            n.Post("/Registrace/RegistraceUzivatele", "nick", nick, "jmeno", "Petr", "prijmeni", "Novák", "titul", "", "mobil", "777000111",
-                "icq", "", "jabber", "", "skype", "", "msn", "", "datum_narozeni", "1.5.1990", "mail", nick + "@example.cz", "heslo", "tajne1",
-                "ulice", "Dlouhá", "cislo_domu", "5", "mesto", "Brno", "psc", "60200");
-            n.Post("/Login/Prihlaseni", "UserName", nick, "Heslo", "tajne1");
-            return n;
-        }
-
         /// <summary>
         /// Krok 1 (Aukce s Kup teď, Sport &gt; Cyklistika) a krok 2 nové aukce od 1 Kč s Českou poštou za 150 Kč
         /// (cena u Dobírky je vyplněná bez zaškrtnutí); vrací stránku po odeslání kroku 2.
@@ -53,11 +42,10 @@ namespace AukcniSystem.Tests
 
         static string IdAukce(string stranka) => Regex.Match(stranka, "/Aukce/ZobrazAukci/(\\d+)").Groups[1].Value;
 
-
         [Fact]
         public void KrokJednaNabidneTypyAKategorieADalsiPodkategorieJakoJson()
         {
-            var n = Prodejce("pr_tereza");
+            var n = web.Prihlaseny("pr_tereza", "Petr");
             string krok1 = n.Get("/Aukce/NovaAukceTypyKategorie");
             Assert.Contains("name=\"puntikTypyAukce\" type=\"radio\" value=\"3\"", krok1);
             Assert.Contains("<select id=\"idPodKategorie\" name=\"idPodKategorie\"><option value=\"2\">Mobilní telefony</option>", krok1);
@@ -74,7 +62,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void ZalozenaAukceSFotkouMaMiniaturuVKategoriiADoruceniJenZaskrtnute()
         {
-            var n = Prodejce("pr_ondra");
+            var n = web.Prihlaseny("pr_ondra", "Petr");
             string upload = NovaAukce(n, "Kolo Ondry", "5000");
             Assert.Contains("Fotky k aukci: Kolo Ondry", upload);
             Assert.Contains("Aukce zatím nemá žádnou fotku.", upload);
@@ -95,7 +83,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void ChybneVyplnenaAukceUkazeFormularSHlasenimAVyplnenymiHodnotami()
         {
-            var n = Prodejce("pr_marek");
+            var n = web.Prihlaseny("pr_marek", "Petr");
             string bezKupTed = NovaAukce(n, "Kolo Marka", "");
             Assert.Contains("Není vyplněna cena kup teď!", bezKupTed);
             Assert.Contains("value=\"Kolo Marka\"", bezKupTed);
@@ -106,7 +94,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void EditaceZmeniAukciACenySkryjePoPrvnimPrihozu()
         {
-            var n = Prodejce("pr_lucie");
+            var n = web.Prihlaseny("pr_lucie", "Petr");
             string id = IdAukce(NovaAukce(n, "Stará lyže", "3000"));
             Assert.Contains("value=\"Stará lyže\"", n.Get("/Aukce/EditaceAukce/" + id));
             string aukce = n.Post("/Aukce/EditaceAukce/" + id, "titulek_aukce", "Nová lyže", "popis_aukce", "Lyže po servisu", "pocet_kusu", "2",
@@ -125,7 +113,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void MujProdejUkazeBeziciAukceAAukceKeZverejneni()
         {
-            var n = Prodejce("pr_hana");
+            var n = web.Prihlaseny("pr_hana", "Petr");
             NovaAukce(n, "Kolo hned", "900");
             NovaAukce(n, "Kolo později", "900", zacitHned: false);
             Assert.Contains("value=\"Prodavam\"", n.Get("/Aukce/MujProdej"));

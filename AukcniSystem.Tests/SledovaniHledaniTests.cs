@@ -8,18 +8,6 @@ namespace AukcniSystem.Tests
         readonly WebFixture web;
         public SledovaniHledaniTests(WebFixture web) { this.web = web; }
 
-
-        /// <summary>Zaregistruje uživatele (heslo tajne1) a přihlásí ho.</summary>
-        Navstevnik Uzivatel(string nick, string jmeno, string prijmeni, string mesto)
-        {
-            var n = web.Navstevnik();
-            n.Post("/Registrace/RegistraceUzivatele", "nick", nick, "jmeno", jmeno, "prijmeni", prijmeni, "titul", "", "mobil", "",
-                "icq", "", "jabber", "", "skype", "", "msn", "", "datum_narozeni", "1.5.1990", "mail", nick + "@example.cz", "heslo", "tajne1",
-                "ulice", "Dlouhá", "cislo_domu", "5", "mesto", mesto, "psc", "60200");
-            n.Post("/Login/Prihlaseni", "UserName", nick, "Heslo", "tajne1");
-            return n;
-        }
-
         /// <summary>Aukce prodejce končící 1. 7. 2030 ve 12:00 (stránky prodeje tu nejsou potřeba); vrací její id.</summary>
         string Aukce(string prodejce, string titulek)
         {
@@ -31,7 +19,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void SledovaniSPripomenutimJeVSeznamu()
         {
-            var n = Uzivatel("shSled1", "Jan", "Novák", "Brno");
+            var n = web.Prihlaseny("shSled1", "Jan", "Novák", "Brno");
             string id = Aukce("shSled1", "Sledované kolo");
             Assert.Contains("name=\"hodiny\"", n.Get("/AukceSledovani/UlozDoSledovanychAukci/" + id));
             n.Post("/AukceSledovani/UlozDoSledovanychAukci/" + id, "hodiny", "2", "minuty", "30");
@@ -44,7 +32,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void ZmenaPripomenutiAZruseniSledovani()
         {
-            var n = Uzivatel("shSled2", "Jan", "Novák", "Brno");
+            var n = web.Prihlaseny("shSled2", "Jan", "Novák", "Brno");
             string id1 = Aukce("shSled2", "Kolo na změnu"), id2 = Aukce("shSled2", "Kolo na zrušení");
             n.Post("/AukceSledovani/UlozDoSledovanychAukci/" + id1, "hodiny", "2", "minuty", "30");
             n.Post("/AukceSledovani/UlozDoSledovanychAukci/" + id2, "hodiny", "1", "minuty", "0");
@@ -58,7 +46,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void DruheSledovaniStejneAukceAZmenaNesledovaneHlasiChybu()
         {
-            var n = Uzivatel("shSled3", "Jan", "Novák", "Brno");
+            var n = web.Prihlaseny("shSled3", "Jan", "Novák", "Brno");
             string id = Aukce("shSled3", "Kolo dvakrát");
             n.Post("/AukceSledovani/UlozDoSledovanychAukci/" + id, "hodiny", "2", "minuty", "30");
             Assert.Contains("Aukci se nepodařilo uložit do sledovaných", n.Post("/AukceSledovani/UlozDoSledovanychAukci/" + id, "hodiny", "1", "minuty", "0"));
@@ -68,7 +56,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void HledaniAukciDleCislaTitulkuAProdejce()
         {
-            var n = Uzivatel("shProdejce", "Jan", "Novák", "Brno");
+            var n = web.Prihlaseny("shProdejce", "Jan", "Novák", "Brno");
             string id = Aukce("shProdejce", "Lyže Zeppelin");
             Aukce("shProdejce", "Helma Zeppelin");
 
@@ -87,7 +75,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void HledaniUzivateluDleNickuJmenaAMesta()
         {
-            var n = Uzivatel("shHledany", "Radomír", "Zvoníček", "Vimperk");
+            var n = web.Prihlaseny("shHledany", "Radomír", "Zvoníček", "Vimperk");
 
             Assert.Contains("/Ucet/UzivatelskaKarta/", n.Post("/Hledani/HledaniUzivatele", "Hledani", "dleNicku", "combobox", "shHledany"));
             Assert.Contains("shHledany", n.Post("/Hledani/HledaniUzivatele", "Hledani", "dleJmena", "editorDleJmena", "Radomír", "editorDlePrijmeni", "Zvoníček"));

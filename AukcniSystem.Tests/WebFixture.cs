@@ -38,9 +38,12 @@ namespace AukcniSystem.Tests
         }
 
         /// <summary>SQL nad databází testovaného webu; vrací výstup sqlite3.</summary>
-        public string Sql(string prikazy)
+        public string Sql(string prikazy) => Sql(Web + "/App_Data/AukcniSystem.sdf", prikazy);
+
+        /// <summary>SQL nad zadaným souborem databáze; vrací výstup sqlite3.</summary>
+        public static string Sql(string db, string prikazy)
         {
-            var info = new ProcessStartInfo("sqlite3", Web + "/App_Data/AukcniSystem.sdf")
+            var info = new ProcessStartInfo("sqlite3", db)
                 { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
             using (var proces = Process.Start(info))
             {
@@ -54,6 +57,25 @@ namespace AukcniSystem.Tests
 
         /// <summary>Nový návštěvník: vlastní cookies (session), přesměrování se sledují.</summary>
         public Navstevnik Navstevnik() => new Navstevnik(Adresa);
+
+        /// <summary>Nový návštěvník zaregistrovaný přes web (heslo tajne1) a přihlášený.</summary>
+        public Navstevnik Prihlaseny(string nick, string jmeno = "Jan", string prijmeni = "Novák", string mesto = "Brno")
+        {
+            var n = Navstevnik();
+            n.Post("/Registrace/RegistraceUzivatele", "nick", nick, "jmeno", jmeno, "prijmeni", prijmeni, "titul", "", "mobil", "",
+                "icq", "", "jabber", "", "skype", "", "msn", "", "datum_narozeni", "1.5.1990", "mail", nick + "@example.cz", "heslo", "tajne1",
+                "ulice", "Dlouhá", "cislo_domu", "5", "mesto", mesto, "psc", "60200");
+            n.Post("/Login/Prihlaseni", "UserName", nick, "Heslo", "tajne1");
+            return n;
+        }
+
+        /// <summary>Návštěvník přihlášený jako správce z výchozích dat.</summary>
+        public Navstevnik Admin()
+        {
+            var n = Navstevnik();
+            n.Post("/Login/Prihlaseni", "UserName", "admin", "Heslo", "admin123");
+            return n;
+        }
 
         public void Dispose()
         {

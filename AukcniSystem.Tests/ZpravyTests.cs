@@ -9,17 +9,6 @@ namespace AukcniSystem.Tests
         readonly WebFixture web;
         public ZpravyTests(WebFixture web) { this.web = web; }
 
-        /// <summary>Zaregistruje uživatele (heslo tajne1) a přihlásí ho.</summary>
-        Navstevnik Uzivatel(string nick)
-        {
-            var n = web.Navstevnik();
-            n.Post("/Registrace/RegistraceUzivatele", "nick", nick, "jmeno", "Jan", "prijmeni", "Novák", "titul", "", "mobil", "",
-                "icq", "", "jabber", "", "skype", "", "msn", "", "datum_narozeni", "1.5.1990", "mail", nick + "@example.cz", "heslo", "tajne1",
-                "ulice", "Dlouhá", "cislo_domu", "5", "mesto", "Brno", "psc", "60200");
-            n.Post("/Login/Prihlaseni", "UserName", nick, "Heslo", "tajne1");
-            return n;
-        }
-
         /// <summary>Odešle zprávu příjemci vybranému podle nicku ze seznamu příjemců; vrací stránku po odeslání.</summary>
         static string Posli(Navstevnik od, string komu, string predmet, string telo = "Text zprávy")
         {
@@ -36,8 +25,8 @@ namespace AukcniSystem.Tests
         [Fact]
         public void OdeslaniZpravyAPrazdnyPredmetOdmitnut()
         {
-            var a = Uzivatel("izOdesilatel1");
-            Uzivatel("izPrijemce1");
+            var a = web.Prihlaseny("izOdesilatel1");
+            web.Prihlaseny("izPrijemce1");
             Assert.Contains("Zpráva byla uspěšně odeslaná!", Posli(a, "izPrijemce1", "Dotaz"));
             string chyba = Posli(a, "izPrijemce1", "");
             Assert.Contains("Zpráva nebyla odeslána!", chyba);
@@ -47,8 +36,8 @@ namespace AukcniSystem.Tests
         [Fact]
         public void PrecteniZpravyJiOznaciAPriznakNovychZpravZmizi()
         {
-            var a = Uzivatel("izOdesilatel2");
-            var b = Uzivatel("izPrijemce2");
+            var a = web.Prihlaseny("izOdesilatel2");
+            var b = web.Prihlaseny("izPrijemce2");
             Posli(a, "izPrijemce2", "První");
             Posli(a, "izPrijemce2", "Druhá");
             Assert.Contains("Máte nové zprávy!", b.Get("/"));
@@ -66,8 +55,8 @@ namespace AukcniSystem.Tests
         [Fact]
         public void OdpovedDorazIOdesilateli()
         {
-            var a = Uzivatel("izOdesilatel3");
-            var b = Uzivatel("izPrijemce3");
+            var a = web.Prihlaseny("izOdesilatel3");
+            var b = web.Prihlaseny("izPrijemce3");
             Posli(a, "izPrijemce3", "Otázka");
             string id = IdZpravy(b.Get("/InterniZpravy/DoruceneZpravy"), "Otázka");
 
@@ -81,8 +70,8 @@ namespace AukcniSystem.Tests
         [Fact]
         public void ZpravaSmazanaObemaZmizi()
         {
-            var a = Uzivatel("izOdesilatel4");
-            var b = Uzivatel("izPrijemce4");
+            var a = web.Prihlaseny("izOdesilatel4");
+            var b = web.Prihlaseny("izPrijemce4");
             Posli(a, "izPrijemce4", "Ke smazání");
             string id = IdZpravy(b.Get("/InterniZpravy/DoruceneZpravy"), "Ke smazání");
 
@@ -96,9 +85,9 @@ namespace AukcniSystem.Tests
         [Fact]
         public void CiziZpravuNelzeCistOdpovedetAniSmazat()
         {
-            var a = Uzivatel("izOdesilatel5");
-            var b = Uzivatel("izPrijemce5");
-            var c = Uzivatel("izCizi5");
+            var a = web.Prihlaseny("izOdesilatel5");
+            var b = web.Prihlaseny("izPrijemce5");
+            var c = web.Prihlaseny("izCizi5");
             Posli(a, "izPrijemce5", "Soukromé");
             string id = IdZpravy(b.Get("/InterniZpravy/DoruceneZpravy"), "Soukromé");
 

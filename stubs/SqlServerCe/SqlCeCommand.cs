@@ -47,7 +47,7 @@ namespace System.Data.SqlServerCe
         internal static string PrelozSql(string sql)
         {
             sql = sql.Replace("[dbo].", "");
-            sql = Regex.Replace(sql, @"\bCONVERT\s*\(\s*\w+\s*,\s*@@IDENTITY\s*\)", "last_insert_rowid()", Volby);
+            // @@IDENTITY (i uvnitř CONVERT(BigInt, ...) níže) -> id posledního vloženého řádku.
             sql = sql.Replace("@@IDENTITY", "last_insert_rowid()");
             sql = Regex.Replace(sql, @"\bCOUNT_BIG\s*\(", "COUNT(", Volby);
             // CONVERT(typ, x) -> CAST(x AS typ); data zůstávají textem, jak jsou uložená.

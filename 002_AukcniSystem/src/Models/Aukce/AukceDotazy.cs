@@ -48,7 +48,7 @@ namespace AukcniSystem.Models.Aukce
         //Nalezne počet komentářů, které vystavovatel obdržel
         public int PocetKomentaruVystavovatele(int idUziv)
         {
-            return db.KomentareAukcePohleds.Count(tbKomentare => tbKomentare.id_uzivatele_vystavovatel == idUziv && tbKomentare.vyherce_komentar != null);
+            return new Komentare.KomentareDotazy().KomentareObdrzeneOdVyhercu(idUziv).Count();
         }
 
         //Nalezne aukci podle ID

@@ -34,7 +34,7 @@ namespace AukcniSystem.Models.Komentare
         /// <summary>
         /// Komentáře, které uživatel udělil jako výherce aukce
         /// </summary>
-        public IQueryable<KomentareAukcePohled> KomentareUdeleneJakoVyherceAukce(int idUziv)
+        public IQueryable<KomentareAukcePohled> KomentareUdeleneJakoVyherceAukce(long idUziv)
         {
             return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vyherce == idUziv && tbKomentare.vyherce_komentar != null);
         }
@@ -42,7 +42,7 @@ namespace AukcniSystem.Models.Komentare
         /// <summary>
         /// Komentáře, které uživatel udělil jako vystavovatel aukce
         /// </summary>
-        public IQueryable<KomentareAukcePohled> KomentareUdeleneJakoVystavovatel(int idUziv)
+        public IQueryable<KomentareAukcePohled> KomentareUdeleneJakoVystavovatel(long idUziv)
         {
             return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vystavovatel == idUziv && tbKomentare.vystavovatel_komentar != null);
         }
@@ -50,7 +50,7 @@ namespace AukcniSystem.Models.Komentare
         /// <summary>
         /// Komentáře, které uživatel jako výherce obdržel od vystavovatele
         /// </summary>
-        public IQueryable<KomentareAukcePohled> KomentareObdrzeneOdVystavovatele(int idUziv)
+        public IQueryable<KomentareAukcePohled> KomentareObdrzeneOdVystavovatele(long idUziv)
         {
             return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vyherce == idUziv && tbKomentare.vystavovatel_komentar != null);
         }
@@ -58,7 +58,7 @@ namespace AukcniSystem.Models.Komentare
         /// <summary>
         /// Komentáře, které uživatel jako vystavovatel obdržel od výherce
         /// </summary>
-        public IQueryable<KomentareAukcePohled> KomentareObdrzeneOdVyhercu(int idUziv)
+        public IQueryable<KomentareAukcePohled> KomentareObdrzeneOdVyhercu(long idUziv)
         {
             return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vystavovatel == idUziv && tbKomentare.vyherce_komentar != null);
         }

@@ -8,6 +8,7 @@ namespace AukcniSystem.Models.KomentareAdmin
     {
         #region --Interface--
         private AukcniSystemDataContext db = new AukcniSystemDataContext();
+        private Komentare.KomentareDotazy dotazyKomentare = new Komentare.KomentareDotazy();
         #endregion //--Interface--
 
         public IQueryable<typ_komentare> DejVseckyKomentare()
@@ -52,7 +53,7 @@ namespace AukcniSystem.Models.KomentareAdmin
         /// </summary>
         public IQueryable<KomentareAukcePohled> KomentareUdeleneJakoVyherceAukce(long idUziv)
         {
-            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vyherce == idUziv && tbKomentare.vyherce_komentar != null);
+            return dotazyKomentare.KomentareUdeleneJakoVyherceAukce(idUziv);
         }
 
         /// <summary>
@@ -60,7 +61,7 @@ namespace AukcniSystem.Models.KomentareAdmin
         /// </summary>
         public IQueryable<KomentareAukcePohled> KomentareUdeleneJakoVystavovatel(long idUziv)
         {
-            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vystavovatel == idUziv && tbKomentare.vystavovatel_komentar != null);
+            return dotazyKomentare.KomentareUdeleneJakoVystavovatel(idUziv);
         }
 
         /// <summary>
@@ -68,7 +69,7 @@ namespace AukcniSystem.Models.KomentareAdmin
         /// </summary>
         public IQueryable<KomentareAukcePohled> KomentareObdrzeneOdVystavovatele(long idUziv)
         {
-            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vyherce == idUziv && tbKomentare.vystavovatel_komentar != null);
+            return dotazyKomentare.KomentareObdrzeneOdVystavovatele(idUziv);
         }
 
         /// <summary>
@@ -76,7 +77,7 @@ namespace AukcniSystem.Models.KomentareAdmin
         /// </summary>
         public IQueryable<KomentareAukcePohled> KomentareObdrzeneOdVyhercu(long idUziv)
         {
-            return db.KomentareAukcePohleds.Where(tbKomentare => tbKomentare.id_uzivatele_vystavovatel == idUziv && tbKomentare.vyherce_komentar != null);
+            return dotazyKomentare.KomentareObdrzeneOdVyhercu(idUziv);
         }
 
         //--------
