@@ -12,21 +12,21 @@ namespace AukcniSystem.Tests
         /// <summary>Uživatel s adresou; vrací jeho id.</summary>
         string Uzivatel(string nick)
         {
-            return web.Sql("INSERT INTO uzivatel (nick, jmeno, prijmeni, datum_narozeni, mail, datum_registrace, id_role, heslo) VALUES ('" + nick
-                + "', 'Jan', 'Novák', '1990-05-01 00:00:00', '" + nick + "@example.cz', '2024-01-01 00:00:00', 5, 'x');"
+            return web.Sql("INSERT INTO uzivatel (nick, jmeno, prijmeni, datum_narozeni, mail, datum_registrace, id_role, heslo) VALUES (@p0"
+                + ", 'Jan', 'Novák', '1990-05-01 00:00:00', @p0 || '@example.cz', '2024-01-01 00:00:00', 5, 'x');"
                 + "INSERT INTO adresa (ulice, cislo_domu, mesto, psc) VALUES ('Hlavní', 1, 'Brno', 60200);"
-                + "INSERT INTO uziv_adresa VALUES ((SELECT id_uzivatele FROM uzivatel WHERE nick = '" + nick + "'), last_insert_rowid());"
-                + "SELECT id_uzivatele FROM uzivatel WHERE nick = '" + nick + "';");
+                + "INSERT INTO uziv_adresa VALUES ((SELECT id_uzivatele FROM uzivatel WHERE nick = @p0), last_insert_rowid());"
+                + "SELECT id_uzivatele FROM uzivatel WHERE nick = @p0;", nick);
         }
 
         /// <summary>Skončená aukce prodejce v kategorii s vítězným příhozem výherce; vrací "idAukce|idPrihozu".</summary>
         string[] Aukce(string idProdejce, string idVyherce, string idKategorie)
         {
             return web.Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
-                + " VALUES ('Kolo', 'Horské kolo', 100, 1, '2024-02-01 10:00:00', '2024-02-08 10:00:00', " + idProdejce + ", 1, " + idKategorie + ");"
+                + " VALUES ('Kolo', 'Horské kolo', 100, 1, '2024-02-01 10:00:00', '2024-02-08 10:00:00', @p0, 1, @p2);"
                 + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani)"
-                + " VALUES (last_insert_rowid(), " + idVyherce + ", '2024-02-05 12:00:00', 150, 0);"
-                + "SELECT id_aukce, id_prihozu FROM prihozy_aukce WHERE id_prihozu = last_insert_rowid();").Split('|');
+                + " VALUES (last_insert_rowid(), @p1, '2024-02-05 12:00:00', 150, 0);"
+                + "SELECT id_aukce, id_prihozu FROM prihozy_aukce WHERE id_prihozu = last_insert_rowid();", idProdejce, idVyherce, idKategorie).Split('|');
         }
 
         [Fact]
@@ -58,7 +58,7 @@ namespace AukcniSystem.Tests
             Aukce(prodejce, prodejce, idPod);
             Assert.Contains("obsahuje 0 podkategorií a 1 aukcí", admin.Post("/KategorieAdmin/Delete/" + idPod));
 
-            web.Sql("DELETE FROM prihozy_aukce WHERE id_uzivatele = " + prodejce + "; DELETE FROM aukce WHERE id_uzivatele = " + prodejce + ";");
+            web.Sql("DELETE FROM prihozy_aukce WHERE id_uzivatele = @p0; DELETE FROM aukce WHERE id_uzivatele = @p0;", prodejce);
             Assert.DoesNotContain("AdmSekacky", admin.Post("/KategorieAdmin/Delete/" + idPod));
             Assert.DoesNotContain("AdmZahrada", admin.Post("/KategorieAdmin/Delete/" + idHl));
         }
@@ -73,10 +73,10 @@ namespace AukcniSystem.Tests
             Assert.Contains("AdmVýborný", admin.Post("/KomentareAdmin/EditovatTypKomentare/" + idTypu, "nazev_typu_komentare", "AdmVýborný", "popis_typu_komentare", "x"));
 
             string[] aukce = Aukce(Uzivatel("admTypProdejce"), Uzivatel("admTypVyherce"), "5");
-            web.Sql("INSERT INTO vystavovatel_komentare VALUES (" + aukce[0] + ", " + idTypu + ", 'Díky', '2024-02-10 10:00:00');");
+            web.Sql("INSERT INTO vystavovatel_komentare VALUES (@p0, @p1, 'Díky', '2024-02-10 10:00:00');", aukce[0], idTypu);
             Assert.Contains("Typ nelze smazat neboť je přiřazen k 1 komentářům!", admin.Post("/KomentareAdmin/SmazatTypKomentare/" + idTypu));
 
-            web.Sql("DELETE FROM vystavovatel_komentare WHERE id_aukce = " + aukce[0] + ";");
+            web.Sql("DELETE FROM vystavovatel_komentare WHERE id_aukce = @p0;", aukce[0]);
             Assert.DoesNotContain("AdmVýborný", admin.Post("/KomentareAdmin/SmazatTypKomentare/" + idTypu));
         }
 
@@ -86,8 +86,8 @@ namespace AukcniSystem.Tests
             var admin = web.Admin();
             string vyherce = Uzivatel("admKomVyherce");
             string[] aukce = Aukce(Uzivatel("admKomProdejce"), vyherce, "5");
-            web.Sql("INSERT INTO vyherce_komentare VALUES (3, 'Nedorazilo', '2024-02-10 10:00:00', " + aukce[1] + ");"
-                + "INSERT INTO vystavovatel_komentare VALUES (" + aukce[0] + ", 1, 'Rychlá platba', '2024-02-10 10:00:00');");
+            web.Sql("INSERT INTO vyherce_komentare VALUES (3, 'Nedorazilo', '2024-02-10 10:00:00', @p1);"
+                + "INSERT INTO vystavovatel_komentare VALUES (@p0, 1, 'Rychlá platba', '2024-02-10 10:00:00');", aukce[0], aukce[1]);
 
             string vypis = admin.Post("/KomentareAdmin/VypisKomentaru/" + vyherce, "KomentarVyber", "UdeleneJakoVyherce");
             Assert.Contains("Udělené komentáře: <strong>1</strong>", vypis);
@@ -97,8 +97,8 @@ namespace AukcniSystem.Tests
             Assert.Contains("Kolonka tělo komentáře je povinný!", admin.Post("/KomentareAdmin/EditovatVyherKomenAdmin/" + aukce[1], "id_typ_komentare", "2", "text_komentare", ""));
             admin.Post("/KomentareAdmin/EditovatVyherKomenAdmin/" + aukce[1], "id_typ_komentare", "2", "text_komentare", "Dorazilo pozdě");
             admin.Post("/KomentareAdmin/EditovatVystKomenAdmin/" + aukce[0], "id_typ_komentare", "2", "text_komentare", "Platba pozdě");
-            Assert.Equal("2|Dorazilo pozdě", web.Sql("SELECT id_typ_komentare, text_komentare FROM vyherce_komentare WHERE id_prihozu = " + aukce[1] + ";"));
-            Assert.Equal("2|Platba pozdě", web.Sql("SELECT id_typ_komentare, text_komentare FROM vystavovatel_komentare WHERE id_aukce = " + aukce[0] + ";"));
+            Assert.Equal("2|Dorazilo pozdě", web.Sql("SELECT id_typ_komentare, text_komentare FROM vyherce_komentare WHERE id_prihozu = @p0;", aukce[1]));
+            Assert.Equal("2|Platba pozdě", web.Sql("SELECT id_typ_komentare, text_komentare FROM vystavovatel_komentare WHERE id_aukce = @p0;", aukce[0]));
 
             admin.Post("/KomentareAdmin/SmazatVyherKomenAdmin/" + aukce[1]);
             admin.Post("/KomentareAdmin/SmazatVystKomenAdmin/" + aukce[0]);
@@ -149,7 +149,7 @@ namespace AukcniSystem.Tests
 
             string id = Uzivatel("admMazany");
             admin.Post("/UzivateleAdmin/Delete/" + id);
-            Assert.Equal("0|0", web.Sql("SELECT (SELECT COUNT(*) FROM uzivatel WHERE nick = 'admMazany'), (SELECT COUNT(*) FROM uziv_adresa WHERE id_uzivatele = " + id + ");"));
+            Assert.Equal("0|0", web.Sql("SELECT (SELECT COUNT(*) FROM uzivatel WHERE nick = 'admMazany'), (SELECT COUNT(*) FROM uziv_adresa WHERE id_uzivatele = @p0);", id));
         }
     }
 }

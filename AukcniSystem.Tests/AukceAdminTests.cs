@@ -14,7 +14,7 @@ namespace AukcniSystem.Tests
         string Aukce(string titulek, string zacatek, string konec)
         {
             return web.Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
-                + " VALUES ('" + titulek + "', 'popis', 100, 1, '" + zacatek + "', '" + konec + "', 1, 1, 3); SELECT last_insert_rowid();");
+                + " VALUES (@p0, 'popis', 100, 1, @p1, @p2, 1, 1, 3); SELECT last_insert_rowid();", titulek, zacatek, konec);
         }
 
         [Fact]
@@ -25,13 +25,13 @@ namespace AukcniSystem.Tests
             Assert.Contains("AaTyp", admin.Post("/AukceAdmin/NovyTypAukce", "typ_aukce_nazev", "AaTyp", "typ_aukce_popis", "popis"));
             string id = web.Sql("SELECT id_typ_aukce FROM typ_aukce WHERE typ_aukce_nazev = 'AaTyp';");
 
-            // prázdný název při úpravě ukáže hlášku pravidla (dřív se kontroloval řádek před UpdateModel)
+            // prázdný název při úpravě ukáže hlášku pravidla
             Assert.Contains("Kolonka název typu je povinná!", admin.Post("/AukceAdmin/EditaceTypAukce/" + id, "typ_aukce_nazev", "", "typ_aukce_popis", "x"));
             Assert.Contains("AaTyp2", admin.Post("/AukceAdmin/EditaceTypAukce/" + id, "typ_aukce_nazev", "AaTyp2", "typ_aukce_popis", "popis"));
 
-            web.Sql("INSERT INTO aukce_typy VALUES (" + Aukce("AaTypovana", "2025-01-01 10:00:00", "2025-02-01 10:00:00") + ", " + id + ");");
+            web.Sql("INSERT INTO aukce_typy VALUES (@p0, @p1);", Aukce("AaTypovana", "2025-01-01 10:00:00", "2025-02-01 10:00:00"), id);
             Assert.Contains("Typ nelze smazat neboť je přiřazen k 1 aukcím!", admin.Post("/AukceAdmin/SmazaniTypuAukce/" + id));
-            web.Sql("DELETE FROM aukce_typy WHERE id_typ_aukce = " + id + ";");
+            web.Sql("DELETE FROM aukce_typy WHERE id_typ_aukce = @p0;", id);
             Assert.DoesNotContain("AaTyp2", admin.Post("/AukceAdmin/SmazaniTypuAukce/" + id));
         }
 
@@ -76,7 +76,7 @@ namespace AukcniSystem.Tests
             var admin = web.Admin();
             admin.Post("/AukceAdmin/EditovatAukceAdmin/" + id, "titulek_aukce", "AaUpravena", "popis_aukce", "nový popis", "pocatecni_cena", "250",
                 "cena_kup_ted", "", "pocet_kusu", "2", "datum_konec", "01.01.2099 12:00:00", "id_doba_dodani", "3");
-            Assert.Equal("AaUpravena|250|2|3|2099-01-01 12:00:00", web.Sql("SELECT titulek_aukce, pocatecni_cena, pocet_kusu, id_doba_dodani, datum_konec FROM aukce WHERE id_aukce = " + id + ";"));
+            Assert.Equal("AaUpravena|250|2|3|2099-01-01 12:00:00", web.Sql("SELECT titulek_aukce, pocatecni_cena, pocet_kusu, id_doba_dodani, datum_konec FROM aukce WHERE id_aukce = @p0;", id));
 
             // přesun do Knihy > Odborná literatura: podkategorie se načítají z KategorieSelectedPodkategorie
             Assert.Contains("\"Value\":\"9\"", admin.Get("/AukceAdmin/KategorieSelectedPodkategorie?idKat=7"));
@@ -93,17 +93,17 @@ namespace AukcniSystem.Tests
         public void SmazaniAukceSmazeIJejiZaznamy()
         {
             string id = Aukce("AaSmazat", "2025-01-01 10:00:00", "2025-02-01 10:00:00");
-            web.Sql("INSERT INTO aukce_typy VALUES (" + id + ", 1); INSERT INTO aukce_druh_doruceni VALUES (" + id + ", 2, 80), (" + id + ", 3, 120);"
-                + "INSERT INTO sledovani_aukci VALUES (1, " + id + ", NULL);"
-                + "INSERT INTO fotky_aukce (cesta_miniatura, cesta_full, datum_uploadu, id_aukce, ikonka) VALUES ('~/m.jpg', '~/f.jpg', '2025-01-01 10:00:00', " + id + ", 'A');"
-                + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, je_cena_kup_ted, aut_prihazovani) VALUES (" + id + ", 1, '2025-01-10 10:00:00', 150, 'ne', 0);"
+            web.Sql("INSERT INTO aukce_typy VALUES (@p0, 1); INSERT INTO aukce_druh_doruceni VALUES (@p0, 2, 80), (@p0, 3, 120);"
+                + "INSERT INTO sledovani_aukci VALUES (1, @p0, NULL);"
+                + "INSERT INTO fotky_aukce (cesta_miniatura, cesta_full, datum_uploadu, id_aukce, ikonka) VALUES ('~/m.jpg', '~/f.jpg', '2025-01-01 10:00:00', @p0, 'A');"
+                + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, je_cena_kup_ted, aut_prihazovani) VALUES (@p0, 1, '2025-01-10 10:00:00', 150, 'ne', 0);"
                 + "INSERT INTO vyherce_komentare VALUES (1, 'AaKomentar', '2025-02-02 10:00:00', last_insert_rowid());"
-                + "INSERT INTO vystavovatel_komentare VALUES (" + id + ", 1, 'ok', '2025-02-03 10:00:00');");
+                + "INSERT INTO vystavovatel_komentare VALUES (@p0, 1, 'ok', '2025-02-03 10:00:00');", id);
             var admin = web.Admin();
             Assert.Contains("AaSmazat", admin.Get("/AukceAdmin/SmazaniAukce/" + id));
             admin.Post("/AukceAdmin/SmazaniAukce/" + id);
             foreach (var tabulka in new[] { "aukce", "aukce_typy", "aukce_druh_doruceni", "sledovani_aukci", "fotky_aukce", "prihozy_aukce", "vystavovatel_komentare" })
-                Assert.Equal(tabulka + "|0", web.Sql("SELECT '" + tabulka + "', count(*) FROM " + tabulka + " WHERE id_aukce = " + id + ";"));
+                Assert.Equal(tabulka + "|0", web.Sql("SELECT @p0, count(*) FROM " + tabulka + " WHERE id_aukce = @p1;", tabulka, id));
             Assert.Equal("0", web.Sql("SELECT count(*) FROM vyherce_komentare WHERE text_komentare = 'AaKomentar';"));
         }
     }

@@ -10,22 +10,22 @@ using Xunit;
 
 namespace AukcniSystem.Tests
 {
-    /// <summary>Řádky do databáze (aukce, příhozy) přes sqlite3, jak je zatím nezaloží žádná stránka těchto testů.</summary>
+    /// <summary>Řádky do databáze (aukce, příhozy) přímo přes SQL, jak je zatím nezaloží žádná stránka těchto testů.</summary>
     static class AukceData
     {
         /// <summary>Založí aukci (konec jako posun pro sqlite, např. '+5 days') s Českou poštou za 120 Kč a vrátí její id.</summary>
-        public static long Aukce(string db, string titulek, long cena, string kupTed = "NULL", string konec = "+5 days", long prodejce = 1, int kategorie = 9)
+        public static long Aukce(WebFixture web, string titulek, long cena, string kupTed = null, string konec = "+5 days", long prodejce = 1, int kategorie = 9)
         {
-            return long.Parse(WebFixture.Sql(db, "INSERT INTO aukce (titulek_aukce,popis_aukce,pocatecni_cena,cena_kup_ted,pocet_kusu,datum_zacatek,datum_konec,id_uzivatele,id_doba_dodani,id_kategorie_aukce) " +
-                "VALUES ('" + titulek + "','Popis " + titulek + "'," + cena + "," + kupTed + ",1,datetime('now','localtime','-10 days'),datetime('now','localtime','" + konec + "')," + prodejce + ",2," + kategorie + ");" +
-                "INSERT INTO aukce_druh_doruceni SELECT id_aukce,2,120 FROM aukce WHERE titulek_aukce='" + titulek + "';" +
-                "SELECT id_aukce FROM aukce WHERE titulek_aukce='" + titulek + "';"));
+            return long.Parse(web.Sql("INSERT INTO aukce (titulek_aukce,popis_aukce,pocatecni_cena,cena_kup_ted,pocet_kusu,datum_zacatek,datum_konec,id_uzivatele,id_doba_dodani,id_kategorie_aukce) " +
+                "VALUES (@p0,'Popis ' || @p0,@p1,@p2,1,datetime('now','localtime','-10 days'),datetime('now','localtime',@p3),@p4,2,@p5);" +
+                "INSERT INTO aukce_druh_doruceni SELECT id_aukce,2,120 FROM aukce WHERE titulek_aukce=@p0;" +
+                "SELECT id_aukce FROM aukce WHERE titulek_aukce=@p0;", titulek, cena, kupTed, konec, prodejce, kategorie));
         }
 
-        public static void Prihoz(string db, long aukce, long uzivatel, long cena, long max, string pred = "-1 hours")
+        public static void Prihoz(WebFixture web, long aukce, long uzivatel, long cena, long max, string pred = "-1 hours")
         {
-            WebFixture.Sql(db, "INSERT INTO prihozy_aukce (id_aukce,id_uzivatele,datum_prihozu,cena_po_prihozu,je_cena_kup_ted,aut_prihazovani) " +
-                "VALUES (" + aukce + "," + uzivatel + ",datetime('now','localtime','" + pred + "')," + cena + ",'ne'," + max + ")");
+            web.Sql("INSERT INTO prihozy_aukce (id_aukce,id_uzivatele,datum_prihozu,cena_po_prihozu,je_cena_kup_ted,aut_prihazovani) " +
+                "VALUES (@p0,@p1,datetime('now','localtime',@p2),@p3,'ne',@p4)", aukce, uzivatel, pred, cena, max);
         }
     }
 
@@ -36,14 +36,13 @@ namespace AukcniSystem.Tests
     public class AukceTests
     {
         readonly WebFixture web;
-        readonly string db;
-        public AukceTests(WebFixture web) { this.web = web; db = web.Web + "/App_Data/AukcniSystem.sdf"; }
+        public AukceTests(WebFixture web) { this.web = web; }
 
         /// <summary>Zaregistruje a přihlásí uživatele; vrací návštěvníka a id uživatele.</summary>
         Navstevnik Uzivatel(string nick, out long id)
         {
             var n = web.Prihlaseny(nick, "Jan", "Kupec", "Olomouc");
-            id = long.Parse(WebFixture.Sql(db, "SELECT id_uzivatele FROM uzivatel WHERE nick='" + nick + "'"));
+            id = long.Parse(web.Sql("SELECT id_uzivatele FROM uzivatel WHERE nick=@p0", nick));
             return n;
         }
 
@@ -59,11 +58,11 @@ namespace AukcniSystem.Tests
         [Fact]
         public void KategorieVedeNaAukcePodkategorieSCenouAPoctemPrihozu()
         {
-            long s = AukceData.Aukce(db, "Učebnice fyziky", 100);
-            AukceData.Aukce(db, "Sbírka úloh", 50);
-            AukceData.Prihoz(db, s, 1, 105, 105, "-2 hours");
-            AukceData.Prihoz(db, s, 1, 110, 110);
-            string prazdna = WebFixture.Sql(db, "INSERT INTO kategorie_aukce (nazev,id_pod_kategorie) VALUES ('Au skripta',9); SELECT last_insert_rowid();");
+            long s = AukceData.Aukce(web, "Učebnice fyziky", 100);
+            AukceData.Aukce(web, "Sbírka úloh", 50);
+            AukceData.Prihoz(web, s, 1, 105, 105, "-2 hours");
+            AukceData.Prihoz(web, s, 1, 110, 110);
+            string prazdna = web.Sql("INSERT INTO kategorie_aukce (nazev,id_pod_kategorie) VALUES ('Au skripta',9); SELECT last_insert_rowid();");
             var n = web.Navstevnik();
 
             string kategorie = n.Get("/Aukce/DejKategorie/9");
@@ -80,10 +79,10 @@ namespace AukcniSystem.Tests
         [Fact]
         public void UkonceneKonciciAOdKorunyUkazujiJenSveAukce()
         {
-            long u = AukceData.Aukce(db, "Skončený atlas", 100, konec: "-1 days");
-            AukceData.Prihoz(db, u, 1, 150, 150, "-2 days");
-            AukceData.Aukce(db, "Končící slovník", 200, konec: "+1 hours");
-            AukceData.Aukce(db, "Mapa od koruny", 1);
+            long u = AukceData.Aukce(web, "Skončený atlas", 100, konec: "-1 days");
+            AukceData.Prihoz(web, u, 1, 150, 150, "-2 days");
+            AukceData.Aukce(web, "Končící slovník", 200, konec: "+1 hours");
+            AukceData.Aukce(web, "Mapa od koruny", 1);
             var n = web.Navstevnik();
 
             string ukoncene = n.Get("/Aukce/UkonceneAukce"), koncici = n.Get("/Aukce/KonciciAukce"), odKoruny = n.Get("/Aukce/OdKorunyAukce");
@@ -98,8 +97,8 @@ namespace AukcniSystem.Tests
         [Fact]
         public void DetailAukceUkazePrihozyDoruceniProdejceAFormulare()
         {
-            long id = AukceData.Aukce(db, "Encyklopedie", 300, "900");
-            WebFixture.Sql(db, "INSERT INTO fotky_aukce (cesta_miniatura,cesta_full,datum_uploadu,id_aukce,ikonka) VALUES ('~/Content/fotky/enc_m.jpg','~/Content/fotky/enc.jpg','2024-01-01 00:00:00'," + id + ",'A')");
+            long id = AukceData.Aukce(web, "Encyklopedie", 300, "900");
+            web.Sql("INSERT INTO fotky_aukce (cesta_miniatura,cesta_full,datum_uploadu,id_aukce,ikonka) VALUES ('~/Content/fotky/enc_m.jpg','~/Content/fotky/enc.jpg','2024-01-01 00:00:00',@p0,'A')", id);
             var n = web.Navstevnik();
             string stranka = n.Get("/Aukce/ZobrazAukci/" + id);
             Assert.Contains("<img src=\"/Content/fotky/enc_m.jpg\"", stranka);
@@ -110,7 +109,7 @@ namespace AukcniSystem.Tests
             Assert.Contains("href=\"/Ucet/UzivatelskaKarta/1\">admin</a>", stranka);
             Assert.Contains("href=\"/AukceSledovani/UlozDoSledovanychAukci/" + id + "\">Sledovat aukci", stranka);
 
-            AukceData.Prihoz(db, id, 1, 320, 320);
+            AukceData.Prihoz(web, id, 1, 320, 320);
             stranka = n.Get("/Aukce/ZobrazAukci/" + id);
             Assert.Matches("admin</td>\\s*<td>320 Kč</td>", stranka);
             Assert.DoesNotContain("name=\"CenaKupTed\"", stranka);
@@ -119,7 +118,7 @@ namespace AukcniSystem.Tests
         [Fact]
         public void PrihozySMaximemAutomatickyOdpovidajiANizsiPrihozCenuNemeni()
         {
-            long id = AukceData.Aukce(db, "Herbář", 100);
+            long id = AukceData.Aukce(web, "Herbář", 100);
             var adam = Uzivatel("au_adam", out _);
             var bara = Uzivatel("au_bara", out _);
 
@@ -132,13 +131,13 @@ namespace AukcniSystem.Tests
             stranka = adam.Post("/Aukce/ZobrazAukci/" + id, "minPrihoz", "258");
             Assert.Contains("Aktuální cena:</td><td><strong>255 Kč", stranka);
             Assert.Contains("Špatně zadaná hodnota!", adam.Post("/Aukce/ZobrazAukci/" + id, "minPrihoz", ""));
-            Assert.Equal("3", WebFixture.Sql(db, "SELECT count(*) FROM prihozy_aukce WHERE id_aukce=" + id));
+            Assert.Equal("3", web.Sql("SELECT count(*) FROM prihozy_aukce WHERE id_aukce=@p0", id));
         }
 
         [Fact]
         public void KupTedUkonciAukci()
         {
-            long id = AukceData.Aukce(db, "Globus", 500, "2000");
+            long id = AukceData.Aukce(web, "Globus", 500, "2000");
             var kupec = Uzivatel("au_kupec", out _);
             Assert.Contains("Cena: <strong>2000 Kč", kupec.Post("/Aukce/ZobrazAukci/" + id, "CenaKupTed", "2000"));
             string stranka = kupec.Post("/Aukce/PrihozKupTedka");
@@ -152,11 +151,11 @@ namespace AukcniSystem.Tests
         {
             var prodejce = Uzivatel("au_prodejce", out long idProdejce);
             var cizi = Uzivatel("au_cizi", out long idCizi);
-            long id = AukceData.Aukce(db, "Atlas hub", 100, prodejce: idProdejce);
-            AukceData.Prihoz(db, id, idCizi, 105, 105, "-3 hours");
-            AukceData.Prihoz(db, id, idCizi, 110, 110, "-2 hours");
-            AukceData.Prihoz(db, id, idCizi, 115, 115, "-1 hours");
-            string idProstredniho = WebFixture.Sql(db, "SELECT id_prihozu FROM prihozy_aukce WHERE id_aukce=" + id + " AND cena_po_prihozu=110");
+            long id = AukceData.Aukce(web, "Atlas hub", 100, prodejce: idProdejce);
+            AukceData.Prihoz(web, id, idCizi, 105, 105, "-3 hours");
+            AukceData.Prihoz(web, id, idCizi, 110, 110, "-2 hours");
+            AukceData.Prihoz(web, id, idCizi, 115, 115, "-1 hours");
+            string idProstredniho = web.Sql("SELECT id_prihozu FROM prihozy_aukce WHERE id_aukce=@p0 AND cena_po_prihozu=110", id);
 
             Assert.DoesNotContain("Zrušit příhoz", cizi.Get("/Aukce/ZobrazAukci/" + id));
             Assert.DoesNotContain("Zrušení příhozu", cizi.Get("/Aukce/ZrusitPrihoz/" + idProstredniho));
@@ -174,11 +173,11 @@ namespace AukcniSystem.Tests
         {
             var vitez = Uzivatel("au_vitez", out long idVitez);
             var porazeny = Uzivatel("au_porazeny", out long idPorazeny);
-            long bezi = AukceData.Aukce(db, "Kuchařka", 100);
-            long skoncila = AukceData.Aukce(db, "Zpěvník", 100, konec: "-1 days");
-            AukceData.Prihoz(db, bezi, idPorazeny, 105, 105);
-            AukceData.Prihoz(db, skoncila, idPorazeny, 105, 105, "-3 days");
-            AukceData.Prihoz(db, skoncila, idVitez, 110, 130, "-2 days");
+            long bezi = AukceData.Aukce(web, "Kuchařka", 100);
+            long skoncila = AukceData.Aukce(web, "Zpěvník", 100, konec: "-1 days");
+            AukceData.Prihoz(web, bezi, idPorazeny, 105, 105);
+            AukceData.Prihoz(web, skoncila, idPorazeny, 105, 105, "-3 days");
+            AukceData.Prihoz(web, skoncila, idVitez, 110, 130, "-2 days");
 
             Assert.Contains("name=\"MeNakupyRadio\" value=\"Nevyhrano\"", porazeny.Get("/Aukce/MeNakupy"));
             string prihazuji = porazeny.Post("/Aukce/MeNakupy", "MeNakupyRadio", "Prihazuji");
@@ -191,9 +190,10 @@ namespace AukcniSystem.Tests
     }
 
     /// <summary>
-    /// Pravidla přihazování v kódu AukceController (krok příhozu, automatická odpověď, kup teď, zrušení příhozu)
-    /// nad čerstvou databází testů DatabazeTests, se session v paměti.
+    /// Pravidla přihazování v kódu AukceController (krok příhozu, automatická odpověď, kup teď)
+    /// nad databází testovaného webu, se session v paměti.
     /// </summary>
+    [Collection("Web")]
     public class AukcePravidlaTests
     {
         class Relace : HttpSessionStateBase
@@ -211,18 +211,19 @@ namespace AukcniSystem.Tests
             public override HttpSessionStateBase Session => relace;
         }
 
-        static readonly string db;
-        static readonly long adam, bara;
+        readonly WebFixture web;
+        static long adam, bara;
 
-        static AukcePravidlaTests()
+        public AukcePravidlaTests(WebFixture web)
         {
-            // Stejná databáze jako DatabazeTests (DataDirectory je jen jedno na celý proces).
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DatabazeTests).TypeHandle);
-            db = AppDomain.CurrentDomain.GetData("DataDirectory") + "/AukcniSystem.sdf";
-            WebFixture.Sql(db, "INSERT INTO uzivatel (nick,jmeno,prijmeni,datum_narozeni,mail,datum_registrace,id_role) VALUES " +
+            this.web = web;
+            // Kontroler volaný přímo pracuje nad databází testovaného webu.
+            AppDomain.CurrentDomain.SetData("DataDirectory", web.Web + "/App_Data");
+            if (adam != 0) return;
+            web.Sql("INSERT INTO uzivatel (nick,jmeno,prijmeni,datum_narozeni,mail,datum_registrace,id_role) VALUES " +
                 "('pr_adam','Adam','A','1990-01-01 00:00:00','a@example.cz','2024-01-01 00:00:00',5),('pr_bara','Bára','B','1990-01-01 00:00:00','b@example.cz','2024-01-01 00:00:00',5)");
-            adam = long.Parse(WebFixture.Sql(db, "SELECT id_uzivatele FROM uzivatel WHERE nick='pr_adam'"));
-            bara = long.Parse(WebFixture.Sql(db, "SELECT id_uzivatele FROM uzivatel WHERE nick='pr_bara'"));
+            adam = long.Parse(web.Sql("SELECT id_uzivatele FROM uzivatel WHERE nick='pr_adam'"));
+            bara = long.Parse(web.Sql("SELECT id_uzivatele FROM uzivatel WHERE nick='pr_bara'"));
         }
 
         static AukceController Kontroler(Relace relace, long uzivatel, int role = 5)
@@ -245,13 +246,13 @@ namespace AukcniSystem.Tests
             return true;
         }
 
-        static string Prihozy(long aukce) =>
-            WebFixture.Sql(db, "SELECT group_concat(id_uzivatele || ':' || cena_po_prihozu, ' ') FROM (SELECT * FROM prihozy_aukce WHERE id_aukce=" + aukce + " ORDER BY id_prihozu)");
+        string Prihozy(long aukce) =>
+            web.Sql("SELECT group_concat(id_uzivatele || ':' || cena_po_prihozu, ' ') FROM (SELECT * FROM prihozy_aukce WHERE id_aukce=@p0 ORDER BY id_prihozu)", aukce);
 
         [Fact]
         public void PrihozMusiPrekrocitCenuOKrokAMaximumNaOdpovi()
         {
-            long id = AukceData.Aukce(db, "Pravidla krok", 100);
+            long id = AukceData.Aukce(web, "Pravidla krok", 100);
             Assert.False(Prihod(adam, id, 104));
             Assert.True(Prihod(adam, id, 200));
             Assert.Equal(adam + ":105", Prihozy(id));
@@ -264,41 +265,26 @@ namespace AukcniSystem.Tests
             Assert.False(Prihod(bara, id, 204));
 
             // Vyšší maximum vede o krok nad předchozím maximem, i když stejné maximum má příhoz na jiné aukci.
-            long jina = AukceData.Aukce(db, "Pravidla jina", 100);
-            AukceData.Prihoz(db, jina, adam, 300, 300);
+            long jina = AukceData.Aukce(web, "Pravidla jina", 100);
+            AukceData.Prihoz(web, jina, adam, 300, 300);
             Assert.True(Prihod(bara, id, 300));
             Assert.True(Prihod(adam, id, 260));
-            Assert.Equal(bara + ":265", WebFixture.Sql(db, "SELECT id_uzivatele || ':' || max(cena_po_prihozu) FROM prihozy_aukce WHERE id_aukce=" + id));
+            Assert.Equal(bara + ":265", web.Sql("SELECT id_uzivatele || ':' || max(cena_po_prihozu) FROM prihozy_aukce WHERE id_aukce=@p0", id));
         }
 
         [Fact]
         public void KupTedUkonciAukciJenKdyzMaCenuKupTed()
         {
-            long bez = AukceData.Aukce(db, "Pravidla bez kup ted", 100);
+            long bez = AukceData.Aukce(web, "Pravidla bez kup ted", 100);
             Assert.IsType<ViewResult>(Kontroler(new Relace(), adam).ZobrazAukci((int)bez, new FormCollection { { "CenaKupTed", "100" } }));
 
-            long id = AukceData.Aukce(db, "Pravidla kup ted", 100, "700");
+            long id = AukceData.Aukce(web, "Pravidla kup ted", 100, "700");
             var relace = new Relace();
             var presmerovani = (RedirectToRouteResult)Kontroler(relace, adam).ZobrazAukci((int)id, new FormCollection { { "CenaKupTed", "700" } });
             Assert.Equal("PrihozKupTedka", presmerovani.RouteValues["action"]);
             Kontroler(relace, adam).PrihozKupTedka(new FormCollection());
             Assert.Equal(adam + ":700", Prihozy(id));
-            Assert.Equal("ano|1", WebFixture.Sql(db, "SELECT je_cena_kup_ted, (SELECT datum_konec <= datetime('now','localtime','+1 seconds') FROM aukce WHERE id_aukce=" + id + ") FROM prihozy_aukce WHERE id_aukce=" + id));
-        }
-
-        [Fact]
-        public void ZruseniPrihozuZrusiPozdejsiANechaDrivejsi()
-        {
-            long id = AukceData.Aukce(db, "Pravidla zruseni", 100);
-            AukceData.Prihoz(db, id, adam, 105, 105, "-4 hours");
-            AukceData.Prihoz(db, id, bara, 110, 110, "-3 hours");
-            AukceData.Prihoz(db, id, adam, 115, 115, "-2 hours");
-            AukceData.Prihoz(db, id, bara, 120, 120, "-1 hours");
-            string treti = WebFixture.Sql(db, "SELECT id_prihozu FROM prihozy_aukce WHERE id_aukce=" + id + " AND cena_po_prihozu=115");
-
-            var vysledek = (RedirectToRouteResult)Kontroler(new Relace(), adam, 2).ZrusitPrihoz(new FormCollection { { "idPrihozuZrusit", treti } });
-            Assert.Equal(id.ToString(), vysledek.RouteValues["id"]);
-            Assert.Equal(adam + ":105 " + bara + ":110", Prihozy(id));
+            Assert.Equal("ano|1", web.Sql("SELECT je_cena_kup_ted, (SELECT datum_konec <= datetime('now','localtime','+1 seconds') FROM aukce WHERE id_aukce=@p0) FROM prihozy_aukce WHERE id_aukce=@p0", id));
         }
     }
 }

@@ -15,15 +15,15 @@ namespace AukcniSystem.Tests
         /// </summary>
         string[] SkoncenaAukce(string prodejce, string vyherce)
         {
-            string uzivatel = "INSERT INTO uzivatel (nick, jmeno, prijmeni, datum_narozeni, mail, datum_registrace, id_role, heslo) VALUES ('{0}', 'Jan', 'Novák', '1990-05-01 00:00:00', '{0}@example.cz', '2024-01-01 00:00:00', 5, 'WLOjFfgfdCrVUNNrkU0iYylVzag=');"
+            string uzivatel = "INSERT INTO uzivatel (nick, jmeno, prijmeni, datum_narozeni, mail, datum_registrace, id_role, heslo) VALUES ({0}, 'Jan', 'Novák', '1990-05-01 00:00:00', {0} || '@example.cz', '2024-01-01 00:00:00', 5, 'WLOjFfgfdCrVUNNrkU0iYylVzag=');"
                 + "INSERT INTO adresa (ulice, cislo_domu, mesto, psc) VALUES ('Hlavní', 1, 'Brno', 60200);"
-                + "INSERT INTO uziv_adresa VALUES ((SELECT id_uzivatele FROM uzivatel WHERE nick = '{0}'), last_insert_rowid());";
-            return web.Sql(string.Format(uzivatel, prodejce) + string.Format(uzivatel, vyherce)
+                + "INSERT INTO uziv_adresa VALUES ((SELECT id_uzivatele FROM uzivatel WHERE nick = {0}), last_insert_rowid());";
+            return web.Sql(string.Format(uzivatel, "@p0") + string.Format(uzivatel, "@p1")
                 + "INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
-                + " VALUES ('Kolo', 'Horské kolo', 100, 1, '2024-02-01 10:00:00', '2024-02-08 10:00:00', (SELECT id_uzivatele FROM uzivatel WHERE nick = '" + prodejce + "'), 1, 5);"
+                + " VALUES ('Kolo', 'Horské kolo', 100, 1, '2024-02-01 10:00:00', '2024-02-08 10:00:00', (SELECT id_uzivatele FROM uzivatel WHERE nick = @p0), 1, 5);"
                 + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani)"
-                + " VALUES (last_insert_rowid(), (SELECT id_uzivatele FROM uzivatel WHERE nick = '" + vyherce + "'), '2024-02-05 12:00:00', 150, 0);"
-                + "SELECT a.id_uzivatele, p.id_uzivatele, a.id_aukce, p.id_prihozu FROM prihozy_aukce p JOIN aukce a ON a.id_aukce = p.id_aukce WHERE p.id_prihozu = last_insert_rowid();").Split('|');
+                + " VALUES (last_insert_rowid(), (SELECT id_uzivatele FROM uzivatel WHERE nick = @p1), '2024-02-05 12:00:00', 150, 0);"
+                + "SELECT a.id_uzivatele, p.id_uzivatele, a.id_aukce, p.id_prihozu FROM prihozy_aukce p JOIN aukce a ON a.id_aukce = p.id_aukce WHERE p.id_prihozu = last_insert_rowid();", prodejce, vyherce).Split('|');
         }
 
         Navstevnik Prihlaseny(string nick)

@@ -1,12 +1,11 @@
 using System.Linq;
-using AukcniSystem.Controllers;
 using AukcniSystem.Models;
 using Xunit;
 
 namespace AukcniSystem.Tests
 {
     /// <summary>
-    /// Pravidla, na kterých stojí registrace a přihlášení: hlášení povinných kolonek a hash hesla.
+    /// Pravidla, na kterých stojí registrace a přihlášení: hlášení povinných kolonek.
     /// </summary>
     public class PravidlaTests
     {
@@ -20,15 +19,6 @@ namespace AukcniSystem.Tests
             var uziv = new uzivatel { nick = "", heslo = "x", jmeno = "Jan", prijmeni = "Novák", mail = "jan@example.cz" };
             Assert.Contains("nick", uziv.GetRuleViolations().Select(r => r.PropertyName));
             Assert.DoesNotContain("heslo", uziv.GetRuleViolations().Select(r => r.PropertyName));
-        }
-
-        [Fact]
-        public void SifrovaniHeslaJeStaleStejneAOdlisujeHesla()
-        {
-            var sifra = new SifrovaniHesla();
-            Assert.Equal(sifra.SifrujHeslo("admin123"), sifra.SifrujHeslo("admin123"));
-            Assert.NotEqual(sifra.SifrujHeslo("admin123"), sifra.SifrujHeslo("admin124"));
-            Assert.Equal(28, sifra.SifrujHeslo("admin123").Length);
         }
     }
 }

@@ -73,7 +73,7 @@ namespace AukcniSystem.Tests
             Assert.True(File.Exists(web.Web + "/Content/fotky/" + miniatura));
             Assert.Contains("/Content/fotky/" + miniatura, n.Get("/Aukce/DejAukcePodkategorii/5"));
             Nahraj(n, Jpeg);
-            Assert.Equal("A\nN", web.Sql("SELECT ikonka FROM fotky_aukce WHERE id_aukce = " + id + " ORDER BY id_fotky_aukce"));
+            Assert.Equal("A\nN", web.Sql("SELECT ikonka FROM fotky_aukce WHERE id_aukce = @p0 ORDER BY id_fotky_aukce", id));
 
             string aukce = n.Get("/Aukce/ZobrazAukci/" + id);
             Assert.Contains("Česká pošta – 150 Kč", aukce);
@@ -104,7 +104,7 @@ namespace AukcniSystem.Tests
             Assert.Contains("2500", aukce);
             Assert.Contains("Do 7 dnů", aukce);
 
-            web.Sql("INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani) VALUES (" + id + ", 1, '2024-02-05 12:00:00', 10, 0)");
+            web.Sql("INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani) VALUES (@p0, 1, '2024-02-05 12:00:00', 10, 0)", id);
             string editace = n.Get("/Aukce/EditaceAukce/" + id);
             Assert.Contains("ceny a konec aukce nelze měnit", editace);
             Assert.DoesNotContain("name=\"cena_kup_ted\"", editace);

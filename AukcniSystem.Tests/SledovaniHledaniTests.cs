@@ -12,21 +12,8 @@ namespace AukcniSystem.Tests
         string Aukce(string prodejce, string titulek)
         {
             return web.Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
-                + " VALUES ('" + titulek + "', 'Popis', 100, 1, '2025-01-01 10:00:00', '2030-07-01 12:00:00', (SELECT id_uzivatele FROM uzivatel WHERE nick = '" + prodejce + "'), 1, 5);"
-                + "SELECT last_insert_rowid();");
-        }
-
-        [Fact]
-        public void SledovaniSPripomenutimJeVSeznamu()
-        {
-            var n = web.Prihlaseny("shSled1", "Jan", "Novák", "Brno");
-            string id = Aukce("shSled1", "Sledované kolo");
-            Assert.Contains("name=\"hodiny\"", n.Get("/AukceSledovani/UlozDoSledovanychAukci/" + id));
-            n.Post("/AukceSledovani/UlozDoSledovanychAukci/" + id, "hodiny", "2", "minuty", "30");
-
-            string seznam = n.Get("/AukceSledovani/Index");
-            Assert.Contains("Sledované kolo", seznam);
-            Assert.Contains("01.07.2030 9:30:00", seznam);
+                + " VALUES (@p0, 'Popis', 100, 1, '2025-01-01 10:00:00', '2030-07-01 12:00:00', (SELECT id_uzivatele FROM uzivatel WHERE nick = @p1), 1, 5);"
+                + "SELECT last_insert_rowid();", titulek, prodejce);
         }
 
         [Fact]

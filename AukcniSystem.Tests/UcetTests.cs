@@ -49,6 +49,11 @@ namespace AukcniSystem.Tests
             form = Registrace("uc_spatnymail", "tajne1");
             form[21] = "bez-zavinace";
             Assert.Contains("E-mail je ve špatném formátu nebo nebyl zadán", web.Navstevnik().Post("/Registrace/RegistraceUzivatele", form));
+
+            form = Registrace("uc_spatnedatum", "tajne1");
+            form[19] = "neni-datum";
+            Assert.Contains("Datum je špatně zadané nebo chybí!", web.Navstevnik().Post("/Registrace/RegistraceUzivatele", form));
+            Assert.Equal("0", web.Sql("SELECT count(*) FROM uzivatel WHERE nick = 'uc_spatnedatum'"));
         }
 
         [Fact]

@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace AukcniSystem.Tests
@@ -37,21 +40,22 @@ namespace AukcniSystem.Tests
                 proces.WaitForExit();
         }
 
-        /// <summary>SQL nad databází testovaného webu; vrací výstup sqlite3.</summary>
-        public string Sql(string prikazy) => Sql(Web + "/App_Data/AukcniSystem.sdf", prikazy);
-
-        /// <summary>SQL nad zadaným souborem databáze; vrací výstup sqlite3.</summary>
-        public static string Sql(string db, string prikazy)
+        /// <summary>SQL nad databází testovaného webu, hodnoty jako parametry @p0, @p1, ...; vrací řádky jako sqlite3 (sloupce oddělené |).</summary>
+        public string Sql(string prikazy, params object[] hodnoty)
         {
-            var info = new ProcessStartInfo("sqlite3", db)
-                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
-            using (var proces = Process.Start(info))
+            using (var spojeni = new SqliteConnection("Data Source=" + Web + "/App_Data/AukcniSystem.sdf"))
+            using (var prikaz = new SqliteCommand(prikazy, spojeni))
             {
-                proces.StandardInput.Write(prikazy);
-                proces.StandardInput.Close();
-                string vystup = proces.StandardOutput.ReadToEnd().Trim();
-                proces.WaitForExit();
-                return vystup;
+                for (int i = 0; i < hodnoty.Length; i++)
+                    prikaz.Parameters.AddWithValue("@p" + i, hodnoty[i] ?? DBNull.Value);
+                spojeni.Open();
+                var radky = new List<string>();
+                using (var ctenar = prikaz.ExecuteReader())
+                    do
+                        while (ctenar.Read())
+                            radky.Add(string.Join("|", Enumerable.Range(0, ctenar.FieldCount).Select(i => Convert.ToString(ctenar.GetValue(i), CultureInfo.InvariantCulture))));
+                    while (ctenar.NextResult());
+                return string.Join("\n", radky);
             }
         }
 

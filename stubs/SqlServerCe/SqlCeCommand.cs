@@ -49,19 +49,8 @@ namespace System.Data.SqlServerCe
             sql = sql.Replace("[dbo].", "");
             // @@IDENTITY (i uvnitř CONVERT(BigInt, ...) níže) -> id posledního vloženého řádku.
             sql = sql.Replace("@@IDENTITY", "last_insert_rowid()");
-            sql = Regex.Replace(sql, @"\bCOUNT_BIG\s*\(", "COUNT(", Volby);
-            // CONVERT(typ, x) -> CAST(x AS typ); data zůstávají textem, jak jsou uložená.
-            sql = ZamenVolani(sql, "CONVERT", a => Regex.IsMatch(a[0], @"^(Small)?Date", Volby)
-                ? a[1] : "CAST(" + a[1] + " AS " + Regex.Replace(a[0], @"\(.*", "") + ")");
-            // DATEPART(Year, x) -> CAST(strftime('%Y', x) AS INTEGER) pro rok až sekundu.
-            sql = ZamenVolani(sql, "DATEPART", a => CastiData.TryGetValue(a[0], out string f)
-                ? "CAST(strftime('" + f + "', " + a[1] + ") AS INTEGER)" : throw new NotSupportedException("DATEPART(" + a[0] + ")"));
-            // DATEADD(day, n, x) -> strftime('%Y-%m-%d %H:%M:%f', x, n || ' days') bez nulových milisekund,
-            // aby výsledek měl tvar uložených dat; AddDays/AddHours/... posílají day a ms, AddMonths month.
-            sql = ZamenVolani(sql, "DATEADD", a => !JednotkyData.TryGetValue(a[0], out string j)
-                ? throw new NotSupportedException("DATEADD(" + a[0] + ")")
-                : "replace(strftime('%Y-%m-%d %H:%M:%f', " + a[2] + ", ("
-                  + (j == "ms" ? "(" + a[1] + ") / 1000.0) || ' seconds'" : a[1] + ") || ' " + j + "'") + "), '.000', '')");
+            // CONVERT(typ, x) -> CAST(x AS typ).
+            sql = ZamenVolani(sql, "CONVERT", a => "CAST(" + a[1] + " AS " + Regex.Replace(a[0], @"\(.*", "") + ")");
 
             // SELECT TOP (n) ...  ->  SELECT ... LIMIT n  (na konci téhož SELECTu).
             Match m;
@@ -77,12 +66,6 @@ namespace System.Data.SqlServerCe
             }
             return sql;
         }
-
-        private static readonly Dictionary<string, string> CastiData = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
-        { ["Year"] = "%Y", ["Month"] = "%m", ["Day"] = "%d", ["Hour"] = "%H", ["Minute"] = "%M", ["Second"] = "%S", ["DayOfYear"] = "%j" };
-
-        private static readonly Dictionary<string, string> JednotkyData = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
-        { ["year"] = "years", ["month"] = "months", ["day"] = "days", ["hour"] = "hours", ["minute"] = "minutes", ["second"] = "seconds", ["ms"] = "ms" };
 
         // Každé volání jmeno(a, b, ...) nahradí textem nahrada(argumenty); vnořená volání také.
         private static string ZamenVolani(string sql, string jmeno, Func<string[], string> nahrada)

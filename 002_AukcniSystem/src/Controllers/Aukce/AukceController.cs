@@ -309,7 +309,7 @@ namespace AukcniSystem.Controllers.Aukce
                 return View();
             }
 
-            //Validace pole počet kusů  Ošetřeno JQuery validation
+            //Validace pole počet kusů  Ošetřeno ve formuláři (required a pattern)
             Aukce.pocet_kusu = int.Parse(formHodnoty["kusyZbozi"]);
 
             #endregion

@@ -61,15 +61,16 @@ namespace AukcniSystem.Controllers.Registrace
                 id_role = int.Parse("5")
             };
 
-            // An empty date leaves datum_narozeni unset and sets a message, which stops the save; a
-            // non-empty value that is not a date makes DateTime.Parse throw instead of reporting an error.
-            if (formHodnoty["datum_narozeni"] == "")
+            // An empty date, or one that is not a date, leaves datum_narozeni unset and sets a message,
+            // which stops the save.
+            DateTime datum;
+            if (!DateTime.TryParse(formHodnoty["datum_narozeni"], out datum))
             {
                 ViewBag.Datum = "Datum je špatně zadané nebo chybí!";
             }
             else
             {
-                user.datum_narozeni = DateTime.Parse(formHodnoty["datum_narozeni"]);
+                user.datum_narozeni = datum;
             }
 
             // The e-mail is stored only if isEmail accepts it; otherwise mail stays unset and a

@@ -307,8 +307,7 @@ namespace AukcniSystem.Models.Aukce
      public IQueryable<fotky_aukce> DejPosledniPridaneAukce()
      {
          // The five photos flagged "A" on the highest auction ids are returned. An auction with
-         // several flagged photos takes up several of the five places. (Skip(0) nic nedělal a režim
-         // SQL Server Compact, přes který jde LINQ to SQL k databázi, ho nad spojením neumí.)
+         // several flagged photos takes up several of the five places.
          return (from tbAukce in db.aukces
                 join tbFotky in db.fotky_aukces on tbAukce.id_aukce equals tbFotky.id_aukce
                 where tbFotky.ikonka == "A"
