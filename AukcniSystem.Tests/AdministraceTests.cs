@@ -9,26 +9,6 @@ namespace AukcniSystem.Tests
         readonly WebFixture web;
         public AdministraceTests(WebFixture web) { this.web = web; }
 
-        /// <summary>Uživatel s adresou; vrací jeho id.</summary>
-        string Uzivatel(string nick)
-        {
-            return web.Sql("INSERT INTO uzivatel (nick, jmeno, prijmeni, datum_narozeni, mail, datum_registrace, id_role, heslo) VALUES (@p0"
-                + ", 'Jan', 'Novák', '1990-05-01 00:00:00', @p0 || '@example.cz', '2024-01-01 00:00:00', 5, 'x');"
-                + "INSERT INTO adresa (ulice, cislo_domu, mesto, psc) VALUES ('Hlavní', 1, 'Brno', 60200);"
-                + "INSERT INTO uziv_adresa VALUES ((SELECT id_uzivatele FROM uzivatel WHERE nick = @p0), last_insert_rowid());"
-                + "SELECT id_uzivatele FROM uzivatel WHERE nick = @p0;", nick);
-        }
-
-        /// <summary>Skončená aukce prodejce v kategorii s vítězným příhozem výherce; vrací "idAukce|idPrihozu".</summary>
-        string[] Aukce(string idProdejce, string idVyherce, string idKategorie)
-        {
-            return web.Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
-                + " VALUES ('Kolo', 'Horské kolo', 100, 1, '2024-02-01 10:00:00', '2024-02-08 10:00:00', @p0, 1, @p2);"
-                + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani)"
-                + " VALUES (last_insert_rowid(), @p1, '2024-02-05 12:00:00', 150, 0);"
-                + "SELECT id_aukce, id_prihozu FROM prihozy_aukce WHERE id_prihozu = last_insert_rowid();", idProdejce, idVyherce, idKategorie).Split('|');
-        }
-
         [Fact]
         public void StromKategoriiVMenuPrejmenovaniAPresunPodkategorie()
         {
@@ -54,8 +34,8 @@ namespace AukcniSystem.Tests
             string idHl = web.Sql("SELECT id_pod_kategorie FROM kategorie_aukce WHERE nazev = 'AdmSekacky';");
             Assert.Contains("obsahuje 1 podkategorií a 0 aukcí", admin.Post("/KategorieAdmin/Delete/" + idHl));
 
-            string prodejce = Uzivatel("admKatProdejce");
-            Aukce(prodejce, prodejce, idPod);
+            string prodejce = AukceData.Uzivatel(web, "admKatProdejce");
+            AukceData.SkoncenaAukce(web, prodejce, prodejce, idPod);
             Assert.Contains("obsahuje 0 podkategorií a 1 aukcí", admin.Post("/KategorieAdmin/Delete/" + idPod));
 
             web.Sql("DELETE FROM prihozy_aukce WHERE id_uzivatele = @p0; DELETE FROM aukce WHERE id_uzivatele = @p0;", prodejce);
@@ -72,7 +52,7 @@ namespace AukcniSystem.Tests
             Assert.Contains("Kolonka název komentáře je povinný!", admin.Post("/KomentareAdmin/EditovatTypKomentare/" + idTypu, "nazev_typu_komentare", "", "popis_typu_komentare", "x"));
             Assert.Contains("AdmVýborný", admin.Post("/KomentareAdmin/EditovatTypKomentare/" + idTypu, "nazev_typu_komentare", "AdmVýborný", "popis_typu_komentare", "x"));
 
-            string[] aukce = Aukce(Uzivatel("admTypProdejce"), Uzivatel("admTypVyherce"), "5");
+            string[] aukce = AukceData.SkoncenaAukce(web, AukceData.Uzivatel(web, "admTypProdejce"), AukceData.Uzivatel(web, "admTypVyherce"));
             web.Sql("INSERT INTO vystavovatel_komentare VALUES (@p0, @p1, 'Díky', '2024-02-10 10:00:00');", aukce[0], idTypu);
             Assert.Contains("Typ nelze smazat neboť je přiřazen k 1 komentářům!", admin.Post("/KomentareAdmin/SmazatTypKomentare/" + idTypu));
 
@@ -84,8 +64,8 @@ namespace AukcniSystem.Tests
         public void ModeratorUpraviASmazeKomentareUzivatele()
         {
             var admin = web.Admin();
-            string vyherce = Uzivatel("admKomVyherce");
-            string[] aukce = Aukce(Uzivatel("admKomProdejce"), vyherce, "5");
+            string vyherce = AukceData.Uzivatel(web, "admKomVyherce");
+            string[] aukce = AukceData.SkoncenaAukce(web, AukceData.Uzivatel(web, "admKomProdejce"), vyherce);
             web.Sql("INSERT INTO vyherce_komentare VALUES (3, 'Nedorazilo', '2024-02-10 10:00:00', @p1);"
                 + "INSERT INTO vystavovatel_komentare VALUES (@p0, 1, 'Rychlá platba', '2024-02-10 10:00:00');", aukce[0], aukce[1]);
 
@@ -124,7 +104,7 @@ namespace AukcniSystem.Tests
         public void UzivatelePodleRoleDetailUpravaRoleAHeslo()
         {
             var admin = web.Admin();
-            string id = Uzivatel("admUpravovany");
+            string id = AukceData.Uzivatel(web, "admUpravovany");
             Assert.Contains("Nevybral sis roli", admin.Post("/UzivateleAdmin/Index"));
             Assert.Contains("/UzivateleAdmin/DetailUzivatele/" + id, admin.Post("/UzivateleAdmin/Index", "volbaZobrazeni", "5"));
             Assert.Contains("admUpravovany@example.cz", admin.Get("/UzivateleAdmin/DetailUzivatele/" + id));
@@ -143,11 +123,11 @@ namespace AukcniSystem.Tests
         public void UzivateleSmazeJenBezZavislosti()
         {
             var admin = web.Admin();
-            string prodejce = Uzivatel("admMazProdejce");
-            Aukce(prodejce, prodejce, "5");
+            string prodejce = AukceData.Uzivatel(web, "admMazProdejce");
+            AukceData.SkoncenaAukce(web, prodejce, prodejce);
             Assert.Contains("Uživatele nelze smazat, neboť na něm závisí 2 záznamů", admin.Post("/UzivateleAdmin/Delete/" + prodejce));
 
-            string id = Uzivatel("admMazany");
+            string id = AukceData.Uzivatel(web, "admMazany");
             admin.Post("/UzivateleAdmin/Delete/" + id);
             Assert.Equal("0|0", web.Sql("SELECT (SELECT COUNT(*) FROM uzivatel WHERE nick = 'admMazany'), (SELECT COUNT(*) FROM uziv_adresa WHERE id_uzivatele = @p0);", id));
         }

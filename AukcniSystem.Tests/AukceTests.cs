@@ -10,9 +10,29 @@ using Xunit;
 
 namespace AukcniSystem.Tests
 {
-    /// <summary>Řádky do databáze (aukce, příhozy) přímo přes SQL, jak je zatím nezaloží žádná stránka těchto testů.</summary>
+    /// <summary>Řádky do databáze (uživatelé, aukce, příhozy) přímo přes SQL, jak je zatím nezaloží žádná stránka těchto testů.</summary>
     static class AukceData
     {
+        /// <summary>Uživatel (heslo admin123) s adresou v Brně; vrací jeho id.</summary>
+        public static string Uzivatel(WebFixture web, string nick)
+        {
+            return web.Sql("INSERT INTO uzivatel (nick, jmeno, prijmeni, datum_narozeni, mail, datum_registrace, id_role, heslo) VALUES (@p0"
+                + ", 'Jan', 'Novák', '1990-05-01 00:00:00', @p0 || '@example.cz', '2024-01-01 00:00:00', 5, 'WLOjFfgfdCrVUNNrkU0iYylVzag=');"
+                + "INSERT INTO adresa (ulice, cislo_domu, mesto, psc) VALUES ('Hlavní', 1, 'Brno', 60200);"
+                + "INSERT INTO uziv_adresa VALUES ((SELECT id_uzivatele FROM uzivatel WHERE nick = @p0), last_insert_rowid());"
+                + "SELECT id_uzivatele FROM uzivatel WHERE nick = @p0;", nick);
+        }
+
+        /// <summary>Skončená aukce prodejce v kategorii s vítězným příhozem výherce; vrací id aukce a id příhozu.</summary>
+        public static string[] SkoncenaAukce(WebFixture web, string idProdejce, string idVyherce, string idKategorie = "5")
+        {
+            return web.Sql("INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
+                + " VALUES ('Kolo', 'Horské kolo', 100, 1, '2024-02-01 10:00:00', '2024-02-08 10:00:00', @p0, 1, @p2);"
+                + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani)"
+                + " VALUES (last_insert_rowid(), @p1, '2024-02-05 12:00:00', 150, 0);"
+                + "SELECT id_aukce, id_prihozu FROM prihozy_aukce WHERE id_prihozu = last_insert_rowid();", idProdejce, idVyherce, idKategorie).Split('|');
+        }
+
         /// <summary>Založí aukci (konec jako posun pro sqlite, např. '+5 days') s Českou poštou za 120 Kč a vrátí její id.</summary>
         public static long Aukce(WebFixture web, string titulek, long cena, string kupTed = null, string konec = "+5 days", long prodejce = 1, int kategorie = 9)
         {
@@ -220,10 +240,8 @@ namespace AukcniSystem.Tests
             // Kontroler volaný přímo pracuje nad databází testovaného webu.
             AppDomain.CurrentDomain.SetData("DataDirectory", web.Web + "/App_Data");
             if (adam != 0) return;
-            web.Sql("INSERT INTO uzivatel (nick,jmeno,prijmeni,datum_narozeni,mail,datum_registrace,id_role) VALUES " +
-                "('pr_adam','Adam','A','1990-01-01 00:00:00','a@example.cz','2024-01-01 00:00:00',5),('pr_bara','Bára','B','1990-01-01 00:00:00','b@example.cz','2024-01-01 00:00:00',5)");
-            adam = long.Parse(web.Sql("SELECT id_uzivatele FROM uzivatel WHERE nick='pr_adam'"));
-            bara = long.Parse(web.Sql("SELECT id_uzivatele FROM uzivatel WHERE nick='pr_bara'"));
+            adam = long.Parse(AukceData.Uzivatel(web, "pr_adam"));
+            bara = long.Parse(AukceData.Uzivatel(web, "pr_bara"));
         }
 
         static AukceController Kontroler(Relace relace, long uzivatel, int role = 5)

@@ -11,19 +11,13 @@ namespace AukcniSystem.Tests
 
         /// <summary>
         /// Prodejce a výherce (heslo admin123) a skončená aukce prodejce s vítězným příhozem výherce
-        /// (stránky prodeje a přihazování tu nejsou potřeba). Vrací "idProdejce|idVyherce|idAukce|idPrihozu".
+        /// (stránky prodeje a přihazování tu nejsou potřeba). Vrací "idProdejce|idAukce|idPrihozu".
         /// </summary>
         string[] SkoncenaAukce(string prodejce, string vyherce)
         {
-            string uzivatel = "INSERT INTO uzivatel (nick, jmeno, prijmeni, datum_narozeni, mail, datum_registrace, id_role, heslo) VALUES ({0}, 'Jan', 'Novák', '1990-05-01 00:00:00', {0} || '@example.cz', '2024-01-01 00:00:00', 5, 'WLOjFfgfdCrVUNNrkU0iYylVzag=');"
-                + "INSERT INTO adresa (ulice, cislo_domu, mesto, psc) VALUES ('Hlavní', 1, 'Brno', 60200);"
-                + "INSERT INTO uziv_adresa VALUES ((SELECT id_uzivatele FROM uzivatel WHERE nick = {0}), last_insert_rowid());";
-            return web.Sql(string.Format(uzivatel, "@p0") + string.Format(uzivatel, "@p1")
-                + "INSERT INTO aukce (titulek_aukce, popis_aukce, pocatecni_cena, pocet_kusu, datum_zacatek, datum_konec, id_uzivatele, id_doba_dodani, id_kategorie_aukce)"
-                + " VALUES ('Kolo', 'Horské kolo', 100, 1, '2024-02-01 10:00:00', '2024-02-08 10:00:00', (SELECT id_uzivatele FROM uzivatel WHERE nick = @p0), 1, 5);"
-                + "INSERT INTO prihozy_aukce (id_aukce, id_uzivatele, datum_prihozu, cena_po_prihozu, aut_prihazovani)"
-                + " VALUES (last_insert_rowid(), (SELECT id_uzivatele FROM uzivatel WHERE nick = @p1), '2024-02-05 12:00:00', 150, 0);"
-                + "SELECT a.id_uzivatele, p.id_uzivatele, a.id_aukce, p.id_prihozu FROM prihozy_aukce p JOIN aukce a ON a.id_aukce = p.id_aukce WHERE p.id_prihozu = last_insert_rowid();", prodejce, vyherce).Split('|');
+            string idProdejce = AukceData.Uzivatel(web, prodejce);
+            var aukce = AukceData.SkoncenaAukce(web, idProdejce, AukceData.Uzivatel(web, vyherce));
+            return new[] { idProdejce, aukce[0], aukce[1] };
         }
 
         Navstevnik Prihlaseny(string nick)
@@ -38,7 +32,7 @@ namespace AukcniSystem.Tests
         {
             var id = SkoncenaAukce("komProdejce1", "komVyherce1");
             var prodejce = Prihlaseny("komProdejce1");
-            string odkaz = "/Komentare/PridatKomentarJakoVystavovatel/" + id[2];
+            string odkaz = "/Komentare/PridatKomentarJakoVystavovatel/" + id[1];
             Assert.Contains(odkaz, prodejce.Get("/Komentare/UdelitKomentare"));
 
             // prázdný text pravidlo odmítne
@@ -59,8 +53,8 @@ namespace AukcniSystem.Tests
         {
             var id = SkoncenaAukce("komProdejce2", "komVyherce2");
             var vyherce = Prihlaseny("komVyherce2");
-            vyherce.Post("/Komentare/PridatKomentarJakoVyherce/" + id[3], "id_typ_komentare", "3", "text_komentare", "Kolo nedorazilo");
-            Assert.DoesNotContain("/Komentare/PridatKomentarJakoVyherce/" + id[3], vyherce.Get("/Komentare/UdelitKomentare"));
+            vyherce.Post("/Komentare/PridatKomentarJakoVyherce/" + id[2], "id_typ_komentare", "3", "text_komentare", "Kolo nedorazilo");
+            Assert.DoesNotContain("/Komentare/PridatKomentarJakoVyherce/" + id[2], vyherce.Get("/Komentare/UdelitKomentare"));
 
             string prehled = vyherce.Post("/Komentare/Index", "KomentarVyber", "UdeleneJakoVyherce");
             Assert.Contains("Udělené komentáře: <strong>1</strong>", prehled);

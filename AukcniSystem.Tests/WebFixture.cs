@@ -62,13 +62,17 @@ namespace AukcniSystem.Tests
         /// <summary>Nový návštěvník: vlastní cookies (session), přesměrování se sledují.</summary>
         public Navstevnik Navstevnik() => new Navstevnik(Adresa);
 
+        /// <summary>Pole a hodnoty registračního formuláře (heslo tajne1).</summary>
+        public static string[] Registrace(string nick, string jmeno = "Jan", string prijmeni = "Novák", string mesto = "Brno") => new[] {
+            "nick", nick, "jmeno", jmeno, "prijmeni", prijmeni, "titul", "Ing.", "mobil", "777123456", "icq", "", "jabber", "",
+            "skype", "", "msn", "", "datum_narozeni", "1.5.1990", "mail", nick + "@example.cz", "heslo", "tajne1",
+            "ulice", "Dlouhá", "cislo_domu", "12", "mesto", mesto, "psc", "60200" };
+
         /// <summary>Nový návštěvník zaregistrovaný přes web (heslo tajne1) a přihlášený.</summary>
         public Navstevnik Prihlaseny(string nick, string jmeno = "Jan", string prijmeni = "Novák", string mesto = "Brno")
         {
             var n = Navstevnik();
-            n.Post("/Registrace/RegistraceUzivatele", "nick", nick, "jmeno", jmeno, "prijmeni", prijmeni, "titul", "", "mobil", "",
-                "icq", "", "jabber", "", "skype", "", "msn", "", "datum_narozeni", "1.5.1990", "mail", nick + "@example.cz", "heslo", "tajne1",
-                "ulice", "Dlouhá", "cislo_domu", "5", "mesto", mesto, "psc", "60200");
+            n.Post("/Registrace/RegistraceUzivatele", Registrace(nick, jmeno, prijmeni, mesto));
             n.Post("/Login/Prihlaseni", "UserName", nick, "Heslo", "tajne1");
             return n;
         }
