@@ -60,6 +60,7 @@ namespace AukcniSystem.Tests
             string bezici = admin.Post("/AukceAdmin/UzivatelskeAukce", "AukceDruh", "Bezici");
             Assert.Contains("AaBezi", bezici);
             Assert.DoesNotContain("AaSkoncila", bezici);
+            Assert.DoesNotContain("AaPozdeji", bezici);
             Assert.Contains("AaSkoncila", admin.Post("/AukceAdmin/UzivatelskeAukce", "AukceDruh", "Ukonceny"));
             string keZverejneni = admin.Post("/AukceAdmin/UzivatelskeAukce", "AukceDruh", "KeZverejneni");
             Assert.Contains("AaPozdeji", keZverejneni);

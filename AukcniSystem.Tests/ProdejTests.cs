@@ -97,6 +97,7 @@ namespace AukcniSystem.Tests
             var n = web.Prihlaseny("pr_lucie", "Petr");
             string id = IdAukce(NovaAukce(n, "Stará lyže", "3000"));
             Assert.Contains("value=\"Stará lyže\"", n.Get("/Aukce/EditaceAukce/" + id));
+            Assert.Contains("The value 'dva' is not valid for pocet_kusu.", n.Post("/Aukce/EditaceAukce/" + id, "titulek_aukce", "Nová lyže", "popis_aukce", "p", "pocet_kusu", "dva", "id_doba_dodani", "3"));
             string aukce = n.Post("/Aukce/EditaceAukce/" + id, "titulek_aukce", "Nová lyže", "popis_aukce", "Lyže po servisu", "pocet_kusu", "2",
                 "id_doba_dodani", "3", "pocatecni_cena", "1", "cena_kup_ted", "2500", "datum_konec", DateTime.Today.AddDays(9).ToString("d.M.yyyy") + " 20:00:00");
             Assert.Contains("Nová lyže", aukce);

@@ -44,7 +44,10 @@ namespace AukcniSystem.Tests
             string dorucene = b.Get("/InterniZpravy/DoruceneZpravy");
             Assert.Contains("První", dorucene);
 
+            // zpráva s dalším příjemcem (správce): přečtení označí jen řádek čtenáře
+            web.Sql("INSERT INTO prijemce_interni_zpravy VALUES (@p0, 1, 'NE')", IdZpravy(dorucene, "První"));
             Assert.Contains("Máte nové zprávy!", b.Get("/InterniZpravy/DetailZpravy/" + IdZpravy(dorucene, "První")));
+            Assert.Equal("NE", web.Sql("SELECT precteno FROM prijemce_interni_zpravy WHERE id_interni_zpravy=@p0 AND id_prijemnce_uzivatel=1", IdZpravy(dorucene, "První")));
             string odeslane = a.Get("/InterniZpravy/OdeslaneZpravy");
             Assert.Matches("První</a></td>\\s*<td>přečteno", odeslane);
             Assert.Matches("Druhá</a></td>\\s*<td>nepřečteno", odeslane);

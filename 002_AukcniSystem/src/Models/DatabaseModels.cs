@@ -497,7 +497,7 @@ namespace AukcniSystem.Models
         }
         public IEnumerable<RuleViolation> GetRuleViolations()
         {
-            if (String.IsNullOrEmpty(this.id_typ_komentare.ToString()))
+            if (this.id_typ_komentare == 0)     //typ nevybrán
                 yield return new RuleViolation("Kolonka typ komentáře je povinná!", "id_typ_komentare");
             // A null or empty text is reported, while the 300-character limit is left to the
             // database.

@@ -224,7 +224,7 @@ namespace AukcniSystem.Models
 
         public IEnumerable<RuleViolation> GetRuleViolations()//vraci kolonky,ktere neklaplo. Pokud je pri validaci klapnuto, hodi to tu vyjimku
         {
-            if (string.IsNullOrEmpty(id_typ_komentare.ToString()))
+            if (id_typ_komentare == 0)     //typ nevybrán
                 yield return new RuleViolation("Kolonka typ komentáře je povinná!", "id_typ_komentare"); // hlašení, zabývající vyplněním kolonky typ komentáře
 
             // A null or empty text is reported as a violation.

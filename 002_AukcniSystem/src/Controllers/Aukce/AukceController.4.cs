@@ -158,8 +158,8 @@ namespace AukcniSystem.Controllers.Aukce
 
                 #region Kontrola zadání hodnoty
 
-                // Pokud byla zadána ve formuláři prázdná hodnota při přepsání url příhozu ani kupTeď nebyla clicknuta, nastali výjimku při přetypování takže ji vyvoláme a ošetříme
-                if (formHodoty["minPrihoz"] == "")
+                // Prázdná částka, nebo částka přihlášeného uživatele, kterou nešlo přetypovat, je špatně zadaná hodnota; jinak chybí přihlášení
+                if (formHodoty["minPrihoz"] == "" || Session["idUziv"] != null)
                     ViewBag.HodnotaSpatna = "Špatně zadaná hodnota!";
                 else
                     ViewBag.Prihlaseni = "Pro příhoz musíte být přihlášen!";

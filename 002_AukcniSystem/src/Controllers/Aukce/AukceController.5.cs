@@ -21,13 +21,15 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
         public ActionResult PrihozKupTedka(FormCollection formHodnoty)
         {
             prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
+            if (prihoz == null)     //formulář odeslaný znovu, nákup už proběhl
+                return RedirectToAction("Index", "Home");
             dotazyAukce.UlozPrihozNeboKupTed(prihoz);
 
             dotazyAukce.Save();
             aukce novaAukce = dotazyAukce.VratAukciPodleID(int.Parse(prihoz.id_aukce.ToString()));
 
+            UpdateModel(novaAukce, new[] { "datum_konec" });   //z formuláře se bere jen konec aukce a ten se hned nastaví na teď
             novaAukce.datum_konec = DateTime.Now;
-            UpdateModel(novaAukce);
             dotazyAukce.Save();
 
             Session.Contents.Remove("Prihoz");
@@ -47,6 +49,8 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
         public ActionResult PrihozAukce(FormCollection formHodnoty)
         {
             prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
+            if (prihoz == null)     //formulář odeslaný znovu, příhoz už je uložen
+                return RedirectToAction("Index", "Home");
 
             Session.Contents.Remove("Prihoz");
 
@@ -54,8 +58,9 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
             {
                 if (prihoz.cena_po_prihozu < dotazyAukce.CenaAutPrihozMax(prihoz.id_aukce))
                 {
-                    ViewData["Prekonano"] = "Vaše částka byla překonána!";
+                    TempData["Prekonano"] = "Vaše částka byla překonána!";   //přežije přesměrování na detail aukce
                     prihozy_aukce autPrihoz = dotazyAukce.AutomatickePrihozy(prihoz.id_aukce);
+                    UpdateModel(autPrihoz, new[] { "cena_po_prihozu" });   //z formuláře se bere jen cena, kterou hned určí automatický příhoz
                     long rozdil = autPrihoz.aut_prihazovani - prihoz.aut_prihazovani;
                     if ((autPrihoz.aut_prihazovani - prihoz.aut_prihazovani) >= 5)
                         autPrihoz.cena_po_prihozu = prihoz.cena_po_prihozu + 5;
@@ -66,7 +71,6 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
                         autPrihoz.cena_po_prihozu = autPrihoz.aut_prihazovani;
                         prihoz.cena_po_prihozu = prihoz.aut_prihazovani + rozdil + 5;
                     }
-                    UpdateModel(autPrihoz);
                     dotazyAukce.Save();
 
                     dotazyAukce.UlozPrihozNeboKupTed(prihoz);

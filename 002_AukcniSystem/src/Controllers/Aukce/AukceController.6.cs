@@ -16,6 +16,11 @@ namespace AukcniSystem.Controllers.Aukce
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult ZrusitVseckyPrihozy(int id, FormCollection formHodnoty)
         {
+            //jako u zrušení jednoho příhozu: vystavovatel aukce nebo role 1 a 2
+            if (!(dotazyAukce.VratAukciPodleID(id).id_uzivatele == int.Parse(Session["idUziv"].ToString()) || int.Parse(Session["idRole"].ToString()) == 1 || int.Parse(Session["idRole"].ToString()) == 2))
+            {
+                return RedirectToAction("Index", "Home");
+            }
             int pocetPrihozu = dotazyAukce.PocetPrihozuNaAukci(id);
             List<prihozy_aukce> prihozy = dotazyAukce.DejPrihozyAukceASC(id).ToList();
             if (pocetPrihozu >= 1)

@@ -122,7 +122,12 @@ namespace AukcniSystem.Controllers.Aukce
         public ActionResult EditaceAukce(int id, FormCollection formHodnoty)
         {          
             aukce editAukce = dotazyAukce.VratAukciPodleID((int)id);
-            UpdateModel(editAukce);            
+            if (editAukce.id_uzivatele != long.Parse(Session["idUziv"].ToString()))    //upravuje jen vystavovatel
+                return RedirectToAction("Index", "Home");
+            //jen pole formuláře; ceny a konec aukce, jen dokud nikdo nepřihodil
+            string[] polozky = { "titulek_aukce", "popis_aukce", "pocet_kusu", "id_doba_dodani", "pocatecni_cena", "cena_kup_ted", "datum_konec" };
+            if (!TryUpdateModel(editAukce, dotazyAukce.PocetPrihozuNaAukci(id) == 0 ? polozky : polozky.Take(4).ToArray()))
+                return EditaceAukce(id);    //špatně zadaná hodnota - formulář znovu s hlášením
             dotazyAukce.Save();
 
             return RedirectToAction("ZobrazAukci", new { id = editAukce.id_aukce });                        

@@ -71,7 +71,7 @@ namespace AukcniSystem.Controllers.Aukce
 
 
             //když se nemažu Session při novém přejítí
-            if (Session["Pod1"] != ViewData["hlKat"])
+            if (!Equals(Session["Pod1"], ViewData["hlKat"]))
             {
 
                 ViewData["Pod2"] = ViewData["hlKat"];

@@ -84,12 +84,12 @@ namespace AukcniSystem.Controllers.InterniZpravy
         {
             ViewBag.DetailZpravy = dotazyInterky.DetailZpravy(id, Int32.Parse(Session["idUziv"].ToString())).ToList();
 
-            prijemce_interni_zpravy jeNeprectena = dotazyInterky.JePrectenaZprava(id);
-            if (jeNeprectena.precteno == "NE" && jeNeprectena.id_prijemnce_uzivatel == Int32.Parse(Session["idUziv"].ToString()))
+            prijemce_interni_zpravy jeNeprectena = dotazyInterky.JePrectenaZprava(id, Int32.Parse(Session["idUziv"].ToString()));
+            if (jeNeprectena != null && jeNeprectena.precteno == "NE")     //null: uživatel není příjemcem, nebo zpráva neexistuje
             {
+                UpdateModel(jeNeprectena, new[] { "precteno" });   //z požadavku se bere jen příznak, který se hned nastaví
                 jeNeprectena.id_interni_zpravy = id;
                 jeNeprectena.precteno = "ANO";
-                UpdateModel(jeNeprectena);
                 dotazyInterky.Save();
             }
             // příznak nových zpráv pro hlavičku (layout čte Session["JsouZpravy"]), přepočtený i po přečtení zprávy
@@ -178,7 +178,7 @@ namespace AukcniSystem.Controllers.InterniZpravy
             interni_zpravy zpravaDoMazani = new interni_zpravy();
             prijemce_interni_zpravy prijemceDoMazani = new prijemce_interni_zpravy();
             zpravaDoMazani = dotazyInterky.DetailZpravyPodleID(id);
-            prijemceDoMazani = dotazyInterky.PrijemceZpravy((int)zpravaDoMazani.id_interni_zpravy);
+            prijemceDoMazani = dotazyInterky.PrijemceZpravy(id);
             int idUziv = Int32.Parse(Session["idUziv"].ToString());
             if (!JeUcastnikemZpravy(zpravaDoMazani, prijemceDoMazani, idUziv))
                 return RedirectToAction("Index");
@@ -186,8 +186,8 @@ namespace AukcniSystem.Controllers.InterniZpravy
             {
                 if (zpravaDoMazani.smazat == 0)
                 {
+                    UpdateModel(zpravaDoMazani, new[] { "smazat" });   //z formuláře se bere jen příznak smazání, který se hned nastaví
                     zpravaDoMazani.smazat = idUziv;
-                    UpdateModel(zpravaDoMazani);
                     dotazyInterky.Save();
                 }
                 else if (zpravaDoMazani.smazat != idUziv)

@@ -79,6 +79,9 @@ namespace AukcniSystem.Controllers.Komentare
         [HttpPost]
         public ActionResult PridatKomentarJakoVystavovatel(int id, FormCollection formHodnoty)
         {
+            int idUziv = int.Parse(Session["idUziv"].ToString());
+            if (!dotazyKomentare.DejAukceProKomentare(idUziv).Any(a => a.id_aukce == id && a.id_vystavovatele == idUziv))
+                return RedirectToAction("UdelitKomentare");     //komentuje jen vystavovatel své skončené aukce
             //naplnění komentáře daty z formu
             vystavovatel_komentare komentar = new vystavovatel_komentare();
             komentar.id_aukce = id;
@@ -114,6 +117,9 @@ namespace AukcniSystem.Controllers.Komentare
         [HttpPost]
         public ActionResult PridatKomentarJakoVyherce(int id, FormCollection formHodnoty)
         {
+            int idUziv = int.Parse(Session["idUziv"].ToString());
+            if (!dotazyKomentare.DejAukceProKomentare(idUziv).Any(a => a.id_prihozu == id && a.id_vyherce == idUziv))
+                return RedirectToAction("UdelitKomentare");     //komentuje jen výherce svého vítězného příhozu
             //naplnění komentáře daty z formu
             vyherce_komentare komentar = new vyherce_komentare();
             komentar.id_typ_komentare = int.Parse(formHodnoty["id_typ_komentare"]);

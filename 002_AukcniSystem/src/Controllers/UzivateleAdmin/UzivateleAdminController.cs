@@ -75,10 +75,11 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
             uzivatel editovanyUzivatel = dotazyUzivAdmin.DejUzivatele(id);
             uziv_adresa uziv_Adresa = dotazyUzivAdmin.DejUzivAdres(id);
             adresa adresa = dotazyUzivAdmin.DejAdresuPodleIDAdresy((int)uziv_Adresa.id_adresa);
-            UpdateModel(editovanyUzivatel);
-            UpdateModel(adresa);
+            //jen pole formuláře (heslo ne); roli hlavního administrátora (1) přiděluje jen on
+            UpdateModel(editovanyUzivatel, new[] { "nick", "titul", "jmeno", "prijmeni", "datum_narozeni", "mail", "mobil", "icq", "jabber", "skype", "msn", "id_role" });
+            UpdateModel(adresa, new[] { "ulice", "cislo_domu", "mesto", "psc" });
 
-            if (editovanyUzivatel.IsValid && adresa.IsValid)
+            if (editovanyUzivatel.IsValid && adresa.IsValid && (editovanyUzivatel.id_role != 1 || Session["idRole"].ToString() == "1"))
             {
                 dotazyUzivAdmin.Save();
                 return RedirectToAction("DetailUzivatele", "UzivateleAdmin", new { id = editovanyUzivatel.id_uzivatele });
@@ -134,13 +135,15 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
 
             try
             {
-                UpdateModel(editovanyUzivatel);
+                UpdateModel(editovanyUzivatel, new[] { "id_role" });
+                if (editovanyUzivatel.id_role == 1 && Session["idRole"].ToString() != "1")   //roli hlavního administrátora přiděluje jen on
+                    return PrirazeniRole(id);
                 dotazyUzivAdmin.Save();
                 return RedirectToAction("DetailUzivatele", "UzivateleAdmin", new { id = editovanyUzivatel.id_uzivatele });
             }
             catch (Exception)
             {
-                return RedirectToAction("DetailUzivatele", "UzivateleAdmin", new { id = editovanyUzivatel.id_uzivatele });
+                return PrirazeniRole(id);   //přidělení se nepovedlo - formulář znovu
             }
         }
 

@@ -117,8 +117,8 @@ namespace AukcniSystem.Models.AukceAdmin
         {
             // DateTime.Now is read when the query runs, not when it is built, so re-enumerating
             // the returned query can give a different set. An auction ending exactly now is
-            // neither running nor finished.
-            return db.aukces.Where(tbAukce => tbAukce.datum_konec > DateTime.Now)
+            // neither running nor finished; one that has not started yet is not running.
+            return db.aukces.Where(tbAukce => tbAukce.datum_konec > DateTime.Now && tbAukce.datum_zacatek <= DateTime.Now)
                             .OrderBy(tbAukce => tbAukce.datum_konec);
         }
 
@@ -140,8 +140,7 @@ namespace AukcniSystem.Models.AukceAdmin
         /// <returns>Aukce čekající na start</returns>
         public IQueryable<aukce> DejKeZverejneniAukce()
         {
-            // This filters on the start date only, so an upcoming auction also shows up in the
-            // running list whenever its end is in the future.
+            // Aukce, která ještě nezačala, je jen tady, ne mezi běžícími.
             return db.aukces.Where(tbAukce => tbAukce.datum_zacatek > DateTime.Now)
                             .OrderBy(tbAukce => tbAukce.datum_zacatek);
         }
@@ -255,19 +254,14 @@ namespace AukcniSystem.Models.AukceAdmin
         /// <returns>Záznam</returns>
         public aukce_druh_doruceni DejAukceDruhDoruceni(long idAukce, long idDruhu)
         {
-            // When more than one row matches, the loop leaves the values of the last row read.
-            // When none match, the caller gets a new detached object with default field values,
-            // never null.
+            // Vrací sledovaný řádek kontextu (lze ho předat SmazatAukceDruDoruceni), nebo null,
+            // když záznam není.
             var zaznamy = db.aukce_druh_dorucenis.Where(tbDruh => tbDruh.id_aukce == idAukce && tbDruh.id_druh_doruceni == idDruhu);
-            // The returned object is a fresh copy and not the tracked row, so passing it to
-            // SmazatAukceDruDoruceni does not delete the stored record through this context.
-            var data = new aukce_druh_doruceni();
+            aukce_druh_doruceni data = null;
 
             foreach (var zaznam in zaznamy)
             {
-                data.id_aukce = zaznam.id_aukce;
-                data.id_druh_doruceni = zaznam.id_druh_doruceni;
-                data.doruceni_cena = zaznam.doruceni_cena;
+                data = zaznam;
             }
             return data;
         }

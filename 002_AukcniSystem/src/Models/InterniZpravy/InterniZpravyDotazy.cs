@@ -94,9 +94,10 @@ namespace AukcniSystem.Models.InterniZpravy
             return new_count;
         }
 
-        public prijemce_interni_zpravy JePrectenaZprava(int idZpravy)
+        public prijemce_interni_zpravy JePrectenaZprava(int idZpravy, int idUziv)
         {
-            prijemce_interni_zpravy newMess = db.prijemce_interni_zpravies.SingleOrDefault(idZ => idZ.id_interni_zpravy == idZpravy);
+            // Řádek příjemce idUziv, i když má zpráva příjemců víc; null, když jím uživatel není.
+            prijemce_interni_zpravy newMess = db.prijemce_interni_zpravies.SingleOrDefault(idZ => idZ.id_interni_zpravy == idZpravy && idZ.id_prijemnce_uzivatel == idUziv);
             return newMess;
         }
 

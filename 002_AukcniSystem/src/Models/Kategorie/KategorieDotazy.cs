@@ -57,7 +57,7 @@ namespace AukcniSystem.Models.Kategorie
         {
             var PodKategorie = (from kat in db.kategorie_aukces
                                 where kat.id_pod_kategorie == idHlavniKategorie
-                                select kat).SingleOrDefault();
+                                select kat).FirstOrDefault();     //první z podkategorií, může jich být víc
             return PodKategorie;
         }
         public IQueryable<kategorie_aukce> VratIDKategorie(int idHlavniKategorie)
