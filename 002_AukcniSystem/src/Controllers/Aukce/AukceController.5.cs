@@ -94,10 +94,16 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
         return RedirectToAction("ZobrazAukci", new { id = prihoz.id_aukce.ToString() });
     }
 
+        //příhozy ruší vystavovatel aukce nebo role 1 a 2
+        bool SmiRusitPrihozy(long idVystavovatele)
+        {
+            return idVystavovatele == int.Parse(Session["idUziv"].ToString()) || int.Parse(Session["idRole"].ToString()) == 1 || int.Parse(Session["idRole"].ToString()) == 2;
+        }
+
         public ActionResult ZrusitPrihoz(int id)
         {
             prihozy_aukce prihoz = dotazyAukce.DejPrihozNaAukciPodleID(id);
-            if (prihoz.aukce.id_uzivatele == int.Parse(Session["idUziv"].ToString()) || int.Parse(Session["idRole"].ToString()) == 1 || int.Parse(Session["idRole"].ToString()) == 2)
+            if (SmiRusitPrihozy(prihoz.aukce.id_uzivatele))
             {
                 return View(prihoz);
             }
@@ -111,7 +117,7 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
         public ActionResult ZrusitPrihoz(FormCollection formHodnoty)
         {
             prihozy_aukce prihoz = dotazyAukce.DejPrihozNaAukciPodleID(int.Parse(formHodnoty["idPrihozuZrusit"]));
-            if (!(prihoz.aukce.id_uzivatele == int.Parse(Session["idUziv"].ToString()) || int.Parse(Session["idRole"].ToString()) == 1 || int.Parse(Session["idRole"].ToString()) == 2))
+            if (!SmiRusitPrihozy(prihoz.aukce.id_uzivatele))
             {
                 return RedirectToAction("Index", "Home");
             }

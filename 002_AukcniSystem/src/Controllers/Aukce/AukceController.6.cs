@@ -16,8 +16,7 @@ namespace AukcniSystem.Controllers.Aukce
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult ZrusitVseckyPrihozy(int id, FormCollection formHodnoty)
         {
-            //jako u zrušení jednoho příhozu: vystavovatel aukce nebo role 1 a 2
-            if (!(dotazyAukce.VratAukciPodleID(id).id_uzivatele == int.Parse(Session["idUziv"].ToString()) || int.Parse(Session["idRole"].ToString()) == 1 || int.Parse(Session["idRole"].ToString()) == 2))
+            if (!SmiRusitPrihozy(dotazyAukce.VratAukciPodleID(id).id_uzivatele))
             {
                 return RedirectToAction("Index", "Home");
             }

@@ -13,6 +13,14 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
     {
         UzivateleAdminDotazy dotazyUzivAdmin = new UzivateleAdminDotazy();
 
+        //role, které smí přihlášený správce přidělit: roli hlavního administrátora (1) jen on sám
+        IQueryable<role> PridelitelneRole()
+        {
+            if (Session["idRole"].ToString() == "1")
+                return dotazyUzivAdmin.DejVseckyRole();
+            return dotazyUzivAdmin.DejVseckyRoleKromeZadane(1);
+        }
+
         public ActionResult Index()
         {
             List<role> viewData = dotazyUzivAdmin.DejVseckyRole().ToList();
@@ -61,10 +69,7 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
             uzivatel editovanyUzivatel = dotazyUzivAdmin.DejUzivatele(id);
             ViewBag.AdresaUzivatele = dotazyUzivAdmin.DejAdresuUzivatele(id).ToList();
 
-            if (Session["idRole"].ToString() == "1")
-                ViewBag.Role = dotazyUzivAdmin.DejVseckyRole().ToList();
-            else
-                ViewBag.Role = dotazyUzivAdmin.DejVseckyRoleKromeZadane(1).ToList();
+            ViewBag.Role = PridelitelneRole().ToList();
 
             return View(editovanyUzivatel);
         }
@@ -75,11 +80,11 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
             uzivatel editovanyUzivatel = dotazyUzivAdmin.DejUzivatele(id);
             uziv_adresa uziv_Adresa = dotazyUzivAdmin.DejUzivAdres(id);
             adresa adresa = dotazyUzivAdmin.DejAdresuPodleIDAdresy((int)uziv_Adresa.id_adresa);
-            //jen pole formuláře (heslo ne); roli hlavního administrátora (1) přiděluje jen on
+            //jen pole formuláře (heslo ne) a jen role, kterou formulář nabízí
             UpdateModel(editovanyUzivatel, new[] { "nick", "titul", "jmeno", "prijmeni", "datum_narozeni", "mail", "mobil", "icq", "jabber", "skype", "msn", "id_role" });
             UpdateModel(adresa, new[] { "ulice", "cislo_domu", "mesto", "psc" });
 
-            if (editovanyUzivatel.IsValid && adresa.IsValid && (editovanyUzivatel.id_role != 1 || Session["idRole"].ToString() == "1"))
+            if (editovanyUzivatel.IsValid && adresa.IsValid && PridelitelneRole().Any(r => r.id_role == editovanyUzivatel.id_role))
             {
                 dotazyUzivAdmin.Save();
                 return RedirectToAction("DetailUzivatele", "UzivateleAdmin", new { id = editovanyUzivatel.id_uzivatele });
@@ -120,10 +125,7 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
         {
             uzivatel editovanyUzivatel = dotazyUzivAdmin.DejUzivatele(id);
 
-            if (Session["idRole"].ToString() == "1")
-                ViewBag.Role = dotazyUzivAdmin.DejVseckyRole().ToList();
-            else
-                ViewBag.Role = dotazyUzivAdmin.DejVseckyRoleKromeZadane(1).ToList();
+            ViewBag.Role = PridelitelneRole().ToList();
 
             return View(editovanyUzivatel);
         }
@@ -136,7 +138,7 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
             try
             {
                 UpdateModel(editovanyUzivatel, new[] { "id_role" });
-                if (editovanyUzivatel.id_role == 1 && Session["idRole"].ToString() != "1")   //roli hlavního administrátora přiděluje jen on
+                if (!PridelitelneRole().Any(r => r.id_role == editovanyUzivatel.id_role))   //jen role, kterou formulář nabízí
                     return PrirazeniRole(id);
                 dotazyUzivAdmin.Save();
                 return RedirectToAction("DetailUzivatele", "UzivateleAdmin", new { id = editovanyUzivatel.id_uzivatele });
