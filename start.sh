@@ -2,12 +2,12 @@
 # Spustí Aukční systém: sestaví (je-li třeba), vytvoří databázi ze schématu, když chybí,
 # a spustí fastcgi-mono-server4 za nginx na 127.0.0.1. "./start.sh stop" zastaví, co spustil.
 # Nastavení: AUKCE_PORT (port webu, výchozí 8080; FastCGI běží na AUKCE_PORT+1),
-# AUKCE_WEB (webový kořen, výchozí 002_AukcniSystem/src), AUKCE_RUN (složka pro pid, logy, nginx).
+# AUKCE_WEB (webový kořen, výchozí AukcniSystem), AUKCE_RUN (složka pro pid, logy, nginx).
 set -e
 cd "$(dirname "$0")"
 KOREN=$(pwd)
 PORT=${AUKCE_PORT:-8080}
-WEB=$(realpath "${AUKCE_WEB:-002_AukcniSystem/src}")
+WEB=$(realpath "${AUKCE_WEB:-AukcniSystem}")
 RUN=${AUKCE_RUN:-$KOREN/run}
 mkdir -p "$RUN"
 RUN=$(realpath "$RUN")
@@ -22,7 +22,7 @@ zastav
 
 if [ -z "$AUKCE_WEB" ]; then
     dotnet build -nologo -v q stubs/SqlServerCe/SqlServerCe.csproj >/dev/null
-    dotnet build -nologo -v q 002_AukcniSystem/src/AukcniSystem.csproj >/dev/null
+    dotnet build -nologo -v q AukcniSystem/AukcniSystem.csproj >/dev/null
 fi
 [ -f "$WEB/App_Data/AukcniSystem.sdf" ] || sqlite3 "$WEB/App_Data/AukcniSystem.sdf" < "$WEB/App_Data/schema.sql"
 

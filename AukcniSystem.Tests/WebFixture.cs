@@ -26,7 +26,7 @@ namespace AukcniSystem.Tests
             int port = 18000 + new Random().Next(1000) * 2;
             Adresa = "http://127.0.0.1:" + port;
             run = Web + "-run";
-            Spust("cp", "-r " + Path.Combine(Koren, "002_AukcniSystem/src") + " " + Web);
+            Spust("cp", "-r " + Path.Combine(Koren, "AukcniSystem") + " " + Web);
             Spust("rm", "-rf " + Web + "/obj " + Web + "/App_Data/AukcniSystem.sdf " + Web + "/Content/fotky");
             Spust("bash", Path.Combine(Koren, "start.sh"), new Dictionary<string, string> { { "AUKCE_PORT", port.ToString() }, { "AUKCE_WEB", Web }, { "AUKCE_RUN", run } });
         }
