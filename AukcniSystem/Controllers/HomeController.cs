@@ -11,7 +11,7 @@ namespace AukcniSystem.Controllers
 {
     public class HomeController : Controller
     {
-        KategorieDotazy kate = new KategorieDotazy();
+        KategorieDotazy dotazyMenu = new KategorieDotazy();
         InterniZpravyDotazy dotazyInterky = new InterniZpravyDotazy();
         AukceDotazy dotazyAukce = new AukceDotazy();
         KontaktDotazy dotazyKontakty = new KontaktDotazy();
@@ -24,7 +24,7 @@ namespace AukcniSystem.Controllers
             ViewBag.Uvitaci2 = "Stránky slouží jako internetový aukční systém.";
             // The main category list is materialised with ToList so Session holds loaded rows
             // rather than a query that runs later.
-            Session["hlKategorie"] = kate.DejVseckyHlavniKategorie().ToList();
+            Session["hlKategorie"] = dotazyMenu.DejVseckyHlavniKategorie().ToList();
             //test jestli je uzivatel prihlasen, pokud je, vypocita prave prihlasenemu uzivatelu pocet novych zprav a zobrazi
             //ho v hlavicce
             if (Session["idUziv"] != null)
@@ -43,14 +43,14 @@ namespace AukcniSystem.Controllers
                 Session["idRole"] = 0;
             //vypocet a vraceni poctu podkategorii k dane kategori
             //toho se vyuzije v menu
-            ViewData["kategor"] = kate.DejHlavniKategorieMenu().ToList();
+            ViewData["kategor"] = dotazyMenu.DejHlavniKategorieMenu().ToList();
             // ViewData returns object, so the list is cast back; if the stored value were not a
             // List of kategorie_aukce, the cast gives null and the loop throws.
             foreach (var item in (ViewData["kategor"] as System.Collections.Generic.List<Models.kategorie_aukce>))
             {
                 // Each subcategory count is kept in Session under the category id as its key, for
                 // example key "5" for id 5, which the menu reads back.
-                Session[((int)item.id_kategorie_aukce).ToString()] = kate.PocetPodKategorii((int)item.id_kategorie_aukce);
+                Session[((int)item.id_kategorie_aukce).ToString()] = dotazyMenu.PocetPodKategorii((int)item.id_kategorie_aukce);
             }
             //session pro vypsani aukci - ukazuje se uzivateli - posledni aukce 
             Session["PosledniAukce"] = dotazyAukce.DejPosledniPridaneAukce().ToList();

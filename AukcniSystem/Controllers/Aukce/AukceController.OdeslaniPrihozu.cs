@@ -12,7 +12,7 @@ namespace AukcniSystem.Controllers.Aukce
     public partial class AukceController : Controller
     {
         [AcceptVerbs(HttpVerbs.Post)]
-        public ActionResult ZobrazAukci(int id, FormCollection formHodoty)
+        public ActionResult ZobrazAukci(int id, FormCollection formHodnoty)
         {
             prihozy_aukce prihoz = new prihozy_aukce();
             aukce aukce = dotazyAukce.VratAukciPodleID(id);
@@ -20,12 +20,12 @@ namespace AukcniSystem.Controllers.Aukce
             try
             {
                 long maxPrihoz = dotazyAukce.DejMaxPrihoz(id);
-                int krokprihozu = 5;
-                long minPrihoz = maxPrihoz + krokprihozu;
+                int krokPrihozu = 5;
+                long minPrihoz = maxPrihoz + krokPrihozu;
 
 
                 // Pokud byla zadaná cena pro příhoz
-                if (formHodoty["minPrihoz"] != null && aukce.pocatecni_cena <= int.Parse(formHodoty["minPrihoz"]) && int.Parse(formHodoty["minPrihoz"]) >= minPrihoz)
+                if (formHodnoty["minPrihoz"] != null && aukce.pocatecni_cena <= int.Parse(formHodnoty["minPrihoz"]) && int.Parse(formHodnoty["minPrihoz"]) >= minPrihoz)
                 {
                     long cenaAutoPrihoz;
                     try
@@ -38,17 +38,17 @@ namespace AukcniSystem.Controllers.Aukce
                     }
 
                     // Když už byla příhoz na aukci přidán automatický příhoz tak se ke hodnotě mínimálního příhozu přičte krok a porovnáná se s max automatickým příhozem
-                    if (int.Parse(formHodoty["minPrihoz"]) >= minPrihoz && int.Parse(formHodoty["minPrihoz"]) < cenaAutoPrihoz)
+                    if (int.Parse(formHodnoty["minPrihoz"]) >= minPrihoz && int.Parse(formHodnoty["minPrihoz"]) < cenaAutoPrihoz)
                     {
-                        prihoz.aut_prihazovani = int.Parse(formHodoty["minPrihoz"]);
-                        prihoz.cena_po_prihozu = int.Parse(formHodoty["minPrihoz"]);
+                        prihoz.aut_prihazovani = int.Parse(formHodnoty["minPrihoz"]);
+                        prihoz.cena_po_prihozu = int.Parse(formHodnoty["minPrihoz"]);
                     }
 
                     // Jinak se cena po příhozu nastaví na minimální příhoz
                     else
                     {
                         prihoz.cena_po_prihozu = minPrihoz;
-                        prihoz.aut_prihazovani = int.Parse(formHodoty["minPrihoz"]);
+                        prihoz.aut_prihazovani = int.Parse(formHodnoty["minPrihoz"]);
                     }
 
                     // Hodnoty převedeme do objektu z formuláře a jdeme na potvrzení příhozu
@@ -63,7 +63,7 @@ namespace AukcniSystem.Controllers.Aukce
                 //Pokud se zobrazí stránka tak došlo k přesměrování s jiné metody, nebo se akce spustí poprvé
 
                 // Spustila se akce kup teď
-                if (formHodoty["CenaKupTed"] != null && aukce.cena_kup_ted >= 1)
+                if (formHodnoty["CenaKupTed"] != null && aukce.cena_kup_ted >= 1)
                 {
                     prihoz.cena_po_prihozu = (long)aukce.cena_kup_ted;
                     prihoz.datum_prihozu = DateTime.Now;
@@ -144,7 +144,7 @@ namespace AukcniSystem.Controllers.Aukce
                 ViewBag.PocetKomentaruVystavovatele = dotazyAukce.PocetKomentaruVystavovatele((int)zobrazAukci.id_uzivatele).ToString();
                 ViewBag.MestoVystavovatele = dotazyAukce.DejMestoDoAukce((int)zobrazAukci.id_uzivatele).ToList();
                 ViewBag.MaxPrihoz = dotazyAukce.DejMaxPrihoz(id);
-                ViewBag.NejmensiPrihoz = ViewBag.MaxPrihoz + krokprihozu;
+                ViewBag.NejmensiPrihoz = ViewBag.MaxPrihoz + krokPrihozu;
 
 
                 ViewBag.Fotky = dotazyAukce.DejFotkyKAukci(id).ToList();
@@ -159,7 +159,7 @@ namespace AukcniSystem.Controllers.Aukce
                 #region Kontrola zadání hodnoty
 
                 // Prázdná částka, nebo částka přihlášeného uživatele, kterou nešlo přetypovat, je špatně zadaná hodnota; jinak chybí přihlášení
-                if (formHodoty["minPrihoz"] == "" || Session["idUziv"] != null)
+                if (formHodnoty["minPrihoz"] == "" || Session["idUziv"] != null)
                     ViewBag.HodnotaSpatna = "Špatně zadaná hodnota!";
                 else
                     ViewBag.Prihlaseni = "Pro příhoz musíte být přihlášen!";

@@ -121,16 +121,16 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
             {
                 return RedirectToAction("Index", "Home");
             }
-            List<prihozy_aukce> m = dotazyAukce.DejPrihozyAukce((int)prihoz.id_aukce).ToList();
+            List<prihozy_aukce> prihozy = dotazyAukce.DejPrihozyAukce((int)prihoz.id_aukce).ToList();
             long idAukce = prihoz.id_aukce;     //po smazání příhozu je jeho id_aukce vynulované
             
             // Zruší se příhoz a všechny pozdější, dřívější příhozy zůstávají
-            foreach (prihozy_aukce p in m)
+            foreach (prihozy_aukce p in prihozy)
             {                
                 if (p.datum_prihozu >= prihoz.datum_prihozu)
                 {
-                    prihozy_aukce predchDotaz = dotazyAukce.DejPrihozNaAukciPodleID((int)p.id_prihozu);                    
-                    dotazyAukce.ZrusitPrihoz(predchDotaz);                    
+                    prihozy_aukce rusenyPrihoz = dotazyAukce.DejPrihozNaAukciPodleID((int)p.id_prihozu);                    
+                    dotazyAukce.ZrusitPrihoz(rusenyPrihoz);                    
                     dotazyAukce.Save();
                 }
             }

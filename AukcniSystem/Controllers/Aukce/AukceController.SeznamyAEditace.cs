@@ -14,7 +14,7 @@ namespace AukcniSystem.Controllers.Aukce
     {
         AukceDotazy dotazyAukce = new AukceDotazy();
         KategorieDotazy dotazyMenu = new KategorieDotazy();
-        long polo = 0;
+        long idPosledniAukce = 0;
         public AukceController()
         {
 
@@ -135,11 +135,11 @@ namespace AukcniSystem.Controllers.Aukce
 
         public JsonResult KategorieSelectedPodkategorie(int idKat)
         {
-            JsonResult List = new JsonResult(); 
-            var kategories = dotazyMenu.GetPodKategorieList(idKat);
-            List.Data = kategories.ToList();
-            List.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
-            return List;
+            JsonResult result = new JsonResult(); 
+            var podkategorieHodnoty = dotazyMenu.GetPodKategorieList(idKat);
+            result.Data = podkategorieHodnoty.ToList();
+            result.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
+            return result;
         }
 
     }

@@ -19,13 +19,13 @@ namespace AukcniSystem.Controllers.Aukce
             string mesic = aukce.datum_konec.ToString("MM");
             // The month is stored zero-based (January = 0, December = 11), as a JavaScript Date
             // expects for a countdown. For example, an end date in March gives 2.
-            int chybnyMesic = int.Parse(mesic.ToString()) - 1;
+            int mesicOdNuly = int.Parse(mesic.ToString()) - 1;
             string den = aukce.datum_konec.ToString("dd");
             string hodiny = aukce.datum_konec.ToString("HH");
             string minuty = aukce.datum_konec.ToString("mm");
             string sekundy = aukce.datum_konec.ToString("ss");
             ViewData["rok"] = rok;
-            ViewData["mesic"] = chybnyMesic;
+            ViewData["mesic"] = mesicOdNuly;
             ViewData["den"] = den;
             ViewData["hodiny"] = hodiny;
             ViewData["minuty"] = minuty;
@@ -82,7 +82,7 @@ namespace AukcniSystem.Controllers.Aukce
                     ViewBag.CenaKupTed = "Neni nastavena cena kup teď nebo již bylo na aukci přihozeno!";
                 }
             }
-            int pocetHodin = 5;
+            int krokPrihozu = 5;
             ViewBag.PrihozyNaAukci = dotazyAukce.DejPrihozyAukce(id).ToList();
             ViewBag.PocetPrihozu = dotazyAukce.DejPrihozyAukce(id).ToList().Count;
             ViewBag.DruhyDoruceniAukce = dotazyAukce.DejDruhyDoruceniAukce(id).ToList();
@@ -94,7 +94,7 @@ namespace AukcniSystem.Controllers.Aukce
             ViewBag.MaxPrihoz = dotazyAukce.DejMaxPrihoz(id);
             // The minimum next bid is the highest bid plus 5. For example, a highest bid of 120
             // gives 125.
-            ViewBag.NejmensiPrihoz = (ViewBag.MaxPrihoz + pocetHodin);
+            ViewBag.NejmensiPrihoz = (ViewBag.MaxPrihoz + krokPrihozu);
             ViewBag.DobaDodani = dotazyAukce.VratDobuDodaniZbozi(aukce.id_doba_dodani).doba_dodani_nazev;
             ViewBag.Fotky = dotazyAukce.DejFotkyKAukci(id).ToList();
             return View(aukce);

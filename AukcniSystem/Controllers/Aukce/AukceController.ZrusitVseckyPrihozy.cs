@@ -81,7 +81,7 @@ namespace AukcniSystem.Controllers.Aukce
                 ViewBag.CenaKupTed = "Neni nastavena cena kup teď nebo již bylo na aukci přihozeno!";
             }
 
-            int UvolnitBuneckuPrihozu = 5;
+            int krokPrihozu = 5;
             ViewBag.PocetPrihozu = dotazyAukce.DejPrihozyAukce(id).ToList().Count;
             ViewBag.PrihozyNaAukci = dotazyAukce.DejPrihozyAukce(id).ToList();
             ViewBag.DruhyDoruceniAukce = dotazyAukce.DejDruhyDoruceniAukce(id).ToList();
@@ -89,7 +89,7 @@ namespace AukcniSystem.Controllers.Aukce
             ViewBag.PocetKomentaruVystavovatele = dotazyAukce.PocetKomentaruVystavovatele((int)auk.id_uzivatele).ToString();
             ViewBag.MestoVystavovatele = dotazyAukce.DejMestoDoAukce((int)auk.id_uzivatele).ToList();
             ViewBag.MaxPrihoz = dotazyAukce.DejMaxPrihoz(id);
-            object obj = ViewBag.MaxPrihoz + UvolnitBuneckuPrihozu;
+            object obj = ViewBag.MaxPrihoz + krokPrihozu;
             ViewBag.NejmensiPrihoz = obj;
             ViewBag.DobaDodani = dotazyAukce.VratDobuDodaniZbozi(auk.id_doba_dodani).doba_dodani_nazev;
             ViewBag.Fotky = dotazyAukce.DejFotkyKAukci(id).ToList();

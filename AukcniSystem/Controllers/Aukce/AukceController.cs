@@ -82,10 +82,10 @@ namespace AukcniSystem.Controllers.Aukce
            
             foreach (Models.aukce item in ViewData["aukcePodKategorii"] as List<aukce>)
             {
-                polo = item.id_aukce;
+                idPosledniAukce = item.id_aukce;
             }
 
-            if (polo != 0) //jestli existuje aukce podkategorii
+            if (idPosledniAukce != 0) //jestli existuje aukce podkategorii
             {
                 foreach (Models.aukce item in ViewData["aukcePodKategorii"] as List<Models.aukce>)
                 {
@@ -193,11 +193,11 @@ namespace AukcniSystem.Controllers.Aukce
                 Session["HlavniKategorie"] = dotazyMenu.VratHlavniKategorii(idHKategorie).nazev;
             }
 
-            int idPodKtegorie;
-            bool podKatTest = int.TryParse(Session["idPodKategorie"].ToString(), out idPodKtegorie);
+            int idPodKategorie;
+            bool podKatTest = int.TryParse(Session["idPodKategorie"].ToString(), out idPodKategorie);
             if (podKatTest)
             {
-                Session["PodKategorie"] = dotazyMenu.VratHlavniKategorii(idPodKtegorie).nazev + " >> ";
+                Session["PodKategorie"] = dotazyMenu.VratHlavniKategorii(idPodKategorie).nazev + " >> ";
             }
 
             try

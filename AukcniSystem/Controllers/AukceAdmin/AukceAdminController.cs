@@ -141,34 +141,34 @@ namespace AukcniSystem.Controllers.AukceAdmin
            if (formHodnoty["AukceDruh"] == "Bezici")
            {
                ViewBag.Bezici = dotazyAukceAdmin.DejBeziciAukce().ToList();
-               foreach (aukce druh in ViewBag.Bezici as List<aukce>)
+               foreach (aukce a in ViewBag.Bezici as List<aukce>)
                {
-                   ViewData["min" + druh.id_aukce] = dotazyHledani.VratMiniaturu(druh.id_aukce).ToList();
+                   ViewData["min" + a.id_aukce] = dotazyHledani.VratMiniaturu(a.id_aukce).ToList();
                }
 
            }
            else if (formHodnoty["AukceDruh"] == "Ukonceny")
            {
                ViewBag.Ukonceny = dotazyAukceAdmin.DejUkonceneAukce().ToList();
-               foreach (aukce druh in ViewBag.Ukonceny as List<aukce>)
+               foreach (aukce a in ViewBag.Ukonceny as List<aukce>)
                {
-                   ViewData["min" + druh.id_aukce] = dotazyHledani.VratMiniaturu(druh.id_aukce).ToList();
+                   ViewData["min" + a.id_aukce] = dotazyHledani.VratMiniaturu(a.id_aukce).ToList();
                }
            }
            else if (formHodnoty["AukceDruh"] == "KeZverejneni")
            {
                ViewBag.KeZverejneni = dotazyAukceAdmin.DejKeZverejneniAukce().ToList();
-               foreach (aukce druh in ViewBag.KeZverejneni as List<aukce>)
+               foreach (aukce a in ViewBag.KeZverejneni as List<aukce>)
                {
-                   ViewData["min" + druh.id_aukce] = dotazyHledani.VratMiniaturu(druh.id_aukce).ToList();
+                   ViewData["min" + a.id_aukce] = dotazyHledani.VratMiniaturu(a.id_aukce).ToList();
                }
            }
            else if (formHodnoty["AukceDruh"] == "Blokovane")
            {
                ViewBag.Blokovane = dotazyAukceAdmin.DejBlokovaneAukce().ToList();
-               foreach (aukce druh in ViewBag.Blokovane as List<aukce>)
+               foreach (aukce a in ViewBag.Blokovane as List<aukce>)
                {
-                   ViewData["min" + druh.id_aukce] = dotazyHledani.VratMiniaturu(druh.id_aukce).ToList();
+                   ViewData["min" + a.id_aukce] = dotazyHledani.VratMiniaturu(a.id_aukce).ToList();
                }
            }
            else 
@@ -228,46 +228,46 @@ namespace AukcniSystem.Controllers.AukceAdmin
        public ActionResult PresunyAukce(int id)
        {
            //VLOZENI DAT DO DROPDOWNU
-           DropDownListModel ViewHolder = new DropDownListModel();
-           ViewHolder.HlavniKategorieValue = dotazyMenu.GetHlavniKategorieList();
+           DropDownListModel hodnoty = new DropDownListModel();
+           hodnoty.HlavniKategorieValue = dotazyMenu.GetHlavniKategorieList();
 
-           int idHlavni = int.Parse(ViewHolder.HlavniKategorieValue[0].Value);
-           ViewHolder.PodkategorieValue = dotazyMenu.GetPodKategorieList(idHlavni);
+           int idHlavni = int.Parse(hodnoty.HlavniKategorieValue[0].Value);
+           hodnoty.PodkategorieValue = dotazyMenu.GetPodKategorieList(idHlavni);
 
            try
            {
                //OSETRENI PROTI JINE VOLBE V ALERTU
-               int idPodKategorie = int.Parse(ViewHolder.PodkategorieValue[0].Value);
-               ViewHolder.PodPodkategorieValue = dotazyMenu.GetPodKategorieList(idPodKategorie);
+               int idPodKategorie = int.Parse(hodnoty.PodkategorieValue[0].Value);
+               hodnoty.PodPodkategorieValue = dotazyMenu.GetPodKategorieList(idPodKategorie);
 
                //osetreni proti "1"-VLOZENE RUCNE - ValuProvider ---- Chyby:"Index stehla mimo hranice pole."
-               if (ViewHolder.PodPodkategorieValue.Count == 0)
+               if (hodnoty.PodPodkategorieValue.Count == 0)
                {
-                   ViewHolder.PodPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
+                   hodnoty.PodPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
                }
            }
            catch (ArgumentOutOfRangeException)
            {
-               ViewHolder.PodPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
+               hodnoty.PodPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
            }
            try
            {
-               int idPodKategorie3 = int.Parse(ViewHolder.PodPodkategorieValue[0].Value);
-               ViewHolder.TriXPodkategorieValue = dotazyMenu.GetPodKategorieList(idPodKategorie3);
+               int idPodKategorie3 = int.Parse(hodnoty.PodPodkategorieValue[0].Value);
+               hodnoty.TriXPodkategorieValue = dotazyMenu.GetPodKategorieList(idPodKategorie3);
 
                //osetreni proti "1"-VLOZENE RUCNE - ValuProvider ---- Chyby:"Index stehla mimo hranice pole."
-               if (ViewHolder.TriXPodkategorieValue.Count == 0)
+               if (hodnoty.TriXPodkategorieValue.Count == 0)
                {
-                   ViewHolder.TriXPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
+                   hodnoty.TriXPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
                }
            }
            catch (ArgumentOutOfRangeException)
            {
-               ViewHolder.TriXPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
+               hodnoty.TriXPodkategorieValue = dotazyMenu.GetNeniPodkategorie(23);
            }
 
            ViewBag.aukce = dotazyAukceAdmin.DejAukciIQ(id).ToList();
-           return View(ViewHolder);
+           return View(hodnoty);
        }
 
        [HttpPost]
@@ -308,7 +308,7 @@ namespace AukcniSystem.Controllers.AukceAdmin
            foreach (aukce_typy typ in dotazyAukceAdmin.JeZaznamAukceTypy(id).ToList())
                dotazyAukceAdmin.SmazatAukceTypy(typ);
            foreach (aukce_druh_doruceni doruceni in dotazyAukceAdmin.JeZaznamAukceDruhDoruceni(id).ToList())
-               dotazyAukceAdmin.SmazatAukceDruDoruceni(doruceni);
+               dotazyAukceAdmin.SmazatAukceDruhDoruceni(doruceni);
            foreach (sledovani_aukci sledovani in dotazyAukceAdmin.JeZaznamSledovaniAukce(id).ToList())
                dotazyAukceAdmin.SmazatSledovaniAukce(sledovani);
            foreach (fotky_aukce fotka in dotazyAukceAdmin.JeZaznamFotkyAukce(id).ToList())

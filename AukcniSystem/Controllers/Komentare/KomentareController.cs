@@ -19,11 +19,11 @@ namespace AukcniSystem.Controllers.Komentare
 
         public ActionResult Index()
         {
-            int pocetUdelenychZakazniku = dotazyKomentare.KomentareUdeleneJakoVyherceAukce(int.Parse(Session["idUziv"].ToString())).Count() + dotazyKomentare.KomentareUdeleneJakoVystavovatel(int.Parse(Session["idUziv"].ToString())).Count();
-            ViewBag.PocetUdelenychKomentaru = pocetUdelenychZakazniku;
+            int pocetUdelenychKomentaru = dotazyKomentare.KomentareUdeleneJakoVyherceAukce(int.Parse(Session["idUziv"].ToString())).Count() + dotazyKomentare.KomentareUdeleneJakoVystavovatel(int.Parse(Session["idUziv"].ToString())).Count();
+            ViewBag.PocetUdelenychKomentaru = pocetUdelenychKomentaru;
 
-            int pocetOdrzenychZakazniku = dotazyKomentare.KomentareObdrzeneOdVystavovatele(int.Parse(Session["idUziv"].ToString())).Count() + dotazyKomentare.KomentareObdrzeneOdVyhercu(int.Parse(Session["idUziv"].ToString())).Count();
-            ViewBag.PocetOdrzenychKomentaru = pocetOdrzenychZakazniku;
+            int pocetObdrzenychKomentaru = dotazyKomentare.KomentareObdrzeneOdVystavovatele(int.Parse(Session["idUziv"].ToString())).Count() + dotazyKomentare.KomentareObdrzeneOdVyhercu(int.Parse(Session["idUziv"].ToString())).Count();
+            ViewBag.PocetOdrzenychKomentaru = pocetObdrzenychKomentaru;
 
             return View();
         }
@@ -32,11 +32,11 @@ namespace AukcniSystem.Controllers.Komentare
         public ActionResult Index( FormCollection formHodnoty )
         {
             #region POČET KOMENTÁŘŮ
-            int pocetUdelenychZakazniku = dotazyKomentare.KomentareUdeleneJakoVyherceAukce(int.Parse(Session["idUziv"].ToString())).Count() + dotazyKomentare.KomentareUdeleneJakoVystavovatel(int.Parse(Session["idUziv"].ToString())).Count();
-            ViewBag.PocetUdelenychKomentaru = pocetUdelenychZakazniku;
+            int pocetUdelenychKomentaru = dotazyKomentare.KomentareUdeleneJakoVyherceAukce(int.Parse(Session["idUziv"].ToString())).Count() + dotazyKomentare.KomentareUdeleneJakoVystavovatel(int.Parse(Session["idUziv"].ToString())).Count();
+            ViewBag.PocetUdelenychKomentaru = pocetUdelenychKomentaru;
 
-            int pocetOdrzenychZakazniku = dotazyKomentare.KomentareObdrzeneOdVystavovatele(int.Parse(Session["idUziv"].ToString())).Count() + dotazyKomentare.KomentareObdrzeneOdVyhercu(int.Parse(Session["idUziv"].ToString())).Count();
-            ViewBag.PocetOdrzenychKomentaru = pocetOdrzenychZakazniku; 
+            int pocetObdrzenychKomentaru = dotazyKomentare.KomentareObdrzeneOdVystavovatele(int.Parse(Session["idUziv"].ToString())).Count() + dotazyKomentare.KomentareObdrzeneOdVyhercu(int.Parse(Session["idUziv"].ToString())).Count();
+            ViewBag.PocetOdrzenychKomentaru = pocetObdrzenychKomentaru; 
             #endregion
             
             if (formHodnoty["KomentarVyber"] == "UdeleneJakoVyherce")
@@ -64,8 +64,8 @@ namespace AukcniSystem.Controllers.Komentare
         //všechny aukce vystavovatele
         public ActionResult UdelitKomentare()
         {
-            List<AukceProKomentarePohled> aukceAVozidla = dotazyKomentare.DejAukceProKomentare(int.Parse(Session["idUziv"].ToString())).ToList();
-            return View(aukceAVozidla);
+            List<AukceProKomentarePohled> aukceProKomentare = dotazyKomentare.DejAukceProKomentare(int.Parse(Session["idUziv"].ToString())).ToList();
+            return View(aukceProKomentare);
         }
         #endregion
 

@@ -17,7 +17,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
         //tato metoda načte view pro prohlížení typů komentářů
         public ActionResult TypyKomentaru()
         {
-            var seznamTypuKomentaru = dotazyKomentareAdmin.DejVseckyKomentare().ToList(); //přiřazení seznamu všech typů komentářů do proměnné seznam
+            var seznamTypuKomentaru = dotazyKomentareAdmin.DejVseckyTypyKomentaru().ToList(); //přiřazení seznamu všech typů komentářů do proměnné seznam
             return View(seznamTypuKomentaru); //poslání tohoto seznamu viewstránce
         }
         #endregion
@@ -201,7 +201,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
         {
            //požadavek na editování komentáře, který přišel z metody VypisKomentaru
            vystavovatel_komentare vybranyKomentar= dotazyKomentareAdmin.DejKomentarVystavovatele(id);
-           ViewBag.TypyKomentaru = dotazyKomentareAdmin.DejVseckyKomentare().ToList();
+           ViewBag.TypyKomentaru = dotazyKomentareAdmin.DejVseckyTypyKomentaru().ToList();
            return View(vybranyKomentar);
        }
 
@@ -223,7 +223,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
            else
            {
                ControllerHelpers.AddRuleViolations(ModelState, vybranyKomentar.GetRuleViolations());
-               ViewBag.TypyKomentaru = dotazyKomentareAdmin.DejVseckyKomentare().ToList();
+               ViewBag.TypyKomentaru = dotazyKomentareAdmin.DejVseckyTypyKomentaru().ToList();
                return View(vybranyKomentar);
            }
        }
@@ -235,7 +235,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
         {
             //požadavek na editování komentáře, který přišel z metody VypisKomentaru
             vyherce_komentare vybranyKomentar = dotazyKomentareAdmin.DejKomentarVyherce(id);
-            ViewBag.TypyKomentaru = dotazyKomentareAdmin.DejVseckyKomentare().ToList();
+            ViewBag.TypyKomentaru = dotazyKomentareAdmin.DejVseckyTypyKomentaru().ToList();
             return View(vybranyKomentar);
         }
 
@@ -257,7 +257,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
             else
             {
                 ControllerHelpers.AddRuleViolations(ModelState, vybranyKomentar.GetRuleViolations());
-                ViewBag.TypyKomentaru = dotazyKomentareAdmin.DejVseckyKomentare().ToList();
+                ViewBag.TypyKomentaru = dotazyKomentareAdmin.DejVseckyTypyKomentaru().ToList();
                 return View(vybranyKomentar);
             }
         }

@@ -20,7 +20,7 @@ namespace AukcniSystem.Controllers.Login
         // GET: /Login/
 
         SifrovaniHesla sifra = new SifrovaniHesla();
-        Models.Login.LoginDotazy log = new Models.Login.LoginDotazy();
+        Models.Login.LoginDotazy dotazyLogin = new Models.Login.LoginDotazy();
         public ActionResult Prihlaseni()
         {
             return View();
@@ -30,36 +30,36 @@ namespace AukcniSystem.Controllers.Login
         // POST: /Login/Prihlaseni
 
         [HttpPost]
-        public ActionResult Prihlaseni(FormCollection formH)
+        public ActionResult Prihlaseni(FormCollection formHodnoty)
         {
             Session["prihlasen"] = null;
-            Models.UzivatelLog uz = new Models.UzivatelLog();
+            Models.UzivatelLog uzivatelLog = new Models.UzivatelLog();
 
-            uz.UserName = formH["UserName"];
-            bool z = uz.JeZadanoHeslo(formH["Heslo"]);
-            if (z == true)
+            uzivatelLog.UserName = formHodnoty["UserName"];
+            bool jeZadanoHeslo = uzivatelLog.JeZadanoHeslo(formHodnoty["Heslo"]);
+            if (jeZadanoHeslo == true)
             {
-                uz.Heslo = sifra.SifrujHeslo(formH["Heslo"]);
+                uzivatelLog.Heslo = sifra.SifrujHeslo(formHodnoty["Heslo"]);
             }
             else
             {
-                uz.Heslo = "";
+                uzivatelLog.Heslo = "";
             }
 
 
 
-            if (uz.IsValid)
+            if (uzivatelLog.IsValid)
             {
-                int kdo = log.DejPrihlasenehoUzivatele(uz.UserName, uz.Heslo).Count();
-                if (kdo == 0)
+                int pocetUzivatelu = dotazyLogin.DejPrihlasenehoUzivatele(uzivatelLog.UserName, uzivatelLog.Heslo).Count();
+                if (pocetUzivatelu == 0)
                 {
                     Session["prihlasen"] = null;
                     ViewBag.Message = "Chyba: Nick nebo heslo neexistuje!";
-                    return View(uz);
+                    return View(uzivatelLog);
                 }
                 else
                 {
-                    var uzivatel = log.DejPrihlasenehoUzivatele(uz.UserName, uz.Heslo).ToList();
+                    var uzivatel = dotazyLogin.DejPrihlasenehoUzivatele(uzivatelLog.UserName, uzivatelLog.Heslo).ToList();
 
                     foreach (var u in uzivatel)
                     {
@@ -74,7 +74,7 @@ namespace AukcniSystem.Controllers.Login
                     {
                         Session["prihlasen"] = null;
                         ViewBag.Message = "Nick Nebo heslo neexistuje!";
-                        return View(uz);
+                        return View(uzivatelLog);
                     }
                     else
                     {
@@ -85,9 +85,9 @@ namespace AukcniSystem.Controllers.Login
             }
             else
             {
-                ControllerHelpers.AddRuleViolations(ModelState, uz.GetRuleViolations());
+                ControllerHelpers.AddRuleViolations(ModelState, uzivatelLog.GetRuleViolations());
 
-                return View(uz);
+                return View(uzivatelLog);
             }
         }
 

@@ -13,7 +13,7 @@ namespace AukcniSystem.Controllers.Registrace
     {
         // potřebné objekty tříd pro práci s daty
 
-        RegistraceDotazy reg = new RegistraceDotazy();
+        RegistraceDotazy dotazyRegistrace = new RegistraceDotazy();
 
 
         //
@@ -42,7 +42,7 @@ namespace AukcniSystem.Controllers.Registrace
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult RegistraceUzivatele(FormCollection formHodnoty)
         {
-            SifrovaniHesla db = new SifrovaniHesla();
+            SifrovaniHesla sifra = new SifrovaniHesla();
 
             // Every new registration gets role 5 and the current server time as its registration
             // date.
@@ -87,11 +87,11 @@ namespace AukcniSystem.Controllers.Registrace
 
             // When no password is given, heslo is set to an empty string rather than hashed, so
             // IsValid can reject the user.
-            bool volatile_heslo = user.JeZadanoHeslo(formHodnoty["heslo"]);
+            bool jeZadanoHeslo = user.JeZadanoHeslo(formHodnoty["heslo"]);
 
-            if (volatile_heslo == true)  
+            if (jeZadanoHeslo == true)  
             {
-                user.heslo = db.SifrujHeslo(formHodnoty["heslo"]);
+                user.heslo = sifra.SifrujHeslo(formHodnoty["heslo"]);
             }
             else
             {
@@ -143,14 +143,14 @@ namespace AukcniSystem.Controllers.Registrace
             if (user.IsValid && adr.IsValid && ViewBag.Datum == null && ViewBag.JeMail == null && ViewBag.CisloDomu == null && ViewBag.Psc == null) 
             {
                 // provedení insertu do databáze + ulození změn
-                reg.RegistrujUzivatele(user, adr);
+                dotazyRegistrace.RegistrujUzivatele(user, adr);
                 // The first save is needed so the database assigns id_adresa and id_uzivatele
                 // before the link row is created from them.
-                reg.Save();
+                dotazyRegistrace.Save();
 
                 // The address and user are linked in a second step, which needs its own Save.
-                reg.AdresaUzivatel(adr.id_adresa, user.id_uzivatele);
-                reg.Save();
+                dotazyRegistrace.AdresaUzivatel(adr.id_adresa, user.id_uzivatele);
+                dotazyRegistrace.Save();
 
                 // přesun na Home kvěli odchycení Tempu -> to zde nemůže být
                 return RedirectToAction("Index", "Home");

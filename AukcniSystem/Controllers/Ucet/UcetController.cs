@@ -15,19 +15,19 @@ namespace AukcniSystem.Controllers.Ucet
     {
         //
         // GET: /Ucet/
-        UcetDotazy ucet = new UcetDotazy();
+        UcetDotazy dotazyUcet = new UcetDotazy();
         KomentareDotazy dotazyKomentare = new KomentareDotazy();
         public ActionResult Index()
         {
-            var uziv = ucet.DejProfilUzivatele(int.Parse(Session["idUziv"].ToString())).ToList();
+            var uziv = dotazyUcet.DejProfilUzivatele(int.Parse(Session["idUziv"].ToString())).ToList();
 
             return View(uziv);
         }
 
         public ActionResult Edit()
         {
-            var uzivatel = ucet.DejUzivatele(int.Parse(Session["idUziv"].ToString()));
-            Session["AdresaUzivatele"] = ucet.DejAdresuUzivatele(int.Parse(Session["idUziv"].ToString())).ToList();
+            var uzivatel = dotazyUcet.DejUzivatele(int.Parse(Session["idUziv"].ToString()));
+            Session["AdresaUzivatele"] = dotazyUcet.DejAdresuUzivatele(int.Parse(Session["idUziv"].ToString())).ToList();
 
             return View(uzivatel);
         }
@@ -35,14 +35,14 @@ namespace AukcniSystem.Controllers.Ucet
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult Edit(FormCollection formHodnoty)
         {
-            var uzivatel = ucet.DejUzivatele(int.Parse(Session["idUziv"].ToString()));
-            var uzAdr = ucet.DejUzivAdres(int.Parse(Session["idUziv"].ToString()));
-            var adresa = ucet.DejAdresu((int)uzAdr.id_adresa);
+            var uzivatel = dotazyUcet.DejUzivatele(int.Parse(Session["idUziv"].ToString()));
+            var uzAdr = dotazyUcet.DejUzivAdres(int.Parse(Session["idUziv"].ToString()));
+            var adresa = dotazyUcet.DejAdresu((int)uzAdr.id_adresa);
             UpdateModel(uzivatel, null, null, new[] { "id_uzivatele", "id_role", "role", "heslo" });
             UpdateModel(adresa, null, null, new[] { "id_adresa" });
             if (uzivatel.IsValid && adresa.IsValid)
             {
-                ucet.Save();
+                dotazyUcet.Save();
                 return RedirectToAction("Index", "Ucet");
             }
             else
@@ -55,7 +55,7 @@ namespace AukcniSystem.Controllers.Ucet
 
         public ActionResult ZmenitHeslo()
         {
-            var uzivatel = ucet.DejUzivatele(int.Parse(Session["idUziv"].ToString()));
+            var uzivatel = dotazyUcet.DejUzivatele(int.Parse(Session["idUziv"].ToString()));
             return View(uzivatel);
         }
 
@@ -63,7 +63,7 @@ namespace AukcniSystem.Controllers.Ucet
         public ActionResult ZmenitHeslo(FormCollection formHodnoty)
         {
             SifrovaniHesla sifra = new SifrovaniHesla();
-            var uzivatel = ucet.DejUzivatele(int.Parse(Session["idUziv"].ToString()));
+            var uzivatel = dotazyUcet.DejUzivatele(int.Parse(Session["idUziv"].ToString()));
 
             if (formHodnoty["ConfirmPassword"] == "" || formHodnoty["NewPassword"] == "")
             {
@@ -81,7 +81,7 @@ namespace AukcniSystem.Controllers.Ucet
                 if (ModelState.IsValid)
                 {
 
-                    if (staryHeslo == ucet.JeStareHesloSchodne(int.Parse(Session["idUziv"].ToString())).heslo)
+                    if (staryHeslo == dotazyUcet.JeStareHesloSchodne(int.Parse(Session["idUziv"].ToString())).heslo)
                         { heslaSeShoduji = true; }
                     else
                         {
@@ -95,7 +95,7 @@ namespace AukcniSystem.Controllers.Ucet
                             try
                             {
                                 TryUpdateModel(uzivatel.heslo);
-                                ucet.Save();
+                                dotazyUcet.Save();
 
                                 return RedirectToAction("Index", "Ucet");
                             }
@@ -115,7 +115,7 @@ namespace AukcniSystem.Controllers.Ucet
 
         public ActionResult UzivatelskaKarta(int id,FormCollection formHodnoty)
         {
-            var uziv = ucet.DejProfilUzivatele(id).ToList();
+            var uziv = dotazyUcet.DejProfilUzivatele(id).ToList();
             var konakomU = dotazyKomentare.KomentareUdeleneJakoVyherceAukce(id);
             var konakomV = dotazyKomentare.KomentareUdeleneJakoVystavovatel(id);
             ViewBag.PocetUdelenychKomentaru = konakomU.Count() + konakomV.Count();

@@ -23,39 +23,39 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
 
         public ActionResult Index()
         {
-            List<role> viewData = dotazyUzivAdmin.DejVseckyRole().ToList();
-            return View(viewData);
+            List<role> seznamRoli = dotazyUzivAdmin.DejVseckyRole().ToList();
+            return View(seznamRoli);
         }
 
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult Index(FormCollection formHodnoty)
         {
-            List<role> viewData = dotazyUzivAdmin.DejVseckyRole().ToList();
-            foreach (role item in viewData)
+            List<role> seznamRoli = dotazyUzivAdmin.DejVseckyRole().ToList();
+            foreach (role item in seznamRoli)
             {
                 try
                 {
                     if (int.Parse(formHodnoty["volbaZobrazeni"]) == item.id_role)
                     {
-                        List<uzivatel> recordset = dotazyUzivAdmin.VratUzivateleDleRole(int.Parse(formHodnoty["volbaZobrazeni"])).ToList();
-                        HttpContext.Session.Add("ZobrazeniUzivatelu", recordset);
+                        List<uzivatel> uzivatele = dotazyUzivAdmin.VratUzivateleDleRole(int.Parse(formHodnoty["volbaZobrazeni"])).ToList();
+                        HttpContext.Session.Add("ZobrazeniUzivatelu", uzivatele);
                         return RedirectToAction("ZobrazeniUzivatelu");
                     }
                 }
                 catch (Exception)
                 {
                     ViewBag.ErrorZaskrtnuti = "Nevybral sis roli, kterou chceš zobrazit!";
-                    return View(viewData);
+                    return View(seznamRoli);
                 }
             }
-            return View(viewData);
+            return View(seznamRoli);
         }
 
         public ActionResult ZobrazeniUzivatelu()
         {
-            List<uzivatel> recordset = Session["ZobrazeniUzivatelu"] as List<uzivatel>;
+            List<uzivatel> uzivatele = Session["ZobrazeniUzivatelu"] as List<uzivatel>;
             Session.Remove("ZobrazeniUzivatelu");
-            return View(recordset);
+            return View(uzivatele);
         }
 
         public ActionResult DetailUzivatele(int id)
@@ -78,8 +78,8 @@ namespace AukcniSystem.Controllers.UzivateleAdmin
         public ActionResult EditaceUzivatele(int id, FormCollection collection)
         {
             uzivatel editovanyUzivatel = dotazyUzivAdmin.DejUzivatele(id);
-            uziv_adresa uziv_Adresa = dotazyUzivAdmin.DejUzivAdres(id);
-            adresa adresa = dotazyUzivAdmin.DejAdresuPodleIDAdresy((int)uziv_Adresa.id_adresa);
+            uziv_adresa uzivAdresa = dotazyUzivAdmin.DejUzivAdres(id);
+            adresa adresa = dotazyUzivAdmin.DejAdresuPodleIDAdresy((int)uzivAdresa.id_adresa);
             //jen pole formuláře (heslo ne) a jen role, kterou formulář nabízí
             UpdateModel(editovanyUzivatel, new[] { "nick", "titul", "jmeno", "prijmeni", "datum_narozeni", "mail", "mobil", "icq", "jabber", "skype", "msn", "id_role" });
             UpdateModel(adresa, new[] { "ulice", "cislo_domu", "mesto", "psc" });

@@ -106,10 +106,10 @@ namespace AukcniSystem.Models.Aukce
         //Nalezne největší příhoz u dané aukce
         public long DejMaxPrihoz(int idAukce)
         {
-            long placi;
+            long maxPrihoz;
             try
             {
-                placi = db.prihozy_aukces.Where(tbPrihozyAukce =>
+                maxPrihoz = db.prihozy_aukces.Where(tbPrihozyAukce =>
                         tbPrihozyAukce.id_aukce == idAukce
              ).Select(tbPrihozyAukce => tbPrihozyAukce.cena_po_prihozu).Max();
             }
@@ -119,12 +119,12 @@ namespace AukcniSystem.Models.Aukce
                 // Max() over an empty sequence of a non-nullable long throws, so an auction with
                 // no bids lands here and reports its starting price instead. Any other failure of
                 // the first query is also swallowed and answered with the starting price.
-                placi = db.aukces.Where(tbAukce =>
+                maxPrihoz = db.aukces.Where(tbAukce =>
                 tbAukce.id_aukce == idAukce
                     ).Select(tbAukce => tbAukce.pocatecni_cena).Max();
 
             }
-            return placi;
+            return maxPrihoz;
         }
         //Aukce se všemi příhozy
         public IQueryable<aukce> AukcePrihozyRuseniPrihozuZobrazeni(int idAukce)
@@ -243,7 +243,7 @@ namespace AukcniSystem.Models.Aukce
         }
 
         //Dej poslední default příhoz na aukci
-        public int DejPOsledniPrihoz(int idAukce)
+        public int DejPosledniPrihoz(int idAukce)
         {
            // OrderBy has no effect on the result, because Max() picks the highest price whatever
            // the order. Each price is cast to int before the maximum is taken, and Max() throws

@@ -254,7 +254,7 @@ namespace AukcniSystem.Models.AukceAdmin
         /// <returns>Záznam</returns>
         public aukce_druh_doruceni DejAukceDruhDoruceni(long idAukce, long idDruhu)
         {
-            // Vrací sledovaný řádek kontextu (lze ho předat SmazatAukceDruDoruceni), nebo null,
+            // Vrací sledovaný řádek kontextu (lze ho předat SmazatAukceDruhDoruceni), nebo null,
             // když záznam není.
             var zaznamy = db.aukce_druh_dorucenis.Where(tbDruh => tbDruh.id_aukce == idAukce && tbDruh.id_druh_doruceni == idDruhu);
             aukce_druh_doruceni data = null;
@@ -270,7 +270,7 @@ namespace AukcniSystem.Models.AukceAdmin
         /// Předa záznam k odstranění z tabulky aukce_druh_doruceni
         /// </summary>
         /// <param name="typ">Typ k odstranění</param>
-        public void SmazatAukceDruDoruceni(aukce_druh_doruceni typ)
+        public void SmazatAukceDruhDoruceni(aukce_druh_doruceni typ)
         {
             db.aukce_druh_dorucenis.DeleteOnSubmit(typ);
         }
@@ -454,12 +454,11 @@ namespace AukcniSystem.Models.AukceAdmin
         /// <summary>
         /// Vrací záznam z tabulky prihozy_aukce podle ID přihozu
         /// </summary>
-        /// <param name="idAukce">ID přihozu</param>
+        /// <param name="idPrihozu">ID přihozu</param>
         /// <returns>Záznam</returns>
-        public prihozy_aukce DejPrihozy(long idAukce)
+        public prihozy_aukce DejPrihozy(long idPrihozu)
         {
-            // The parameter is matched against the bid ID, not the auction ID, despite its name.
-            return db.prihozy_aukces.SingleOrDefault(ids => ids.id_prihozu == idAukce);
+            return db.prihozy_aukces.SingleOrDefault(ids => ids.id_prihozu == idPrihozu);
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace AukcniSystem.Models.Komentare
         /// <summary>
         /// zde se vrati vsechny komentare, kde je uzivatel odesilja nebo je prijma
         /// </summary>
-        public IQueryable<KomentareAukcePohled> KomenatareUcetObdrzenoUdeleno(int idUziv)
+        public IQueryable<KomentareAukcePohled> KomentareUcetObdrzenoUdeleno(int idUziv)
         {
             // Returns the comments where the user was the winner and the ones where the user was
             // the seller, both in one result.

@@ -11,7 +11,7 @@ namespace AukcniSystem.Models.KomentareAdmin
         private Komentare.KomentareDotazy dotazyKomentare = new Komentare.KomentareDotazy();
         #endregion //--Interface--
 
-        public IQueryable<typ_komentare> DejVseckyKomentare()
+        public IQueryable<typ_komentare> DejVseckyTypyKomentaru()
         {
             return db.typ_komentares;
         }
