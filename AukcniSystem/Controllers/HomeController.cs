@@ -50,7 +50,7 @@ namespace AukcniSystem.Controllers
             {
                 // Each subcategory count is kept in Session under the category id as its key, for
                 // example key "5" for id 5, which the menu reads back.
-                Session[((int)item.id_kategorie_aukce).ToString()] = dotazyMenu.PocetPodKategorii((int)item.id_kategorie_aukce);
+                Session[item.id_kategorie_aukce.ToString()] = dotazyMenu.PocetPodKategorii((int)item.id_kategorie_aukce);
             }
             //session pro vypsani aukci - ukazuje se uzivateli - posledni aukce 
             Session["PosledniAukce"] = dotazyAukce.DejPosledniPridaneAukce().ToList();

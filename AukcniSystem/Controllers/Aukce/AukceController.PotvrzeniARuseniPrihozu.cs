@@ -14,7 +14,7 @@ namespace AukcniSystem.Controllers.Aukce
         public ActionResult PrihozKupTedka()
         {           
 prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
-            ViewBag.AukcePrihazovana = dotazyAukce.AukcePrihozyRuseniPrihozuZobrazeni(int.Parse(prihoz.id_aukce.ToString())).ToList();
+            ViewBag.AukcePrihazovana = dotazyAukce.AukcePrihozyRuseniPrihozuZobrazeni((int)prihoz.id_aukce).ToList();
             return View(prihoz);
         }
         [HttpPost]
@@ -26,7 +26,7 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
             dotazyAukce.UlozPrihozNeboKupTed(prihoz);
 
             dotazyAukce.Save();
-            aukce novaAukce = dotazyAukce.VratAukciPodleID(int.Parse(prihoz.id_aukce.ToString()));
+            aukce novaAukce = dotazyAukce.VratAukciPodleID((int)prihoz.id_aukce);
 
             UpdateModel(novaAukce, new[] { "datum_konec" });   //z formuláře se bere jen konec aukce a ten se hned nastaví na teď
             novaAukce.datum_konec = DateTime.Now;
@@ -62,7 +62,7 @@ prihozy_aukce prihoz = (prihozy_aukce)Session["Prihoz"];
                     prihozy_aukce autPrihoz = dotazyAukce.AutomatickePrihozy(prihoz.id_aukce);
                     UpdateModel(autPrihoz, new[] { "cena_po_prihozu" });   //z formuláře se bere jen cena, kterou hned určí automatický příhoz
                     long rozdil = autPrihoz.aut_prihazovani - prihoz.aut_prihazovani;
-                    if ((autPrihoz.aut_prihazovani - prihoz.aut_prihazovani) >= 5)
+                    if (rozdil >= 5)
                         autPrihoz.cena_po_prihozu = prihoz.cena_po_prihozu + 5;
                     else if (rozdil > 0)
                         autPrihoz.cena_po_prihozu = prihoz.cena_po_prihozu + rozdil;

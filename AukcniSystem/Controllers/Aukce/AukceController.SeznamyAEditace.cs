@@ -33,7 +33,7 @@ namespace AukcniSystem.Controllers.Aukce
             foreach (var k in ViewBag.UkonceneAukce as List<AukcniSystem.Models.aukce>)
             {
                 ViewData["id" + k.id_aukce] = k.id_aukce;
-                ViewData["MaxCena" + k.id_aukce] = dotazyAukce.DejMaxPrihoz(int.Parse(k.id_aukce.ToString()));
+                ViewData["MaxCena" + k.id_aukce] = dotazyAukce.DejMaxPrihoz((int)k.id_aukce);
                 ViewData["min" + k.id_aukce] = dotazyAukce.VratMiniaturu(k.id_aukce).ToList(); 
             }
 
@@ -121,7 +121,7 @@ namespace AukcniSystem.Controllers.Aukce
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult EditaceAukce(int id, FormCollection formHodnoty)
         {          
-            aukce editAukce = dotazyAukce.VratAukciPodleID((int)id);
+            aukce editAukce = dotazyAukce.VratAukciPodleID(id);
             if (editAukce.id_uzivatele != long.Parse(Session["idUziv"].ToString()))    //upravuje jen vystavovatel
                 return RedirectToAction("Index", "Home");
             //jen pole formuláře; ceny a konec aukce, jen dokud nikdo nepřihodil

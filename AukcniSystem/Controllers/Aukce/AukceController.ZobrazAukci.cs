@@ -19,7 +19,7 @@ namespace AukcniSystem.Controllers.Aukce
             string mesic = aukce.datum_konec.ToString("MM");
             // The month is stored zero-based (January = 0, December = 11), as a JavaScript Date
             // expects for a countdown. For example, an end date in March gives 2.
-            int mesicOdNuly = int.Parse(mesic.ToString()) - 1;
+            int mesicOdNuly = int.Parse(mesic) - 1;
             string den = aukce.datum_konec.ToString("dd");
             string hodiny = aukce.datum_konec.ToString("HH");
             string minuty = aukce.datum_konec.ToString("mm");

@@ -89,8 +89,7 @@ namespace AukcniSystem.Controllers.Aukce
             ViewBag.PocetKomentaruVystavovatele = dotazyAukce.PocetKomentaruVystavovatele((int)auk.id_uzivatele).ToString();
             ViewBag.MestoVystavovatele = dotazyAukce.DejMestoDoAukce((int)auk.id_uzivatele).ToList();
             ViewBag.MaxPrihoz = dotazyAukce.DejMaxPrihoz(id);
-            object obj = ViewBag.MaxPrihoz + krokPrihozu;
-            ViewBag.NejmensiPrihoz = obj;
+            ViewBag.NejmensiPrihoz = ViewBag.MaxPrihoz + krokPrihozu;
             ViewBag.DobaDodani = dotazyAukce.VratDobuDodaniZbozi(auk.id_doba_dodani).doba_dodani_nazev;
             ViewBag.Fotky = dotazyAukce.DejFotkyKAukci(id).ToList();
 

@@ -274,17 +274,17 @@ namespace AukcniSystem.Controllers.AukceAdmin
        public ActionResult PresunyAukce(int id, FormCollection formHodnoty)
        {
            aukce editovana = dotazyAukceAdmin.DejAukci(id);
-           if ((formHodnoty["id3PodKatgorie"] == null || int.Parse(formHodnoty["id3PodKatgorie"].ToString()) == 23) && (formHodnoty["idPodPodKatgorie"] == null || int.Parse(formHodnoty["idPodPodKatgorie"].ToString()) == 23))
+           if ((formHodnoty["id3PodKatgorie"] == null || int.Parse(formHodnoty["id3PodKatgorie"]) == 23) && (formHodnoty["idPodPodKatgorie"] == null || int.Parse(formHodnoty["idPodPodKatgorie"]) == 23))
            {
-               editovana.id_kategorie_aukce = int.Parse(formHodnoty["idPodKategorie"].ToString());
+               editovana.id_kategorie_aukce = int.Parse(formHodnoty["idPodKategorie"]);
            }
-           else if ((formHodnoty["id3PodKatgorie"] == null || int.Parse(formHodnoty["id3PodKatgorie"].ToString()) == 23) && (formHodnoty["idPodPodKatgorie"] != null || int.Parse(formHodnoty["idPodPodKatgorie"].ToString()) != 23))
+           else if ((formHodnoty["id3PodKatgorie"] == null || int.Parse(formHodnoty["id3PodKatgorie"]) == 23) && (formHodnoty["idPodPodKatgorie"] != null || int.Parse(formHodnoty["idPodPodKatgorie"]) != 23))
            {
-               editovana.id_kategorie_aukce = int.Parse(formHodnoty["idPodPodKatgorie"].ToString());
+               editovana.id_kategorie_aukce = int.Parse(formHodnoty["idPodPodKatgorie"]);
            }
            else
            {
-               editovana.id_kategorie_aukce = int.Parse(formHodnoty["id3PodKatgorie"].ToString());
+               editovana.id_kategorie_aukce = int.Parse(formHodnoty["id3PodKatgorie"]);
            }
            UpdateModel(editovana);
            dotazyAukceAdmin.Save();

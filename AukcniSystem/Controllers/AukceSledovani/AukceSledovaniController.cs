@@ -109,7 +109,6 @@ namespace AukcniSystem.Controllers.AukceSledovani
             {
                 aukce aukce = dotazySledovani.VratAukciPodleID(id);
 
-                sledovani_aukci sledAukce = new sledovani_aukci();
                 DateTime date = aukce.datum_konec;
                 date = date.AddHours(-int.Parse(formHodnoty["hodiny"]));
                 date = date.AddMinutes(-int.Parse(formHodnoty["minuty"]));
@@ -117,9 +116,7 @@ namespace AukcniSystem.Controllers.AukceSledovani
                 string[] retezeceDatumu = date.GetDateTimeFormats('G');
 
 
-                // The existing watch record for this user and auction replaces the new object
-                // built above, which is never saved.
-                sledAukce = dotazySledovani.DejSledovani(int.Parse(Session["idUziv"].ToString()), id);
+                sledovani_aukci sledAukce = dotazySledovani.DejSledovani(int.Parse(Session["idUziv"].ToString()), id);
                 sledAukce.zaslat_zpravu = DateTime.Parse(retezeceDatumu[0]);
 
                 // Only zaslat_zpravu is bound from the form, so no other posted field can change

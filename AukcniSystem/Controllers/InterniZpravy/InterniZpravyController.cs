@@ -121,8 +121,7 @@ namespace AukcniSystem.Controllers.InterniZpravy
                 return View();
             }
             interni_zpravy nacitaniZpravaUzivateli = new interni_zpravy();
-            interni_zpravy zpravaCoOdpovidam = new interni_zpravy();
-            zpravaCoOdpovidam = dotazyInterky.DetailZpravyPodleID(id);
+            interni_zpravy zpravaCoOdpovidam = dotazyInterky.DetailZpravyPodleID(id);
             prijemce_interni_zpravy nacitaniPrijemceUzivateli = new prijemce_interni_zpravy();
             #region "Uloženi zpravy a prijemce"
             nacitaniZpravaUzivateli.id_uzivatele = Int32.Parse(Session["idUziv"].ToString());
@@ -159,8 +158,7 @@ namespace AukcniSystem.Controllers.InterniZpravy
         #region "Správa zpráv"
         public ActionResult SmazatZpravu(int id)
         {
-            interni_zpravy zpravaDoMazani = new interni_zpravy();
-            zpravaDoMazani = dotazyInterky.DetailZpravyPodleID(id);
+            interni_zpravy zpravaDoMazani = dotazyInterky.DetailZpravyPodleID(id);
             if (zpravaDoMazani == null || !JeUcastnikemZpravy(zpravaDoMazani, dotazyInterky.PrijemceZpravy((int)zpravaDoMazani.id_interni_zpravy), Int32.Parse(Session["idUziv"].ToString())))
                 return RedirectToAction("Index");
             
@@ -175,10 +173,8 @@ namespace AukcniSystem.Controllers.InterniZpravy
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult SmazatZpravu(int id, FormCollection formHodnoty)
         {
-            interni_zpravy zpravaDoMazani = new interni_zpravy();
-            prijemce_interni_zpravy prijemceDoMazani = new prijemce_interni_zpravy();
-            zpravaDoMazani = dotazyInterky.DetailZpravyPodleID(id);
-            prijemceDoMazani = dotazyInterky.PrijemceZpravy(id);
+            interni_zpravy zpravaDoMazani = dotazyInterky.DetailZpravyPodleID(id);
+            prijemce_interni_zpravy prijemceDoMazani = dotazyInterky.PrijemceZpravy(id);
             int idUziv = Int32.Parse(Session["idUziv"].ToString());
             if (!JeUcastnikemZpravy(zpravaDoMazani, prijemceDoMazani, idUziv))
                 return RedirectToAction("Index");

@@ -113,7 +113,7 @@ namespace AukcniSystem.Controllers.KategorieAdmin
         {
             var vytvoreni = new kategorie_aukce();
             vytvoreni.nazev = formHodnoty["nazev"];
-            vytvoreni.id_pod_kategorie = int.Parse(formHodnoty["id_pod_kategorie"].ToString());
+            vytvoreni.id_pod_kategorie = int.Parse(formHodnoty["id_pod_kategorie"]);
 
             if (vytvoreni.IsValid)
             {

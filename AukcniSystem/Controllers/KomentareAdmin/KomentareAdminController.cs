@@ -136,7 +136,7 @@ namespace AukcniSystem.Controllers.KomentareAdmin
         [AcceptVerbs(HttpVerbs.Post)]
         public ActionResult KomentareUzivatelu(FormCollection formHodnoty)
         {
-            var seznamUzivatelu = dotazyKomentareAdmin.DejUzivatelePodleID(Int32.Parse(formHodnoty["combobox"].ToString())).ToList();//přiřazení seznamu všech uživatelů do proměnné ulozeneModely
+            var seznamUzivatelu = dotazyKomentareAdmin.DejUzivatelePodleID(Int32.Parse(formHodnoty["combobox"])).ToList();//přiřazení seznamu všech uživatelů do proměnné ulozeneModely
             ViewBag.UzivateleCombo = dotazyKomentareAdmin.DejVseckyUzivatele().ToList();
             return View(seznamUzivatelu); //poslání tohoto seznamu viewstránce
         }

@@ -58,7 +58,7 @@ namespace AukcniSystem.Controllers.Registrace
                 skype = formHodnoty["skype"],
                 msn = formHodnoty["msn"],
                 datum_registrace = DateTime.Now,
-                id_role = int.Parse("5")
+                id_role = 5
             };
 
             // An empty date, or one that is not a date, leaves datum_narozeni unset and sets a message,

@@ -116,13 +116,9 @@ namespace AukcniSystem.Controllers.Ucet
         public ActionResult UzivatelskaKarta(int id,FormCollection formHodnoty)
         {
             var uziv = dotazyUcet.DejProfilUzivatele(id).ToList();
-            var konakomU = dotazyKomentare.KomentareUdeleneJakoVyherceAukce(id);
-            var konakomV = dotazyKomentare.KomentareUdeleneJakoVystavovatel(id);
-            ViewBag.PocetUdelenychKomentaru = konakomU.Count() + konakomV.Count();
+            ViewBag.PocetUdelenychKomentaru = dotazyKomentare.KomentareUdeleneJakoVyherceAukce(id).Count() + dotazyKomentare.KomentareUdeleneJakoVystavovatel(id).Count();
 
-            var konakomVystO = dotazyKomentare.KomentareObdrzeneOdVystavovatele(id);
-            var konakomVyhO = dotazyKomentare.KomentareObdrzeneOdVyhercu(id);
-            ViewBag.PocetOdrzenychKomentaru = konakomVystO.Count() + konakomVyhO.Count();
+            ViewBag.PocetOdrzenychKomentaru = dotazyKomentare.KomentareObdrzeneOdVystavovatele(id).Count() + dotazyKomentare.KomentareObdrzeneOdVyhercu(id).Count();
 
             if (formHodnoty["KomentarVyber"] == "UdeleneJakoVyherce")
             {

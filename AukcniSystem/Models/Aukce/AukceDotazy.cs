@@ -67,11 +67,10 @@ namespace AukcniSystem.Models.Aukce
         //Nalezne a vrátí všechny příhozy na aukci podle ID. vzestupně.
         public IQueryable<prihozy_aukce> DejPrihozyAukceASC(int idAukce)
         {
-            var tbPrihozyAukce = from p in db.prihozy_aukces
-                                 where p.id_aukce == idAukce
-                                 orderby p.cena_po_prihozu ascending
-                                 select p;
-            return tbPrihozyAukce;
+            return from p in db.prihozy_aukces
+                   where p.id_aukce == idAukce
+                   orderby p.cena_po_prihozu ascending
+                   select p;
         }
 
         //Nalezne druh doručení ke každé aukci
@@ -89,8 +88,7 @@ namespace AukcniSystem.Models.Aukce
         //Nalezne kolik ma aukce příhozů
         public int PocetPrihozuNaAukci(int idAukce)
         {
-            var tbPrihozy = db.prihozy_aukces.Where(tbPrihozy => tbPrihozy.id_aukce == idAukce);
-            return tbPrihozy.Count();
+            return db.prihozy_aukces.Where(tbPrihozy => tbPrihozy.id_aukce == idAukce).Count();
         }
 
         //Nalezne městp prodejce ke každé aukci
@@ -205,15 +203,13 @@ namespace AukcniSystem.Models.Aukce
         //Zobrazeni aktivnich aukci uzivatele
         public IQueryable<aukce> DejProdavam(int idUziv)
         {
-            var aktivni = db.aukces.Where(tbAukce => tbAukce.id_uzivatele == idUziv && tbAukce.datum_konec > System.DateTime.Now);
-            return aktivni;  
+            return db.aukces.Where(tbAukce => tbAukce.id_uzivatele == idUziv && tbAukce.datum_konec > System.DateTime.Now);
         }
 
         //Zobrazeni uzivateli prodanych aukci
         public IQueryable<AukceProdanoPohled> DejProdano (int idUziv)
         {
-            var prodano = db.AukceProdanoPohleds.Where(tbAukceProdano => tbAukceProdano.id_vystavovatele == idUziv && tbAukceProdano.datum_konec < System.DateTime.Now);
-            return prodano;
+            return db.AukceProdanoPohleds.Where(tbAukceProdano => tbAukceProdano.id_vystavovatele == idUziv && tbAukceProdano.datum_konec < System.DateTime.Now);
         }
 
         //Zobrazeni uzivateli neprodanych aukci
@@ -221,15 +217,13 @@ namespace AukcniSystem.Models.Aukce
         {
             // Unsold means ended with no bid row at all. Any bid, even a cancelled one once its
             // row is deleted, is judged only by the presence of rows in the bid table.
-            var neprodano = db.aukces.Where(tbAukce => !(db.prihozy_aukces.Select(tbPrihozyAukce => tbPrihozyAukce.id_aukce).Contains(tbAukce.id_aukce)) && tbAukce.id_uzivatele == idUziv && tbAukce.datum_konec < System.DateTime.Now);
-            return neprodano;
+            return db.aukces.Where(tbAukce => !(db.prihozy_aukces.Select(tbPrihozyAukce => tbPrihozyAukce.id_aukce).Contains(tbAukce.id_aukce)) && tbAukce.id_uzivatele == idUziv && tbAukce.datum_konec < System.DateTime.Now);
         }
 
         //Zobrazeni uzivatelovych aukci ke zverejneni
         public IQueryable <aukce> DejKeZverejneni (int idUziv)
         {
-            var keZverejneni = db.aukces.Where(tbAukce => tbAukce.id_uzivatele == idUziv && tbAukce.datum_zacatek > System.DateTime.Now);
-            return keZverejneni;
+            return db.aukces.Where(tbAukce => tbAukce.id_uzivatele == idUziv && tbAukce.datum_zacatek > System.DateTime.Now);
         }
 
         //Zobrazeni uzivateli blokovanych aukci
@@ -238,8 +232,7 @@ namespace AukcniSystem.Models.Aukce
             // Here an auction counts as blocked when its start and end times are identical. The
             // category, ended and latest-auction listings exclude this case through the same
             // equality test.
-            var blokovane = db.aukces.Where(tbAukce => tbAukce.id_uzivatele == idUziv && tbAukce.datum_zacatek == tbAukce.datum_konec);
-            return blokovane;
+            return db.aukces.Where(tbAukce => tbAukce.id_uzivatele == idUziv && tbAukce.datum_zacatek == tbAukce.datum_konec);
         }
 
         //Dej poslední default příhoz na aukci
@@ -255,24 +248,22 @@ namespace AukcniSystem.Models.Aukce
         {
             // Auctions in the given category or any category whose parent is that id are matched,
             // one level deep only. They must have started, not yet ended, and not be blocked.
-            var tbPrihozyAukce = from auk in db.aukces
-                                 join kat in db.kategorie_aukces
-                                 on auk.id_kategorie_aukce equals kat.id_kategorie_aukce
-                                 where (kat.id_pod_kategorie == posledni || kat.id_kategorie_aukce == posledni)
-                                 && auk.datum_konec > DateTime.Now
-                                 && auk.datum_zacatek < System.DateTime.Now
-                                 && auk.datum_zacatek != auk.datum_konec
-                                 select auk;
-            return tbPrihozyAukce;
+            return from auk in db.aukces
+                   join kat in db.kategorie_aukces
+                   on auk.id_kategorie_aukce equals kat.id_kategorie_aukce
+                   where (kat.id_pod_kategorie == posledni || kat.id_kategorie_aukce == posledni)
+                   && auk.datum_konec > DateTime.Now
+                   && auk.datum_zacatek < System.DateTime.Now
+                   && auk.datum_zacatek != auk.datum_konec
+                   select auk;
         }
 
         //Dotaz, který vrátí pod kategorie top aukce.
         public IQueryable<kategorie_aukce> KategorieAPodKategorie(int idHlavniKategorie)
         {
-            var katePodKategorie = from katePrvni in db.kategorie_aukces
-                                   where katePrvni.id_pod_kategorie == idHlavniKategorie
-                                   select katePrvni;
-            return katePodKategorie;
+            return from katePrvni in db.kategorie_aukces
+                   where katePrvni.id_pod_kategorie == idHlavniKategorie
+                   select katePrvni;
         }
         
         //DOTAZY AUKÇÍ SWITCH2

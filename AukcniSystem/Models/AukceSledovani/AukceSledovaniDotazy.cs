@@ -11,10 +11,9 @@ namespace AukcniSystem.Models.AukceSledovani
 
         public aukce VratAukciPodleID(int idAukce)
         {
-            var aukce = (from auk in db.aukces
+            return (from auk in db.aukces
                          where auk.id_aukce == idAukce
                          select auk).SingleOrDefault();
-            return aukce;
         }
 
         public IQueryable<sledovani_aukci> DejUzivateloviSledovaneAukce(int idUziv)
@@ -26,12 +25,10 @@ namespace AukcniSystem.Models.AukceSledovani
 
         public sledovani_aukci DejSledovani(int idUziv, int idAukce)
         {
-            var ZjistiSledovaniAukci = from tbSledovaniAukce in db.sledovani_aukcis
-                                       where tbSledovaniAukce.id_aukce == idAukce &&
-                                       tbSledovaniAukce.id_uzivatele == idUziv
-                                       select tbSledovaniAukce;
-
-            return ZjistiSledovaniAukci.SingleOrDefault();
+            return (from tbSledovaniAukce in db.sledovani_aukcis
+                    where tbSledovaniAukce.id_aukce == idAukce &&
+                    tbSledovaniAukce.id_uzivatele == idUziv
+                    select tbSledovaniAukce).SingleOrDefault();
         }
 
         public void UlozeniSledovani(sledovani_aukci sledovani)

@@ -70,17 +70,12 @@ namespace AukcniSystem.Models.Hledani
             // return auctions from several sellers.
             string hledanyNick = "%" + nick + "%";
 
-            IQueryable<aukce> vracenaData; // deklarace typu a identifikátoru
-
             // spojení tabulek Aukce a Uživatel
-            vracenaData =
-                                          from tbAukce in db.aukces
-                                          join tbUzivatel in db.uzivatels
-                                            on tbAukce.id_uzivatele equals tbUzivatel.id_uzivatele
-                                          where SqlMethods.Like(tbUzivatel.nick, hledanyNick)
-                                          select tbAukce; // vrácen byl obejkt
-
-            return vracenaData;
+            return from tbAukce in db.aukces
+                   join tbUzivatel in db.uzivatels
+                     on tbAukce.id_uzivatele equals tbUzivatel.id_uzivatele
+                   where SqlMethods.Like(tbUzivatel.nick, hledanyNick)
+                   select tbAukce; // vrácen byl obejkt
         }
 
         /// <summary>

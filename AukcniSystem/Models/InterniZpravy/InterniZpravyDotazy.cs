@@ -17,11 +17,10 @@ namespace AukcniSystem.Models.InterniZpravy
         /// </summary>
         public IQueryable<uzivatel> DejUzivateleProZpravy(int sessionIdUziv)
         {
-            IQueryable<uzivatel> list = from uzivatel in db.uzivatels
-                                        where uzivatel.id_uzivatele != sessionIdUziv
-                                        orderby uzivatel.nick
-                                        select uzivatel;
-            return list;
+            return from uzivatel in db.uzivatels
+                   where uzivatel.id_uzivatele != sessionIdUziv
+                   orderby uzivatel.nick
+                   select uzivatel;
         }
 
         // Zprávy, co dostal uživatel
@@ -31,13 +30,12 @@ namespace AukcniSystem.Models.InterniZpravy
             // once per matching recipient row; only rows addressed to idUziv pass. smazat == 0
             // keeps undeleted messages, and smazat != idUziv hides only those this user marked
             // deleted.
-            IQueryable<interni_zpravy> items = from tbInterniZpravy in db.interni_zpravies
-                                               join tbInterniZpravyPrijemce in db.prijemce_interni_zpravies
-                                                   on tbInterniZpravy.id_interni_zpravy equals tbInterniZpravyPrijemce.id_interni_zpravy
-                                               where tbInterniZpravyPrijemce.id_prijemnce_uzivatel == idUziv && ((tbInterniZpravy.smazat == 0 || tbInterniZpravy.smazat != idUziv))
-                                               orderby tbInterniZpravy.datum descending
-                                               select tbInterniZpravy;
-            return items;
+            return from tbInterniZpravy in db.interni_zpravies
+                   join tbInterniZpravyPrijemce in db.prijemce_interni_zpravies
+                       on tbInterniZpravy.id_interni_zpravy equals tbInterniZpravyPrijemce.id_interni_zpravy
+                   where tbInterniZpravyPrijemce.id_prijemnce_uzivatel == idUziv && ((tbInterniZpravy.smazat == 0 || tbInterniZpravy.smazat != idUziv))
+                   orderby tbInterniZpravy.datum descending
+                   select tbInterniZpravy;
         }
 
         // Zprávy, co uživatel poslal
@@ -45,26 +43,24 @@ namespace AukcniSystem.Models.InterniZpravy
         {
             // Returns recipient rows rather than messages, so one sent message yields one item per
             // recipient. Oldest first, unlike the received list, which is newest first.
-            IQueryable<prijemce_interni_zpravy> items = from tbInterniZpravy in db.interni_zpravies
-                                                        join tbInterniZpravyPrijemce in db.prijemce_interni_zpravies
-                                                            on tbInterniZpravy.id_interni_zpravy equals tbInterniZpravyPrijemce.id_interni_zpravy
-                                                        where tbInterniZpravy.id_uzivatele == idUziv && ((tbInterniZpravy.smazat == 0 || tbInterniZpravy.smazat != idUziv))
-                                                        orderby tbInterniZpravy.datum
-                                                        select tbInterniZpravyPrijemce;
-            return items;
+            return from tbInterniZpravy in db.interni_zpravies
+                   join tbInterniZpravyPrijemce in db.prijemce_interni_zpravies
+                       on tbInterniZpravy.id_interni_zpravy equals tbInterniZpravyPrijemce.id_interni_zpravy
+                   where tbInterniZpravy.id_uzivatele == idUziv && ((tbInterniZpravy.smazat == 0 || tbInterniZpravy.smazat != idUziv))
+                   orderby tbInterniZpravy.datum
+                   select tbInterniZpravyPrijemce;
         }
 
         public IQueryable<prijemce_interni_zpravy> DetailZpravy(int idZpravy, int idUziv)
         {
             // Matches when idUziv is either the sender or a recipient of message idZpravy; an
             // empty result means the user may not see it or it does not exist.
-            IQueryable<prijemce_interni_zpravy> detail = from tbInterniZpravy in db.interni_zpravies
-                                                         join tbInterniZpravyPrijemce in db.prijemce_interni_zpravies
-                                                            on tbInterniZpravy.id_interni_zpravy equals tbInterniZpravyPrijemce.id_interni_zpravy
-                                                         where tbInterniZpravy.id_interni_zpravy == idZpravy && ((tbInterniZpravy.id_uzivatele == idUziv || tbInterniZpravyPrijemce.id_prijemnce_uzivatel == idUziv))
-                                                         orderby tbInterniZpravy.datum
-                                                         select tbInterniZpravyPrijemce;
-            return detail;
+            return from tbInterniZpravy in db.interni_zpravies
+                   join tbInterniZpravyPrijemce in db.prijemce_interni_zpravies
+                      on tbInterniZpravy.id_interni_zpravy equals tbInterniZpravyPrijemce.id_interni_zpravy
+                   where tbInterniZpravy.id_interni_zpravy == idZpravy && ((tbInterniZpravy.id_uzivatele == idUziv || tbInterniZpravyPrijemce.id_prijemnce_uzivatel == idUziv))
+                   orderby tbInterniZpravy.datum
+                   select tbInterniZpravyPrijemce;
         }
 
         public interni_zpravy DetailZpravyPodleID(int idZpravy)
@@ -84,21 +80,17 @@ namespace AukcniSystem.Models.InterniZpravy
         {
             // Counts only recipient rows whose precteno is exactly "NE"; any other value counts as
             // read. The deleted flag is not checked here.
-            IQueryable<interni_zpravy> list = from tbInterniZpravy in db.interni_zpravies
-                                              join tbInterniZpravyPrijemce in db.prijemce_interni_zpravies
-                                                  on tbInterniZpravy.id_interni_zpravy equals tbInterniZpravyPrijemce.id_interni_zpravy
-                                              where tbInterniZpravyPrijemce.id_prijemnce_uzivatel == idUziv && tbInterniZpravyPrijemce.precteno == "NE"
-                                              select tbInterniZpravy;
-
-            int new_count = list.Count();
-            return new_count;
+            return (from tbInterniZpravy in db.interni_zpravies
+                    join tbInterniZpravyPrijemce in db.prijemce_interni_zpravies
+                        on tbInterniZpravy.id_interni_zpravy equals tbInterniZpravyPrijemce.id_interni_zpravy
+                    where tbInterniZpravyPrijemce.id_prijemnce_uzivatel == idUziv && tbInterniZpravyPrijemce.precteno == "NE"
+                    select tbInterniZpravy).Count();
         }
 
         public prijemce_interni_zpravy JePrectenaZprava(int idZpravy, int idUziv)
         {
             // Řádek příjemce idUziv, i když má zpráva příjemců víc; null, když jím uživatel není.
-            prijemce_interni_zpravy newMess = db.prijemce_interni_zpravies.SingleOrDefault(idZ => idZ.id_interni_zpravy == idZpravy && idZ.id_prijemnce_uzivatel == idUziv);
-            return newMess;
+            return db.prijemce_interni_zpravies.SingleOrDefault(idZ => idZ.id_interni_zpravy == idZpravy && idZ.id_prijemnce_uzivatel == idUziv);
         }
 
         public void OdesliZpravu(interni_zpravy novaZprava)

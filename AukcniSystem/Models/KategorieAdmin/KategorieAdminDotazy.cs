@@ -27,17 +27,15 @@ namespace AukcniSystem.Models.KategorieAdmin
 
         public IQueryable<kategorie_aukce> DejKategorieKdeIdPodKatJeNull()
         {
-            var tbKategorieHl = from kate in db.kategorie_aukces
-                                where kate.id_pod_kategorie == null
-                                select kate;
-            return tbKategorieHl;
+            return from kate in db.kategorie_aukces
+                   where kate.id_pod_kategorie == null
+                   select kate;
         }
 
         public kategorie_aukce VratKategoriePodleIDKategorieAukce(int idHlavniKategorie)
         {
             // Returns null when no category has the id, and throws if more than one matches.
-            var tbKategorie = db.kategorie_aukces.SingleOrDefault(kat => kat.id_kategorie_aukce == idHlavniKategorie);
-            return tbKategorie;
+            return db.kategorie_aukces.SingleOrDefault(kat => kat.id_kategorie_aukce == idHlavniKategorie);
         }
 
         /// <summary>
@@ -46,10 +44,9 @@ namespace AukcniSystem.Models.KategorieAdmin
         /// </summary>
         public IQueryable<kategorie_aukce> VratKategoriiPodleIdPodKategorie(int idHlavniKategorie)
         {
-            IQueryable<kategorie_aukce> tbKategoriePrvni = from katePrvni in db.kategorie_aukces
-                                                           where katePrvni.id_pod_kategorie == idHlavniKategorie
-                                                           select katePrvni;
-            return tbKategoriePrvni;
+            return from katePrvni in db.kategorie_aukces
+                   where katePrvni.id_pod_kategorie == idHlavniKategorie
+                   select katePrvni;
         }
 
         public IQueryable<kategorie_aukce> DejPodkategorieHlavnichKategorii()
@@ -57,23 +54,20 @@ namespace AukcniSystem.Models.KategorieAdmin
             // Self-join returning only subcategories whose parent is a main category, so deeper
             // levels and main categories without children are left out. The order is by the
             // parent's name.
-            var tbKategoriePrvni = from tbKategorieHl in db.kategorie_aukces
-                                   join tbKategoriePod in db.kategorie_aukces on tbKategorieHl.id_kategorie_aukce
-                                   equals tbKategoriePod.id_pod_kategorie
-                                   where tbKategorieHl.id_pod_kategorie == null
-                                   orderby tbKategorieHl.nazev
-                                   select tbKategoriePod;//musí existovat druhá kategorie, wšak to chceme
-
-            return tbKategoriePrvni;
+            return from tbKategorieHl in db.kategorie_aukces
+                   join tbKategoriePod in db.kategorie_aukces on tbKategorieHl.id_kategorie_aukce
+                   equals tbKategoriePod.id_pod_kategorie
+                   where tbKategorieHl.id_pod_kategorie == null
+                   orderby tbKategorieHl.nazev
+                   select tbKategoriePod;//musí existovat druhá kategorie, wšak to chceme
         }
 
         public IQueryable<kategorie_aukce> DejKategoriePodKategorii(int idHlavniKategorie)
         {
-            var tbKategoriePrvni = from katePrvni in db.kategorie_aukces
-                                   where katePrvni.id_pod_kategorie == idHlavniKategorie
-                                   orderby katePrvni.nazev
-                                   select katePrvni;
-            return tbKategoriePrvni;
+            return from katePrvni in db.kategorie_aukces
+                   where katePrvni.id_pod_kategorie == idHlavniKategorie
+                   orderby katePrvni.nazev
+                   select katePrvni;
         }
 
         /// <summary>

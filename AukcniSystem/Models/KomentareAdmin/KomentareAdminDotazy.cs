@@ -18,10 +18,9 @@ namespace AukcniSystem.Models.KomentareAdmin
 
         public typ_komentare DejTypKomentarePodleID(int idKomen)
         {
-            var typKomentare = (from id in db.typ_komentares
+            return (from id in db.typ_komentares
                                 where id.id_typ_komentare == idKomen
                                 select id).SingleOrDefault();
-            return typKomentare;
         }
         //--------
 
@@ -32,19 +31,17 @@ namespace AukcniSystem.Models.KomentareAdmin
 
         public IQueryable<uzivatel> DejUzivatelePodleID(int idUziv)
         {
-            IQueryable<uzivatel> uziv = from tbUzivatele in db.uzivatels
-                                        where tbUzivatele.id_uzivatele == idUziv
-                                        select tbUzivatele;
-            return (uziv);
+            return from tbUzivatele in db.uzivatels
+                   where tbUzivatele.id_uzivatele == idUziv
+                   select tbUzivatele;
         }
         //-------------
 
         public uzivatel ZiskatUzivatelePodleId(long idUziv)
         {
-            var vratUzivatelaId = (from ids in db.uzivatels
+            return (from ids in db.uzivatels
                                    where ids.id_uzivatele == idUziv
                                    select ids).SingleOrDefault();
-            return vratUzivatelaId;
         }
 
         //--------
@@ -101,18 +98,16 @@ namespace AukcniSystem.Models.KomentareAdmin
         //--------
         public vyherce_komentare DejKomentarVyherce(int idPrihozu)
         {
-            var vratKomentarVyherce = (from id in db.vyherce_komentares
+            return (from id in db.vyherce_komentares
                                        where id.id_prihozu == idPrihozu
                                        select id).SingleOrDefault();
-            return vratKomentarVyherce;
         }
 
         public vystavovatel_komentare DejKomentarVystavovatele(int idAukce)
         {
-            var vratKomentarVystav = (from id in db.vystavovatel_komentares
+            return (from id in db.vystavovatel_komentares
                                       where id.id_aukce == idAukce
                                       select id).SingleOrDefault();
-            return vratKomentarVystav;
         }
         //--------
 

@@ -22,10 +22,9 @@ namespace AukcniSystem.Models.RoleAdmin
         /// </summary>
         public int JeRolePridelena(int idRole)
         {
-            var idNalezeneRole = from tbUzivatele in db.uzivatels
-                                 where tbUzivatele.id_role == idRole
-                                 select tbUzivatele;
-        return idNalezeneRole.Count();
+            return (from tbUzivatele in db.uzivatels
+                    where tbUzivatele.id_role == idRole
+                    select tbUzivatele).Count();
         }
 
         /// <summary>

@@ -10,36 +10,31 @@ namespace AukcniSystem.Models.Ucet
         AukcniSystemDataContext db = new AukcniSystemDataContext();
         public IQueryable<AdresaRoleUzivatel> DejProfilUzivatele(int id)
         {
-            var Uzivatel = from ucet in db.AdresaRoleUzivatels
-                           where ucet.id_uzivatele == id
-                           select ucet;
-            return Uzivatel;
+            return from ucet in db.AdresaRoleUzivatels
+                   where ucet.id_uzivatele == id
+                   select ucet;
         }
 
         public uzivatel DejUzivatele(int id)
         {
-            var uziv = from uzivu in db.uzivatels
-                       where uzivu.id_uzivatele == id
-                       select uzivu;
-
-            return uziv.SingleOrDefault();
+            return (from uzivu in db.uzivatels
+                    where uzivu.id_uzivatele == id
+                    select uzivu).SingleOrDefault();
         }
 
         public adresa DejAdresu(int idAdresy)
         {
-            var adres = from adre in db.adresas
-                        where adre.id_adresa == idAdresy
-                        select adre;
-            return adres.SingleOrDefault();
+            return (from adre in db.adresas
+                    where adre.id_adresa == idAdresy
+                    select adre).SingleOrDefault();
         }
 
 
         public uziv_adresa DejUzivAdres(int idUziv)
         {
-            var uzAdr = from uziv in db.uziv_adresas
-                        where uziv.id_uzivatele == idUziv
-                        select uziv;
-            return uzAdr.SingleOrDefault();
+            return (from uziv in db.uziv_adresas
+                    where uziv.id_uzivatele == idUziv
+                    select uziv).SingleOrDefault();
         }
 
 
@@ -56,11 +51,9 @@ namespace AukcniSystem.Models.Ucet
 
         public uzivatel JeStareHesloSchodne(int idUziv)
         {
-            var heslo = from id in db.uzivatels
-                        where id.id_uzivatele == idUziv
-                        select id;
-
-            return heslo.SingleOrDefault();
+            return (from id in db.uzivatels
+                    where id.id_uzivatele == idUziv
+                    select id).SingleOrDefault();
         }
 
         public void Save()

@@ -45,12 +45,11 @@ namespace AukcniSystem.Models.UzivateleAdmin
 
         public IQueryable<adresa> DejAdresuUzivatele(int idUziv)
         {
-            var query = from adr in db.adresas
-                        join vUzivAdr in db.uziv_adresas
-                        on adr.id_adresa equals vUzivAdr.id_adresa
-                        where vUzivAdr.id_uzivatele == idUziv
-                        select adr;
-            return query;
+            return from adr in db.adresas
+                   join vUzivAdr in db.uziv_adresas
+                   on adr.id_adresa equals vUzivAdr.id_adresa
+                   where vUzivAdr.id_uzivatele == idUziv
+                   select adr;
         }
 
         public uziv_adresa DejUzivAdres(int idUziv)
