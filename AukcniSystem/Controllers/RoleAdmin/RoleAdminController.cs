@@ -97,7 +97,6 @@ namespace AukcniSystem.Controllers.RoleAdmin
             int roleJeNastavena = dotazyRole.JeRolePridelena(id);   //zjisti, jestli je role přidělena
 
             //pokus se smazat roli:
-            List<role> vypisVsechRoli = dotazyRole.DejVseckyRole().ToList();
             try
             {
                 if (roleJeNastavena == 0)   //0 - role není nastavena u žádného uživatele

@@ -89,7 +89,7 @@ namespace AukcniSystem.Controllers.Ucet
                             ModelState.AddModelError("", "Součastné heslo neodpovídá.");
                             return View(uzivatel); 
                         }
-                        uzivatel.heslo = sifra.SifrujHeslo(formHodnoty["NewPassword"]);
+                        uzivatel.heslo = novyHeslo;
                         if ((uzivatel.heslo == potvHeslo) && heslaSeShoduji == true)
                         {
                             try
